@@ -1,0 +1,96 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Mirrors the friend request panel: board, portrait, name, Boku_Id, request text, and the Decline
+/// and Add buttons.
+/// </summary>
+public class Network__Account__Friend_Verify__Prefab : MyBehaviour
+{
+    public GameObject board__Left__Root;
+    public GameObject board__Right__Root;
+    public GameObject portrait__Pivot;
+    [NonSerialized]
+    public GameObject portrait__Obj;
+    [NonSerialized]
+    public Portrait__Prefab portrait__Cls;
+    public GameObject name__Root;
+    public GameObject[] name__Text__Objs;
+    public UILabel[] name__Text__Labels;
+    public GameObject name__Gender__Root;
+    public GameObject name__Gender__Obj;
+    public UISprite name__Gender__Sprite;
+    public GameObject boku_Id__Root;
+    public GameObject[] boku_Id__Text__Objs;
+    public UILabel[] boku_Id__Text__Labels;
+    public GameObject content__Root;
+    public GameObject[] content__Text__Objs;
+    public UILabel[] content__Text__Labels;
+    public GameObject button__Decline__Root;
+    public GameObject[] button__Decline__Text__Objs;
+    public UILabel[] button__Decline__Text__Labels;
+    public GameObject button__Add__Root;
+    public GameObject[] button__Add__Text__Objs;
+    public UILabel[] button__Add__Text__Labels;
+    public _Layout _layout = new _Layout();
+    public void Init()
+    {
+        // With num at -1 the board halves move to 56 and -8.5, and all three text rows move to
+        // 50.5.
+        int num = Global.layout.direction;
+        // Board
+        MyBehaviour.PosSetX(board__Left__Root, _layout.position_X.board.left * ((float)num));
+        MyBehaviour.PosSetX(board__Right__Root, _layout.position_X.board.right * ((float)num));
+        // Portrait
+        MyBehaviour.ScaleSetX(portrait__Pivot, (float)num);
+        // Name
+        MyBehaviour.PosSetX(name__Root, _layout.position_X.board.text.root * ((float)num));
+		MyBehaviour.Label_Language_Pivot_Array(name__Text__Objs, ref name__Text__Labels, -1, 0f);
+        MyBehaviour.ScaleSetX(name__Gender__Obj, (float)num);
+        // Boku_Id
+        MyBehaviour.PosSetX(boku_Id__Root, _layout.position_X.board.text.root * ((float)num));
+		MyBehaviour.Label_Language_Pivot_Array(boku_Id__Text__Objs, ref boku_Id__Text__Labels, -1, 0f);
+        // Content
+        MyBehaviour.PosSetX(content__Root, _layout.position_X.board.text.root * ((float)num));
+		MyBehaviour.Label_Language_Pivot_Array(content__Text__Objs, ref content__Text__Labels, -1, 0f);
+        // Button
+        MyBehaviour.PosSetX(button__Decline__Root, _layout.position_X.button.offset.Opposite() * ((float)num));
+        MyBehaviour.PosSetX(button__Add__Root, _layout.position_X.button.offset * ((float)num));
+    }
+    public class _Layout
+    {
+        public Position_X position_X = new Position_X();
+        public class Position_X
+        {
+            public Board board = new Board();
+            public Button button = new Button();
+            public class Board
+            {
+                public readonly float left = -56f;
+                public readonly float right = 8.5f;
+                public Text text = new Text();
+                public Name name = new Name();
+                public class Text
+                {
+                    public readonly float root = -50.5f;
+                }
+                public class Name
+                {
+                    public Gender gender = new Gender();
+                    public class Gender
+                    {
+                        public readonly float interval = 5f;
+                        public readonly float offset = 2.5f;
+                    }
+                }
+            }
+            public class Button
+            {
+                /// <summary>
+                /// Read by both buttons: directly for Add and through Opposite() for Decline.
+                /// </summary>
+                public readonly float offset = 35f;
+            }
+        }
+    }
+}
