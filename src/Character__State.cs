@@ -6,7 +6,7 @@ using UnityEngine;
 /// them all; the order of the Order calls decides the numbers, so that each type's ids are one
 /// unbroken range.
 /// </summary>
-public partial class Character__State : MyBehaviour
+public class Character__State : MyBehaviour
 {
 	public Manager mag;
 	public Character__Manager chr;

@@ -1,0 +1,32 @@
+using UnityEngine;
+
+/// <summary>
+/// Tuning of the handheld special states: trumpet.
+/// </summary>
+public class Character__State__Special__Handheld : MyBehaviour
+{
+	public Manager mag;
+	public Character__Manager chr;
+	public Character__Sprite sprite;
+	public Character__State__Term term;
+
+	public _Trumpet _trumpet = new _Trumpet();
+	[System.Serializable]
+	public class _Trumpet
+	{
+		public _Time _time = new _Time();
+		[System.Serializable]
+		public class _Time
+		{
+			public float bell = 0.3f;
+			public Effect_ effect = new Effect_();
+			[System.Serializable]
+			public class Effect_
+			{
+				public float offset = 0.3f;
+				public float standard = 0.3f;
+			}
+			public float end = 0.3f;
+		}
+	}
+}

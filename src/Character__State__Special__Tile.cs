@@ -1,0 +1,373 @@
+using UnityEngine;
+
+/// <summary>
+/// Tuning of the states on a tile: sit, kneel, sleep, defecate, swing, hide, tourist train.
+/// </summary>
+public class Character__State__Special__Tile : MyBehaviour
+{
+	public Manager mag;
+	public Character__Manager chr;
+	public Character__Sprite sprite;
+	public Character__State__Term term;
+	public Character__State__Special__Tile__Instrument instrument;
+
+	public _Defecate _defecate = new _Defecate();
+	[System.Serializable]
+	public class _Defecate
+	{
+		public _Step _step = new _Step();
+		[System.Serializable]
+		public class _Step
+		{
+			public int charge;
+			public int shake;
+		}
+		public _Time _time = new _Time();
+		[System.Serializable]
+		public class _Time
+		{
+			public float animation = 0.3f;
+			public float charge = 0.3f;
+			public float defecate = 0.3f;
+		}
+		public AnimationCurve animation = AnimationCurve.Linear(0f, 0f, 1f, 0f);
+		public Vector2 position_Offset;
+		public Shake shake = new Shake();
+		[System.Serializable]
+		public class Shake
+		{
+			public Vector2 position_Offset;
+			public float time = 0.3f;
+		}
+		public Tissue tissue = new Tissue();
+		[System.Serializable]
+		public class Tissue
+		{
+			public _Time _time = new _Time();
+			[System.Serializable]
+			public class _Time
+			{
+				public float brush_Interval = 0.3f;
+				public float end = 0.3f;
+			}
+			public int step = 2;
+		}
+	}
+	public _Hide _hide = new _Hide();
+	[System.Serializable]
+	public class _Hide
+	{
+		public _Time _time = new _Time();
+		[System.Serializable]
+		public class _Time
+		{
+			public float climb = 0.3f;
+			public float ready = 0.3f;
+		}
+		public Move move = new Move();
+		[System.Serializable]
+		public class Move
+		{
+			public float distance;
+			public float time = 0.3f;
+			public Type_ type = new Type_();
+			[System.Serializable]
+			public class Type_
+			{
+				public int horizontal;
+				public int vertical;
+			}
+		}
+	}
+	public _Kneel _kneel = new _Kneel();
+	[System.Serializable]
+	public class _Kneel
+	{
+		public Drink drink = new Drink();
+		[System.Serializable]
+		public class Drink
+		{
+			public Clink clink = new Clink();
+			[System.Serializable]
+			public class Clink
+			{
+				public Effect_ effect = new Effect_();
+				[System.Serializable]
+				public class Effect_
+				{
+					public Vector2 position;
+				}
+			}
+		}
+		public Sleep sleep = new Sleep();
+		[System.Serializable]
+		public class Sleep
+		{
+			public Time_ time = new Time_();
+			[System.Serializable]
+			public class Time_
+			{
+				public float _1 = 0.3f;
+				public float _2 = 0.3f;
+			}
+		}
+		public float time_To_Sleep = 0.3f;
+	}
+	public _Side_Jump _side_Jump = new _Side_Jump();
+	[System.Serializable]
+	public class _Side_Jump
+	{
+		public float position_Y_Offset;
+		public float time = 0.3f;
+	}
+	public _Sit _sit = new _Sit();
+	[System.Serializable]
+	public class _Sit
+	{
+		public Front front = new Front();
+		[System.Serializable]
+		public class Front
+		{
+			public Drink drink = new Drink();
+			[System.Serializable]
+			public class Drink
+			{
+				public Clink clink = new Clink();
+				[System.Serializable]
+				public class Clink
+				{
+					public Effect_ effect = new Effect_();
+					[System.Serializable]
+					public class Effect_
+					{
+						public Vector2 position;
+					}
+				}
+			}
+			public Kiss kiss = new Kiss();
+			[System.Serializable]
+			public class Kiss
+			{
+				public Effect_ effect = new Effect_();
+				[System.Serializable]
+				public class Effect_
+				{
+					public Vector2 position;
+				}
+				public Interact interact = new Interact();
+				[System.Serializable]
+				public class Interact
+				{
+					public Vector2 position;
+				}
+			}
+			public Sneeze sneeze = new Sneeze();
+			[System.Serializable]
+			public class Sneeze
+			{
+				public Effect_ effect = new Effect_();
+				[System.Serializable]
+				public class Effect_
+				{
+					public Vector2 position;
+				}
+			}
+		}
+		public Side side = new Side();
+		[System.Serializable]
+		public class Side
+		{
+			public Drink drink = new Drink();
+			[System.Serializable]
+			public class Drink
+			{
+				public Clink clink = new Clink();
+				[System.Serializable]
+				public class Clink
+				{
+					public Effect_ effect = new Effect_();
+					[System.Serializable]
+					public class Effect_
+					{
+						public Vector2 position;
+					}
+				}
+			}
+			public Eat eat = new Eat();
+			[System.Serializable]
+			public class Eat
+			{
+				public Effect_ effect = new Effect_();
+				[System.Serializable]
+				public class Effect_
+				{
+					public Vector2 position;
+				}
+				public Image image = new Image();
+				[System.Serializable]
+				public class Image
+				{
+					public Vector2 action_Pivot_Position;
+					public Vector2 ready_Root_Position;
+				}
+				public Interact interact = new Interact();
+				[System.Serializable]
+				public class Interact
+				{
+					public Vector2 position;
+				}
+			}
+		}
+	}
+	public _Slash _slash = new _Slash();
+	[System.Serializable]
+	public class _Slash
+	{
+		public Position_Offset position_Offset = new Position_Offset();
+		[System.Serializable]
+		public class Position_Offset
+		{
+			public float height;
+			public float x;
+		}
+	}
+	public _Sleep _sleep = new _Sleep();
+	[System.Serializable]
+	public class _Sleep
+	{
+		public Front front = new Front();
+		[System.Serializable]
+		public class Front
+		{
+			public Kiss kiss = new Kiss();
+			[System.Serializable]
+			public class Kiss
+			{
+				public Effect_ effect = new Effect_();
+				[System.Serializable]
+				public class Effect_
+				{
+					public Vector2 position;
+				}
+				public Interact interact = new Interact();
+				[System.Serializable]
+				public class Interact
+				{
+					public Vector2 position;
+				}
+			}
+			public Roll roll = new Roll();
+			[System.Serializable]
+			public class Roll
+			{
+				public int step = 2;
+				public int step_Max = 2;
+				public float time = 0.3f;
+			}
+		}
+		public Side side = new Side();
+		[System.Serializable]
+		public class Side
+		{
+			public _Step _step = new _Step();
+			[System.Serializable]
+			public class _Step
+			{
+				public int sleep_Bubble;
+				public int start;
+			}
+			public _Time _time = new _Time();
+			[System.Serializable]
+			public class _Time
+			{
+				public Sleep_Bubble sleep_Bubble = new Sleep_Bubble();
+				[System.Serializable]
+				public class Sleep_Bubble
+				{
+					public float swell = 0.3f;
+					public float to_Start = 0.3f;
+				}
+			}
+			public Sprite_ sprite = new Sprite_();
+			[System.Serializable]
+			public class Sprite_
+			{
+				public int step_Max = 2;
+			}
+		}
+	}
+	public _Swing _swing = new _Swing();
+	[System.Serializable]
+	public class _Swing
+	{
+		public Speed speed = new Speed();
+		[System.Serializable]
+		public class Speed
+		{
+			public float accelerate = 60f;
+			public float add = 30f;
+			public float decelerate = 30f;
+			public float max = 180f;
+			public float middle = 90f;
+			public float min = 20f;
+		}
+		public int step_Max = 8;
+	}
+	public _Tourist_Train _tourist_Train = new _Tourist_Train();
+	[System.Serializable]
+	public class _Tourist_Train
+	{
+		public Direction direction = new Direction();
+		[System.Serializable]
+		public class Direction
+		{
+			public int bottom;
+			public int left;
+			public int right;
+			public int top;
+		}
+		public Position position = new Position();
+		[System.Serializable]
+		public class Position
+		{
+			public Offset offset = new Offset();
+			[System.Serializable]
+			public class Offset
+			{
+				public float bottom;
+				public float left;
+				public Vector2 middle;
+				public float right;
+				public float top;
+			}
+		}
+		public Step step = new Step();
+		[System.Serializable]
+		public class Step
+		{
+			public int ready;
+			public int running;
+		}
+		public Time_ time = new Time_();
+		[System.Serializable]
+		public class Time_
+		{
+			public Rate rate = new Rate();
+			[System.Serializable]
+			public class Rate
+			{
+				public float _1 = 0.3f;
+				public float _2 = 0.3f;
+			}
+			public Speed speed = new Speed();
+			[System.Serializable]
+			public class Speed
+			{
+				public float _1 = 0.3f;
+				public float _2 = 0.3f;
+				public float _3 = 0.3f;
+			}
+			public float[] speeds = new float[] { 1f, 0.5f, 0.25f };
+		}
+	}
+}

@@ -1,0 +1,547 @@
+using UnityEngine;
+
+/// <summary>
+/// Tuning of the action states (hand, handheld and objects actions), shared by the player and the guests.
+/// </summary>
+public class Character__State__Standard__Action : MyBehaviour
+{
+	public Manager mag;
+	public Character__Manager chr;
+	public Character__Sprite sprite;
+	public Character__State__Term term;
+
+	public _Action _action = new _Action();
+	[System.Serializable]
+	public class _Action
+	{
+		public Position position = new Position();
+		[System.Serializable]
+		public class Position
+		{
+			public Toggle toggle = new Toggle();
+			[System.Serializable]
+			public class Toggle
+			{
+				public Vector2 sleep = new Vector2(16f, 0f);
+				public Vector2 squat = new Vector2(16f, 0f);
+				public Vector2 standard = new Vector2(16f, 8f);
+				public Vector2 up = new Vector2(0f, 40f);
+			}
+		}
+		public Sprite_ sprite = new Sprite_();
+		[System.Serializable]
+		public class Sprite_
+		{
+			public float time = 0.1f;
+		}
+		public Step step = new Step();
+		[System.Serializable]
+		public class Step
+		{
+			public int end = 3;
+			public int start = 1;
+		}
+	}
+	public _Blow_Bubble _blow_Bubble = new _Blow_Bubble();
+	[System.Serializable]
+	public class _Blow_Bubble
+	{
+		public Effect_ effect = new Effect_();
+		[System.Serializable]
+		public class Effect_
+		{
+			public int number = 3;
+			public Position position = new Position();
+			[System.Serializable]
+			public class Position
+			{
+				public Vector2 kneel;
+				public Vector2 stand;
+				public Vector2 standard;
+			}
+		}
+		public Step step = new Step();
+		[System.Serializable]
+		public class Step
+		{
+			public int start = 1;
+		}
+		public Times times = new Times();
+		[System.Serializable]
+		public class Times
+		{
+			public float action = 0.3f;
+			public float ready = 0.3f;
+			public float sprite = 0.3f;
+		}
+	}
+	public _Broom_Sweep _broom_Sweep = new _Broom_Sweep();
+	[System.Serializable]
+	public class _Broom_Sweep
+	{
+		public Effect_ effect = new Effect_();
+		[System.Serializable]
+		public class Effect_
+		{
+			public Vector2 position;
+		}
+		public Interact interact = new Interact();
+		[System.Serializable]
+		public class Interact
+		{
+			public Vector2 position;
+		}
+		public Step step = new Step();
+		[System.Serializable]
+		public class Step
+		{
+			public int effect = 2;
+			public int end = 4;
+			public int judge = 2;
+		}
+		public Time_ time = new Time_();
+		[System.Serializable]
+		public class Time_
+		{
+			public float end = 0.3f;
+			public float interval = 0.3f;
+		}
+	}
+	public _Clapping _clapping = new _Clapping();
+	[System.Serializable]
+	public class _Clapping
+	{
+		public _Time _time = new _Time();
+		[System.Serializable]
+		public class _Time
+		{
+			public Action_ action = new Action_();
+			[System.Serializable]
+			public class Action_
+			{
+				public float _1 = 0.3f;
+				public float _2 = 0.3f;
+			}
+			public float end = 0.3f;
+		}
+		public Effect_ effect = new Effect_();
+		[System.Serializable]
+		public class Effect_
+		{
+			public Position position = new Position();
+			[System.Serializable]
+			public class Position
+			{
+				public Vector2 kneel;
+				public Vector2 sit_Front;
+				public Vector2 sit_Side;
+				public Vector2 standard;
+			}
+		}
+	}
+	public _Drink _drink = new _Drink();
+	[System.Serializable]
+	public class _Drink
+	{
+		public Clink clink = new Clink();
+		[System.Serializable]
+		public class Clink
+		{
+			public Effect_ effect = new Effect_();
+			[System.Serializable]
+			public class Effect_
+			{
+				public Vector2 position;
+			}
+			public Position position = new Position();
+			[System.Serializable]
+			public class Position
+			{
+				public Vector2 kneel_Kneel;
+				public Vector2 kneel_Sit;
+				public Vector2 kneel_Stand;
+				public Vector2 sit_Kneel;
+				public Vector2 sit_Sit;
+				public Vector2 sit_Stand;
+				public Vector2 stand_Kneel;
+				public Vector2 stand_Sit;
+				public Vector2 stand_Stand;
+			}
+			public float range;
+			public Times times = new Times();
+			[System.Serializable]
+			public class Times
+			{
+				public float action = 0.3f;
+				public float end = 0.3f;
+				public float ready = 0.3f;
+				public float sit = 0.3f;
+			}
+		}
+		public Sound sound = new Sound();
+		[System.Serializable]
+		public class Sound
+		{
+			public float loop_Time = 0.3f;
+		}
+	}
+	public _Eat _eat = new _Eat();
+	[System.Serializable]
+	public class _Eat
+	{
+		public _Time _time = new _Time();
+		[System.Serializable]
+		public class _Time
+		{
+			public float action = 0.3f;
+			public float end = 0.3f;
+			public float ready = 0.3f;
+		}
+		public Effect_ effect = new Effect_();
+		[System.Serializable]
+		public class Effect_
+		{
+			public Vector2 position;
+		}
+		public Interact interact = new Interact();
+		[System.Serializable]
+		public class Interact
+		{
+			public Vector2 position;
+		}
+	}
+	public _Give _give = new _Give();
+	[System.Serializable]
+	public class _Give
+	{
+		public Get get = new Get();
+		[System.Serializable]
+		public class Get
+		{
+			public Position position = new Position();
+			[System.Serializable]
+			public class Position
+			{
+				public Vector2 kneel;
+				public Vector2 slant;
+			}
+			public float range;
+		}
+		public Give give = new Give();
+		[System.Serializable]
+		public class Give
+		{
+			public Position position = new Position();
+			[System.Serializable]
+			public class Position
+			{
+				public Vector2 kneel;
+				public Vector2 slant;
+			}
+			public float range;
+		}
+		public Times times = new Times();
+		[System.Serializable]
+		public class Times
+		{
+			public float action = 0.3f;
+			public float ready = 0.3f;
+		}
+	}
+	public _Gun_Shoot _gun_Shoot = new _Gun_Shoot();
+	[System.Serializable]
+	public class _Gun_Shoot
+	{
+		public _Time _time = new _Time();
+		[System.Serializable]
+		public class _Time
+		{
+			public float end = 0.3f;
+			public float shoot = 0.3f;
+		}
+		public Laser_Gun laser_Gun = new Laser_Gun();
+		[System.Serializable]
+		public class Laser_Gun
+		{
+			public Vector2 effect_Position;
+		}
+	}
+	public _Kiss _kiss = new _Kiss();
+	[System.Serializable]
+	public class _Kiss
+	{
+		public _Time _time = new _Time();
+		[System.Serializable]
+		public class _Time
+		{
+			public float action = 0.3f;
+			public float end = 0.3f;
+			public float ready = 0.3f;
+		}
+		public Effect_ effect = new Effect_();
+		[System.Serializable]
+		public class Effect_
+		{
+			public Vector2 position;
+		}
+		public Interact interact = new Interact();
+		[System.Serializable]
+		public class Interact
+		{
+			public Vector2 position;
+		}
+		public Size size = new Size();
+		[System.Serializable]
+		public class Size
+		{
+			public float width;
+		}
+	}
+	public _Rock_Paper_Scissors _rock_Paper_Scissors = new _Rock_Paper_Scissors();
+	[System.Serializable]
+	public class _Rock_Paper_Scissors
+	{
+		public _Time _time = new _Time();
+		[System.Serializable]
+		public class _Time
+		{
+			public float ready_Animation = 0.3f;
+		}
+		public Effect_ effect = new Effect_();
+		[System.Serializable]
+		public class Effect_
+		{
+			public Position position = new Position();
+			[System.Serializable]
+			public class Position
+			{
+				public Vector2 kneel;
+				public Vector2 sit_Side;
+				public Vector2 squat;
+				public Vector2 stand;
+			}
+		}
+	}
+	public _Slash _slash = new _Slash();
+	[System.Serializable]
+	public class _Slash
+	{
+		public _Time _time = new _Time();
+		[System.Serializable]
+		public class _Time
+		{
+			public Action_ action = new Action_();
+			[System.Serializable]
+			public class Action_
+			{
+				public float end = 0.3f;
+				public float slash = 0.3f;
+			}
+			public float end = 0.3f;
+			public float ready = 0.3f;
+		}
+		public Arm_Angle_Animation arm_Angle_Animation = new Arm_Angle_Animation();
+		[System.Serializable]
+		public class Arm_Angle_Animation
+		{
+			public Down down = new Down();
+			[System.Serializable]
+			public class Down
+			{
+				public AnimationCurve anim = AnimationCurve.Linear(0f, 0f, 1f, 0f);
+				public float start;
+			}
+			public Up up = new Up();
+			[System.Serializable]
+			public class Up
+			{
+				public AnimationCurve anim = AnimationCurve.Linear(0f, 0f, 1f, 0f);
+			}
+		}
+		public Interact interact = new Interact();
+		[System.Serializable]
+		public class Interact
+		{
+			public _Break _break = new _Break();
+			[System.Serializable]
+			public class _Break
+			{
+				public Vector2 position_Near;
+				public Vector2 position_Offset;
+			}
+			public Effect_ effect = new Effect_();
+			[System.Serializable]
+			public class Effect_
+			{
+				public Vector2 position;
+				public float radius;
+			}
+		}
+	}
+	public _Sneeze _sneeze = new _Sneeze();
+	[System.Serializable]
+	public class _Sneeze
+	{
+		public _Time _time = new _Time();
+		[System.Serializable]
+		public class _Time
+		{
+			public float action = 0.3f;
+			public float end = 0.3f;
+			public float ready = 0.3f;
+		}
+		public Effect_ effect = new Effect_();
+		[System.Serializable]
+		public class Effect_
+		{
+			public Position position = new Position();
+			[System.Serializable]
+			public class Position
+			{
+				public Vector2 squat;
+				public Vector2 standard;
+			}
+		}
+	}
+	public _Throw _throw = new _Throw();
+	[System.Serializable]
+	public class _Throw
+	{
+		public Action_ action = new Action_();
+		[System.Serializable]
+		public class Action_
+		{
+			public Time_ time = new Time_();
+			[System.Serializable]
+			public class Time_
+			{
+				public float _1 = 0.3f;
+				public float _2 = 0.3f;
+			}
+		}
+		public Charge charge = new Charge();
+		[System.Serializable]
+		public class Charge
+		{
+			public Sprite_ sprite = new Sprite_();
+			[System.Serializable]
+			public class Sprite_
+			{
+				public float time = 0.3f;
+			}
+			public float time = 0.3f;
+		}
+		public Speed speed = new Speed();
+		[System.Serializable]
+		public class Speed
+		{
+			public X x = new X();
+			[System.Serializable]
+			public class X
+			{
+				public float front_Offset_Rate = 0.5f;
+				public float increase = 120f;
+				public float standard = 120f;
+				public float up_Offset_Rate = 0.5f;
+			}
+			public Y y = new Y();
+			[System.Serializable]
+			public class Y
+			{
+				public float increase = 120f;
+				public float standard = 120f;
+				public float up_Increase_Offset;
+				public float up_Standard_Offset;
+			}
+		}
+	}
+	public _Umberlla _umberlla = new _Umberlla();
+	[System.Serializable]
+	public class _Umberlla
+	{
+		public Change change = new Change();
+		[System.Serializable]
+		public class Change
+		{
+			public _Time _time = new _Time();
+			[System.Serializable]
+			public class _Time
+			{
+				public float end = 0.3f;
+			}
+		}
+		public Effect_ effect = new Effect_();
+		[System.Serializable]
+		public class Effect_
+		{
+			public float time = 0.3f;
+		}
+		public Shelter shelter = new Shelter();
+		[System.Serializable]
+		public class Shelter
+		{
+			public Vector2 position;
+			public float range;
+		}
+		public Together together = new Together();
+		[System.Serializable]
+		public class Together
+		{
+			public Join join = new Join();
+			[System.Serializable]
+			public class Join
+			{
+				public Vector2 position;
+				public float range;
+			}
+			public Kiss kiss = new Kiss();
+			[System.Serializable]
+			public class Kiss
+			{
+				public Effect_ effect = new Effect_();
+				[System.Serializable]
+				public class Effect_
+				{
+					public Vector2 position;
+				}
+			}
+		}
+	}
+	public _Watering _watering = new _Watering();
+	[System.Serializable]
+	public class _Watering
+	{
+		public Effect_ effect = new Effect_();
+		[System.Serializable]
+		public class Effect_
+		{
+			public Vector2 position;
+		}
+		public Interact interact = new Interact();
+		[System.Serializable]
+		public class Interact
+		{
+			public Vector2 position_Near;
+			public Vector2 position_Offset;
+		}
+		public float time = 0.3f;
+	}
+	public _Whistle _whistle = new _Whistle();
+	[System.Serializable]
+	public class _Whistle
+	{
+		public _Time _time = new _Time();
+		[System.Serializable]
+		public class _Time
+		{
+			public Action_ action = new Action_();
+			[System.Serializable]
+			public class Action_
+			{
+				public float action = 0.3f;
+			}
+			public float end = 0.3f;
+			public float ready = 0.3f;
+		}
+	}
+}
