@@ -13,6 +13,8 @@ public class Character__State__Standard__Interact : MyBehaviour
     public Character__Sprite                sprite;
     public Character__State__Term           term;
     public Character__State__Standard       standard;
+    const int _Step_0 = 0;
+    const float Key__Time__Start = 0f;
     //Interact===============================================
         public _Stair   _stair = new _Stair();
     

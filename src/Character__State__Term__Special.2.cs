@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Character__State__Term__Special : MyBehaviour {
+public partial class Character__State__Term__Special : MyBehaviour {
 
 	/// <summary>
 	/// True for the whole toilet sequence in either facing: sitting, pissing, action, end and every

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Character__State__Term__Special : MyBehaviour {
+public partial class Character__State__Term__Special : MyBehaviour {
 
 	/// <summary>
 	/// A single id covers every swing state.

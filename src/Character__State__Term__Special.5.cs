@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Character__State__Term__Special : MyBehaviour {
+public partial class Character__State__Term__Special : MyBehaviour {
 
 	/// <summary>
 	/// Standard and action are the only tourist train ids.

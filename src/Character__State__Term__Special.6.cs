@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Character__State__Term__Special : MyBehaviour {
+public partial class Character__State__Term__Special : MyBehaviour {
 
 	/// <summary>
 	/// Piano ids come in front and side sets; each has idle, _1 and _2.

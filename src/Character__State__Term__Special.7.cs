@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class Character__State__Term__Special : MyBehaviour {
+public partial class Character__State__Term__Special : MyBehaviour {
 
 	/// <summary>
 	/// Idle, both blow ids and the blow end count as playing the trumpet.
