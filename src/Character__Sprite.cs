@@ -425,7 +425,7 @@ public class Character__Sprite : MyBehaviour
 		_Dressing.Types.Bodys.Foot _Foot = _Dressing.bodys[Body_Id].foot;
 		_Image.Foot_Pivots _Pivots = _Image.foot_Pivots[_Image.foot_Pivot.id.standard, Image_State];
 		_Image.Foot_Sprites _Sprites = _Image.foot_Sprites[_Foot.sprite, Image_State];
-		Character__Manager._Images.Depth.Leg _Depth = chr._images[Image_State].depth.foot;
+		Character__Manager._Images.Depth.Foot _Depth = chr._images[Image_State].depth.foot;
 
 		Color _Color = _Dressing._color.bodys[Dressing_Id[_Dressing._type._color.body]]._color.standard;
 		if (Color_Type == _Dressing._foot._color.type.motion)

@@ -191,11 +191,11 @@ public class Character__Sprite__Handheld : MyBehaviour
 			return;
 		}
 		// Up for light_Time, then down for light_Time.
-		float _Phase = (Time.time % (light_Time * 2f)) / light_Time;
+		float _Phase = (Time.frameCount * Time.deltaTime % (light_Time * 2f)) / light_Time;
 		if (_Phase > 1f)
 		{
 			_Phase = 2f - _Phase;
 		}
-		Sprite_Alpha(ref Image.handheld_Sprites[sprite_Light], Mathf.Lerp(light_Alpha_Min, 1f, _Phase));
+		Sprite_Alpha(ref Image.handheld_Sprites[sprite_Light], light_Alpha_Min + (1f - light_Alpha_Min) * _Phase);
 	}
 }

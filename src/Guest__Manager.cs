@@ -254,8 +254,8 @@ public class Guest__Manager : MyBehaviour
 			float _Right = _World.x + _Guest_.phy.collider.right;
 			float _Bottom = _World.y + _Guest_.phy.collider.bottom;
 			float _Top = _World.y + _Guest_.phy.collider.top;
-			if (Mathf.Max(Position_Prev.x, Position_Next.x) >= _Left && Mathf.Min(Position_Prev.x, Position_Next.x) <= _Right &&
-				Mathf.Max(Position_Prev.y, Position_Next.y) >= _Bottom && Mathf.Min(Position_Prev.y, Position_Next.y) <= _Top)
+			if (System.Math.Max(Position_Prev.x, Position_Next.x) >= _Left && System.Math.Min(Position_Prev.x, Position_Next.x) <= _Right &&
+				System.Math.Max(Position_Prev.y, Position_Next.y) >= _Bottom && System.Math.Min(Position_Prev.y, Position_Next.y) <= _Top)
 			{
 				Set(ref Position, _World + new Vector2(_Guest_.phy.collider.pivot.x, _Guest_.phy.collider.middle));
 				_Guest_._state.standard.ground._static.Stun();

@@ -238,7 +238,8 @@ public class Objects__Manager : MyBehaviour
 		if (o < 0) return;
 		Objects__Main _Main = scripts[Script_Id].objects[o];
 		Set(ref _Main.phy.position.world, Position);
-		Set(ref _Main.phy.speed, new Vector2(Speed_X, Speed_Y));
+		Set(ref _Main.phy.speed.x, Speed_X);
+		Set(ref _Main.phy.speed.y, Speed_Y);
 		_Main.State_Throw(Direction, Throw_State);
 	}
 	public void Bounce(int Script_Id, string Prev_Parent, int Prev_Id, string New_Parent, int New_Id, Vector2 Position, int Angle, int Speed)
