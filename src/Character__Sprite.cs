@@ -488,4 +488,21 @@ public class Character__Sprite : MyBehaviour
 		part.Beard_Set(ref Head, _Face, _Hat, Dressing_Id[_Dressing._type._color.hair], _Direction, _Dressing._face.beard.state.standard);
 		part.Mouth_Set(ref Head, _Face, _Hat, Dressing_Id[_Dressing._type._color.mouth], _Direction, _Dressing._face.mouth.state.standard);
 	}
+
+	/// <summary>
+	/// Where a part of a figure is in the world: its place added up through its parents, each
+	/// turned by the parent's facing (scale); turns of the parents are left out.
+	/// </summary>
+	public Vector2 Position_World(GameObject Obj)
+	{
+		Vector2 _Position = Vector2.zero;
+		Transform _Transform = Obj.transform;
+		while (_Transform != null)
+		{
+			Vector3 _Local = _Transform.localPosition;
+			_Position = new Vector2(_Local.x + _Position.x * _Transform.localScale.x, _Local.y + _Position.y * _Transform.localScale.y);
+			_Transform = _Transform.parent;
+		}
+		return _Position;
+	}
 }

@@ -198,4 +198,19 @@ public class Character__Sprite__Handheld : MyBehaviour
 		}
 		Sprite_Alpha(ref Image.handheld_Sprites[sprite_Light], light_Alpha_Min + (1f - light_Alpha_Min) * _Phase);
 	}
+
+	/// <summary>
+	/// Frame Step of the held item (a bubble wand, a whistle, a trumpet ...), by the name it shows.
+	/// </summary>
+	public void Step(ref Player__Image Image, int Step_)
+	{
+		string _Name = Image.handheld_Sprites[sprite_Item].spriteName;
+		int _Under = _Name.LastIndexOf(str_Underline);
+		int _Number;
+		if (_Under > 0 && int.TryParse(_Name.Substring(_Under + 1), out _Number))
+		{
+			_Name = _Name.Substring(0, _Under);
+		}
+		Sprite_Refresh(ref Image.handheld_Sprites[sprite_Item], _Name, Step_);
+	}
 }

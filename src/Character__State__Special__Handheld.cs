@@ -29,4 +29,16 @@ public class Character__State__Special__Handheld : MyBehaviour
 			public float end = 0.3f;
 		}
 	}
+
+	/// <summary>
+	/// Notes come out of the trumpet's bell.
+	/// </summary>
+	public void Trumpet_Effect(ref Player__Image Image, int Direction)
+	{
+		mag.effect._Set(mag.effect._id.musical_Note, sprite.Position_World(Image.handheld_Obj), Direction);
+	}
+	public void Trumpet_Handheld_Sprite(ref Player__Image Image, int[] Dressing_Id, int Step)
+	{
+		sprite.handheld.Step(ref Image, Step);
+	}
 }

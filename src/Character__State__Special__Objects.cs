@@ -280,4 +280,16 @@ public class Character__State__Special__Objects : MyBehaviour
 			}
 		}
 	}
+
+	/// <summary>
+	/// A running motorcycle shakes its rider: the figure bobs on even steps, faster on turbo.
+	/// </summary>
+	public void Motorcycle__Image__Update(ref Player__Image Image, int[] Dressing_Id, int Depth_Id, int State, ref int Step, int Step_Max, ref float Timer)
+	{
+		float _Time = chr.state.term.special.Motorcycle__Operate__Turbo(State) ? _motorcycle.sprite.shake._time.turbo : _motorcycle.sprite.shake._time.normal;
+		if (Term_Timer_Step_Loop(ref Step, 1, Step_Max, ref Timer, _Time, true))
+		{
+			PosSetY(Image.offset, Step % 2 == 0 ? _motorcycle.sprite.shake.position_Offset.y : 0f);
+		}
+	}
 }

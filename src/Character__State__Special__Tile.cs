@@ -370,4 +370,104 @@ public class Character__State__Special__Tile : MyBehaviour
 			public float[] speeds = new float[] { 1f, 0.5f, 0.25f };
 		}
 	}
+
+	public _Idle_Animation _idle_Animation = new _Idle_Animation();
+	[System.Serializable]
+	public class _Idle_Animation
+	{
+		/// <summary>
+		/// Seated, the upper arms sway by angle over time, as standing idle does.
+		/// </summary>
+		public float time = 2f;
+		public float angle = 5f;
+	}
+
+	/// <summary>
+	/// The seated idle sway: both upper arms swing from where they are and back, mirrored.
+	/// </summary>
+	public void Idle_Animation_Setup(Player__Image Image, ref float Timer, ref AnimationCurve Arm_Right_Root, ref AnimationCurve Arm_Left_Root)
+	{
+		Zero(ref Timer);
+		float _Time = _idle_Animation.time;
+		float _Angle = AngleZ(Image.arm_Right_Upper_Root);
+		Arm_Right_Root = new AnimationCurve(new Keyframe(0, _Angle), new Keyframe(Half(_Time), _Angle + Opposite(_idle_Animation.angle)), new Keyframe(_Time, _Angle));
+		_Angle = AngleZ(Image.arm_Left_Upper_Root);
+		Arm_Left_Root = new AnimationCurve(new Keyframe(0, _Angle), new Keyframe(Half(_Time), _Angle + _idle_Animation.angle), new Keyframe(_Time, _Angle));
+	}
+	public void Idle_Animation_Run(Player__Image Image, ref float Timer, AnimationCurve Arm_Right_Root, AnimationCurve Arm_Left_Root)
+	{
+		Term_Timer(ref Timer, _idle_Animation.time, true);
+		AngleSet(Image.arm_Right_Upper_Root, Arm_Right_Root.Evaluate(Timer));
+		AngleSet(Image.arm_Left_Upper_Root, Arm_Left_Root.Evaluate(Timer));
+	}
+
+	/// <summary>
+	/// Animation keeps the standing idle's type (standard) for the seated poses.
+	/// </summary>
+	public void Sit_Side_Idle_Animation_Setup(Player__Image Image, int[] Dressing_Id, ref int Animation, ref float Timer, ref AnimationCurve Arm_Right_Root, ref AnimationCurve Arm_Left_Root)
+	{
+		Set(ref Animation, chr.state.standard.ground._idle.animation.type.standard);
+		Idle_Animation_Setup(Image, ref Timer, ref Arm_Right_Root, ref Arm_Left_Root);
+	}
+	public void Sit_Side_Idle_Animation_Run(Player__Image Image, int[] Dressing_Id, int Animation, ref float Timer, AnimationCurve Arm_Right_Root, AnimationCurve Arm_Left_Root)
+	{
+		Idle_Animation_Run(Image, ref Timer, Arm_Right_Root, Arm_Left_Root);
+	}
+	public void Sit_Front_Idle_Animation_Setup(Player__Image Image, int[] Dressing_Id, ref int Animation, ref float Timer, ref AnimationCurve Arm_Right_Root, ref AnimationCurve Arm_Left_Root)
+	{
+		Set(ref Animation, chr.state.standard.ground._idle.animation.type.standard);
+		Idle_Animation_Setup(Image, ref Timer, ref Arm_Right_Root, ref Arm_Left_Root);
+	}
+	public void Sit_Front_Idle_Animation_Run(Player__Image Image, int[] Dressing_Id, int Animation, ref float Timer, AnimationCurve Arm_Right_Root, AnimationCurve Arm_Left_Root)
+	{
+		Idle_Animation_Run(Image, ref Timer, Arm_Right_Root, Arm_Left_Root);
+	}
+
+	//---Swing
+	public void Swing_Refresh(ref Player__Image Image, int[] Dressing_Id, int Step, int Depth_Id, int Direction)
+	{
+		int[] _Swing = _Image.state.swing;
+		sprite.Set__Body(ref Image, _Swing[((Step % _Swing.Length) + _Swing.Length) % _Swing.Length], Dressing_Id, false, Depth_Id);
+		ScaleSetX(Image.root, Direction);
+	}
+
+	//---Sleep
+	/// <summary>
+	/// The sleeper's nose bubble appears (its first, smallest frame).
+	/// </summary>
+	public void Sleep_Side_Bubble_Sprite(ref Player__Image Image)
+	{
+		Active(Image.head.nose_Plus_Obj, true);
+		Sprite_Refresh(ref Image.head.nose_Plus_Sprite, str_Player + str_Face + str_Nose + str_Plus, 1);
+	}
+	/// <summary>
+	/// The nose bubble swells a frame each Time, and bursts back to its first frame.
+	/// </summary>
+	public void Sleep_Side_Bubble_Run(ref Player__Image Image, ref int Step, ref float Timer, ref float Time_)
+	{
+		if (Term_Timer_Step_Loop(ref Step, 1, _sleep.side.sprite.step_Max, ref Timer, Time_, true))
+		{
+			Sprite_Refresh(ref Image.head.nose_Plus_Sprite, str_Player + str_Face + str_Nose + str_Plus, Step);
+		}
+	}
+	/// <summary>
+	/// Rolling in bed: even steps lie on the back, odd steps on the side.
+	/// </summary>
+	public void Sleep_Front_Roll_Sprite(ref Player__Image Image, int Step, int[] Dressing_Id, int Direction, int Depth_Id)
+	{
+		int _Image_State = Step % 2 == 0 ? _Image.state.sleep.front.standard : _Image.state.sleep.side.standard;
+		sprite.Set__Body(ref Image, _Image_State, Dressing_Id, false, Depth_Id);
+		ScaleSetX(Image.root, Direction);
+	}
+	/// <summary>
+	/// Dozing on the knees: the head nods through the kneel sleep frames each Time.
+	/// </summary>
+	public void Kneel_Sleep_Sprite_Run(ref Player__Image Image, int[] Dressing_Id, int Depth_Id, ref int Step, ref float Timer, ref float Time_)
+	{
+		int[] _Sleep = _Image.state.kneel.sleep;
+		if (Term_Timer_Step_Loop(ref Step, 0, _Sleep.Length - 1, ref Timer, Time_, true))
+		{
+			sprite.Set__Body(ref Image, _Sleep[Step], Dressing_Id, false, Depth_Id);
+		}
+	}
 }

@@ -87,4 +87,48 @@ public class Character__State__Special__Tile__Instrument : MyBehaviour
 		}
 		public int step_Max = 2;
 	}
+
+	public Character__State__Special__Tile tile;
+
+	/// <summary>
+	/// Where over the player the notes of a seated player rise from.
+	/// </summary>
+	public Vector2 musical_Note_Position = new Vector2(6f, 26f);
+
+	/// <summary>
+	/// A note rises over a seated player (piano, and the hits of the other instruments).
+	/// </summary>
+	public void Musical_Note_Effect_Sit(Physics__Manager.Physics Phy)
+	{
+		mag.effect._Set(mag.effect._id.musical_Note, mag.physics.Position_Offset(Phy, musical_Note_Position, 1, 1), Phy.direction);
+	}
+	public void Vibraphone_Effect(Physics__Manager.Physics Phy, int Direction)
+	{
+		mag.effect._Set(mag.effect._id.musical_Note, mag.physics.Position_Offset(Phy, musical_Note_Position, 1, 1), Direction);
+	}
+	public void Temple_Block_Effect(Physics__Manager.Physics Phy)
+	{
+		mag.effect._Set(mag.effect._id.temple_Block, mag.physics.Position_Offset(Phy, musical_Note_Position, 1, 1), Phy.direction);
+	}
+	/// <summary>
+	/// The ring of the struck drum (Type is an Effect__Type__Instrument._drum_Kit.type) at
+	/// Position from the player.
+	/// </summary>
+	public void Drum_Kit_Effect(Physics__Manager.Physics Phy, Vector2 Position, int Type, int Direction)
+	{
+		mag.effect.Set__Type(mag.effect._id.drum_Kit, mag.physics.Position_Offset(Phy, Position, 1, 1), Type, Direction);
+	}
+	public void Taiko_Effect(Physics__Manager.Physics Phy, Vector2 Effect_Position, int Effect_Type, int Direction)
+	{
+		mag.effect.Set__Type(mag.effect._id.taiko, mag.physics.Position_Offset(Phy, Effect_Position, 1, 1), Effect_Type, Direction);
+	}
+	public void Taiko_Idle_Animation_Setup(Player__Image Image, int[] Dressing_Id, ref int Animation, ref float Timer, ref AnimationCurve Arm_Right_Root, ref AnimationCurve Arm_Left_Root)
+	{
+		Set(ref Animation, chr.state.standard.ground._idle.animation.type.standard);
+		tile.Idle_Animation_Setup(Image, ref Timer, ref Arm_Right_Root, ref Arm_Left_Root);
+	}
+	public void Taiko_Idle_Animation_Run(Player__Image Image, int[] Dressing_Id, int Animation, ref float Timer, AnimationCurve Arm_Right_Root, AnimationCurve Arm_Left_Root)
+	{
+		tile.Idle_Animation_Run(Image, ref Timer, Arm_Right_Root, Arm_Left_Root);
+	}
 }

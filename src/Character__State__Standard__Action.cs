@@ -544,4 +544,124 @@ public class Character__State__Standard__Action : MyBehaviour
 			public float ready = 0.3f;
 		}
 	}
+
+	//---The held item's frames
+	public void Blow_Bubble_Handheld_Sprite(ref Player__Image Image, int Step)
+	{
+		sprite.handheld.Step(ref Image, Step);
+	}
+	public void Sneeze_Handheld_Sprite(ref Player__Image Image, int Step)
+	{
+		sprite.handheld.Step(ref Image, Step);
+	}
+	public void Whistle__Handheld__Sprite(ref Player__Image Image, int State, int Step)
+	{
+		sprite.handheld.Step(ref Image, Step);
+	}
+	/// <summary>
+	/// While whistling the whistle trills (frames 1 and 2 in turn) and puffs a note to the side,
+	/// or to the front when the character faces front.
+	/// </summary>
+	public void Whistle__Action__Run(ref Player__Image Image, ref int Step, ref float Timer, int State, Physics__Manager.Physics Phy)
+	{
+		if (Term_Timer(ref Timer, _whistle._time.action.action, true))
+		{
+			Set(ref Step, Step == 1 ? 2 : 1);
+			Whistle__Handheld__Sprite(ref Image, State, Step);
+			if (Step == 1)
+			{
+				int _Effect = chr._states[State].face.direction == _Dressing._face.direction.front ? mag.effect._id.whistle.front : mag.effect._id.whistle.side;
+				mag.effect._Set(_Effect, sprite.Position_World(Image.handheld_Obj), Phy.direction);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Rock, paper, scissors standing: the ready frames of the body's idle style.
+	/// </summary>
+	public void Rock_Paper_Scissors__Ready_Sprite(ref Player__Image Image, int Step, int[] Dressing_Id, int Depth_Id)
+	{
+		int _Idle = _Dressing.bodys[Dressing_Id[_Dressing._type.body]].body.idle;
+		int[] _Ready = _Image.state.rock_Paper_Scissors.standard.ready;
+		if (_Idle == _Dressing._body.idle.pocket)
+		{
+			_Ready = _Image.state.rock_Paper_Scissors.pocket.ready;
+		}
+		else if (_Idle == _Dressing._body.idle.kimono)
+		{
+			_Ready = _Image.state.rock_Paper_Scissors.kimono.ready;
+		}
+		chr.state.common.Rock_Paper_Scissors__Ready_Sprite(ref Image, _Ready, Step, Dressing_Id, Depth_Id);
+	}
+
+	//---Laser gun and light saber
+	/// <summary>
+	/// The colour of a laser gun's flash (an Effect__Type__Handheld._gun_Shoot.type).
+	/// </summary>
+	public int Gun_Shoot_Effect_Type(int[] Dressing_Id)
+	{
+		int _Id = Dressing_Id[_Dressing._type.handheld];
+		_Dressing._Id.Handheld._Laser_Item _Gun = _Dressing._id.handheld.laser_Gun;
+		Effect__Type__Handheld._Gun_Shoot.Type _Type = mag.effect._handheld._gun_Shoot.type;
+		if (_Id == _Gun.yellow) return _Type.yellow;
+		if (_Id == _Gun.green) return _Type.green;
+		if (_Id == _Gun.blue) return _Type.blue;
+		if (_Id == _Gun.purple) return _Type.purple;
+		if (_Id == _Gun.pink) return _Type.pink;
+		if (_Id == _Gun.white) return _Type.white;
+		return _Type.red;
+	}
+	/// <summary>
+	/// The sparks of a slash take the light saber's colour (white for anything else).
+	/// </summary>
+	public Color Slash_Effect_Hit_Color(int Handheld_Id)
+	{
+		_Dressing._Id.Handheld._Laser_Item _Saber = _Dressing._id.handheld.light_Saber;
+		if (Handheld_Id == _Saber.red) return new Color(1f, 0.2f, 0.2f);
+		if (Handheld_Id == _Saber.yellow) return new Color(1f, 0.9f, 0.2f);
+		if (Handheld_Id == _Saber.green) return new Color(0.3f, 1f, 0.3f);
+		if (Handheld_Id == _Saber.blue) return new Color(0.3f, 0.6f, 1f);
+		if (Handheld_Id == _Saber.purple) return new Color(0.7f, 0.4f, 1f);
+		if (Handheld_Id == _Saber.pink) return new Color(1f, 0.5f, 0.8f);
+		return Color.white;
+	}
+	/// <summary>
+	/// The sound of a slash that hits: a light saber hums on impact, anything else thumps.
+	/// </summary>
+	public int Slash_Sound_Hit(int Handheld_Id)
+	{
+		if (mag.dressing.handheld.Term__Light_Saber(Handheld_Id))
+		{
+			return _Sound._id.se.light_Saber_Hit;
+		}
+		return _Sound._id.se.heavy;
+	}
+	public int Slash_Sound_Swing(int Handheld_Id)
+	{
+		return _Sound._id.se.swing;
+	}
+
+	//---Umbrella
+	/// <summary>
+	/// Opening or shutting an umbrella swaps its dressing for the same colour's other state.
+	/// </summary>
+	public int Umberlla_Change_Handheld_Id(int Handheld_Id)
+	{
+		if (mag.dressing.handheld.Term__Umberlla__Close(Handheld_Id))
+		{
+			return Handheld_Id - _Dressing._id.handheld.umberlla.close.red + _Dressing._id.handheld.umberlla.open.red;
+		}
+		if (mag.dressing.handheld.Term__Umberlla__Open(Handheld_Id))
+		{
+			return Handheld_Id - _Dressing._id.handheld.umberlla.open.red + _Dressing._id.handheld.umberlla.close.red;
+		}
+		return Handheld_Id;
+	}
+	/// <summary>
+	/// Rain drips off an open umbrella.
+	/// </summary>
+	public void Umberlla_Effect(Player__Image Image)
+	{
+		mag.effect._Set(mag.effect._id.raindrop, sprite.Position_World(Image.handheld_Obj) + _umberlla.shelter.position, 0);
+	}
 }

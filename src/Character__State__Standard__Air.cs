@@ -214,4 +214,16 @@ public class Character__State__Standard__Air : MyBehaviour
 			}
 		}
 	}
+
+	/// <summary>
+	/// A flying broom leaves stars behind it.
+	/// </summary>
+	public void Broom_Fly_Effect(Player__Image Image, int State, int Handheld_Id)
+	{
+		mag.effect._Set(mag.effect._id.broom.star, sprite.Position_World(Image.handheld_Obj), ScaleX_Sign(Image.root));
+	}
+	int ScaleX_Sign(GameObject Obj)
+	{
+		return Obj.transform.localScale.x < 0f ? left : right;
+	}
 }

@@ -92,7 +92,7 @@ public class Effect__Manager : MyBehaviour
 	public _Id _id = new _Id();
 	public class _Id
 	{
-		public int brake_Smoke, move_Smoke, lava, debris, explode, sharp, raindrop, heart, eat, clink, clapping, rock_Paper_Scissors, watering, gun_Shoot, musical_Note, drum_Kit, temple_Block, taiko;
+		public int brake_Smoke, move_Smoke, lava, debris, sharp, raindrop, heart, eat, clink, clapping, rock_Paper_Scissors, watering, gun_Shoot, musical_Note, drum_Kit, temple_Block, taiko;
 		public int rain, snow, leaf, sakura, glow;
 		public Speed_Line speed_Line = new Speed_Line();
 		public class Speed_Line
@@ -137,7 +137,7 @@ public class Effect__Manager : MyBehaviour
 		public Tile tile = new Tile();
 		public class Tile
 		{
-			public int add, remove;
+			public int add, remove, explode;
 		}
 		public Bubble bubble = new Bubble();
 		public class Bubble
@@ -252,7 +252,7 @@ public class Effect__Manager : MyBehaviour
 		Order(ref Id, ref _id.tile.add);
 		Order(ref Id, ref _id.tile.remove);
 		Order(ref Id, ref _id.debris);
-		Order(ref Id, ref _id.explode);
+		Order(ref Id, ref _id.tile.explode);
 		Order(ref Id, ref _id.sharp);
 		Order(ref Id, ref _id.raindrop);
 		Order(ref Id, ref _id.rain);
@@ -432,7 +432,7 @@ public class Effect__Manager : MyBehaviour
 		else if (a == _id.taiko) _instrument.Taiko(Id);
 		else if (_tile.Term__Tile(a)) _tile.Tile_Set(Id);
 		else if (a == _id.debris) _tile.Debris(Id);
-		else if (a == _id.explode) _tile.Explode(Id);
+		else if (a == _id.tile.explode) _tile.Explode(Id);
 		else if (a == _id.sharp) _other.Sharp(Id);
 		else if (a == _id.raindrop) _other.Raindrop(Id);
 		else if (a == _id.rain) _background.Rain(Id);

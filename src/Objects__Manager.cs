@@ -249,6 +249,220 @@ public class Objects__Manager : MyBehaviour
 		scripts[Script_Id].objects[o].State_Bounce(New_Parent, New_Id, Position, Angle, Speed);
 	}
 
+	//---Gacha balls
+	/// <summary>
+	/// How fast a gacha ball leaves its machine, sideways and up.
+	/// </summary>
+	public Vector2 gacha_Ball_Speed = new Vector2(40f, 120f);
+
+	/// <summary>
+	/// A gacha ball (another player's, or the player's own) starts at Position_World rolling at
+	/// Speed_X; it is not saved.
+	/// </summary>
+	public int Add_Gacha_Ball(int Script_Id, Vector2 Position_World, int Speed_X)
+	{
+		int _Direction = Speed_X < 0 ? left : right;
+		int _Object_Id = Add(Script_Id, mag.converter.Position__World__To__Tile_World(Position_World), _Direction, false, false);
+		Objects__Main _Main = scripts[Script_Id].objects[_Object_Id];
+		Set(ref _Main.phy.position.world, Position_World);
+		Set(ref _Main.phy.speed.x, Speed_X);
+		_Main.Speed_Y_Heading(gacha_Ball_Speed.y);
+		return _Object_Id;
+	}
+	/// <summary>
+	/// The player works a gacha machine at Position_Tile: a ball of a random colour comes out of
+	/// its top towards the player's facing, and the other players see it too.
+	/// </summary>
+	public void Add_Gacha_Ball_Player(Vector2 Position_Tile, int Direction)
+	{
+		int _Script_Id = Random.Range(_Objects.id._object.gacha_Ball.red, _Objects.id._object.gacha_Ball.black + 1);
+		Vector2 _Position = MyExtension.TPS(Position_Tile) + new Vector2(MyExtension.Half(_Tile.pixel_Size), _Tile.pixel_Size);
+		int _Speed_X = (int)(gacha_Ball_Speed.x * Direction);
+		Add_Gacha_Ball(_Script_Id, _Position, _Speed_X);
+		mag.multi.passage.Objects_Add_Gacha_Ball(_Script_Id, _Position, _Speed_X);
+	}
+
+	//---Vehicle lights (another player's switch)
+	public void Bicycle_Light_Step(int Script_Id, string Parent_Name, int Parent_Id, int Step)
+	{
+		int o = Object_Id_By_Script_Parent(Script_Id, Parent_Name, Parent_Id);
+		if (o >= 0) scripts[Script_Id].objects[o].bicycle.Light_Set(Step);
+	}
+	public void Motorcycle_Light_Step(int Script_Id, string Parent_Name, int Parent_Id, int Step)
+	{
+		int o = Object_Id_By_Script_Parent(Script_Id, Parent_Name, Parent_Id);
+		if (o >= 0) scripts[Script_Id].objects[o].motorcycle.Light_Set(Step);
+	}
+
+	//---Display
+	/// <summary>
+	/// Whether the object is on the screen; then it is shown, and (unless a character holds it)
+	/// drawn where the screen sees it across the world's wrap.
+	/// </summary>
+	public bool Term__Display(Physics__Manager.Physics Phy, ref Vector2 Position_Display, int Display_Offset, GameObject Root, GameObject Pivot, bool Is_Parent)
+	{
+		if (mag.camera.Term__Display(Phy.position.world, ref Position_Display, Display_Offset))
+		{
+			Active(Pivot, true);
+			if (!Is_Parent)
+			{
+				PosSet(Root, Position_Display);
+			}
+			return true;
+		}
+		Active(Pivot, false);
+		return false;
+	}
+
+	//---What stands at a point
+	bool Term_Point(Objects__Main Main, Vector2 Position, float Margin = 0f)
+	{
+		Vector2 _World = Main.phy.position.world;
+		if (Position.x >= _World.x + Main.phy.collider.left - Margin && Position.x <= _World.x + Main.phy.collider.right + Margin &&
+			Position.y >= _World.y + Main.phy.collider.bottom - Margin && Position.y <= _World.y + Main.phy.collider.top + Margin)
+		{
+			return true;
+		}
+		return false;
+	}
+	/// <summary>
+	/// The free object at Position (none: false).
+	/// </summary>
+	bool Term_Point_Object(Vector2 Position, ref int Script_Id, ref int Object_Id)
+	{
+		for (int s = 0; s < scripts.Length; s++)
+		{
+			for (int o = 0; o < scripts[s].objects.Count; o++)
+			{
+				Objects__Main _Main = scripts[s].objects[o];
+				if (_Main != null && !Term_State_Parent(s, o) && _Main.state != _states.id.remove && Term_Point(_Main, Position))
+				{
+					Set(ref Script_Id, s);
+					Set(ref Object_Id, o);
+					return true;
+				}
+			}
+		}
+		return false;
+	}
+	/// <summary>
+	/// A press (the action key or a touch) on an animal startles it: it hops away from the press.
+	/// </summary>
+	public bool Term_Action(Vector2 Position, bool Is_Player)
+	{
+		int s = 0, o = 0;
+		if (Term_Point_Object(Position, ref s, ref o) && _Objects.objects[s].interact.action)
+		{
+			Objects__Main _Main = scripts[s].objects[o];
+			_Main.Direction_Set(Position.x > _Main.phy.position.world.x ? left : right);
+			_Main.Speed_Y_Heading(gacha_Ball_Speed.y);
+			return true;
+		}
+		return false;
+	}
+	/// <summary>
+	/// The eraser takes away the object at Position_World (those the eraser may take).
+	/// </summary>
+	public void Check_Clear(Vector2 Position_World)
+	{
+		int s = 0, o = 0;
+		if (Term_Point_Object(Position_World, ref s, ref o) && _Objects.objects[s].eraser)
+		{
+			Remove(s, o);
+		}
+	}
+	/// <summary>
+	/// The dropper picks the tile of the object at Position_World.
+	/// </summary>
+	public bool Check_Dropper(ref int Tile_Id, Vector2 Position_World)
+	{
+		int s = 0, o = 0;
+		if (Term_Point_Object(Position_World, ref s, ref o))
+		{
+			Set(ref Tile_Id, scripts[s].objects[o].tile_Id);
+			return true;
+		}
+		return false;
+	}
+
+	//---Hits
+	/// <summary>
+	/// A shot (script Script_Id, object Object_Id) going from Position_Prev to Position_Next hits
+	/// the first other object that shots hit: Position moves to it, and the object breaks, or two
+	/// shots cancel out.
+	/// </summary>
+	public bool Hit_Shoot(ref Vector2 Position, int Script_Id, int Object_Id, Vector2 Speed, Vector2 Position_Prev, Vector2 Position_Next)
+	{
+		for (int s = 0; s < scripts.Length; s++)
+		{
+			if (!_Objects.objects[s].state.shoot.hit)
+			{
+				continue;
+			}
+			for (int o = 0; o < scripts[s].objects.Count; o++)
+			{
+				Objects__Main _Main = scripts[s].objects[o];
+				if (_Main == null || (s == Script_Id && o == Object_Id) || _Main.state == _states.id.remove)
+				{
+					continue;
+				}
+				Vector2 _World = _Main.phy.position.world;
+				if (System.Math.Max(Position_Prev.x, Position_Next.x) >= _World.x + _Main.phy.collider.left && System.Math.Min(Position_Prev.x, Position_Next.x) <= _World.x + _Main.phy.collider.right &&
+					System.Math.Max(Position_Prev.y, Position_Next.y) >= _World.y + _Main.phy.collider.bottom && System.Math.Min(Position_Prev.y, Position_Next.y) <= _World.y + _Main.phy.collider.top)
+				{
+					Set(ref Position, _World + new Vector2(_Main.phy.collider.pivot.x, _Main.phy.collider.middle));
+					if (_Objects.objects[s].state.shoot.counteract)
+					{
+						_Main.State_Counteract();
+					}
+					else if (_Objects.objects[s].state.shoot.destory)
+					{
+						Remove(s, o);
+					}
+					return true;
+				}
+			}
+		}
+		return false;
+	}
+	/// <summary>
+	/// A slash at Position reaches the objects within Radius: each sparks in Effect_Color, and
+	/// breaks, or (a shot coming at the player) is struck back.
+	/// </summary>
+	public bool Hit_Slash(Vector2 Position, float Radius, Color Effect_Color)
+	{
+		bool _Hit = false;
+		for (int s = 0; s < scripts.Length; s++)
+		{
+			if (!_Objects.objects[s].state.slash.hit)
+			{
+				continue;
+			}
+			for (int o = 0; o < scripts[s].objects.Count; o++)
+			{
+				Objects__Main _Main = scripts[s].objects[o];
+				if (_Main == null || Term_State_Parent(s, o) || _Main.state == _states.id.remove || !Term_Point(_Main, Position, Radius))
+				{
+					continue;
+				}
+				True(ref _Hit);
+				mag.effect._handheld.Hit_Spark_(_Main.phy.position.world, Effect_Color);
+				int _Direction = _Main.phy.position.world.x < Position.x ? left : right;
+				if (_Main.Term_State_Bounce(_Direction))
+				{
+					// The struck-back shot becomes one of the player's own shots.
+					_Main.State_Bounce_Send(mag.player.Network_Name(), mag.player.states._gun_Shoot.id, _Direction);
+					mag.player.states._gun_Shoot.id++;
+				}
+				else if (_Objects.objects[s].state.slash.destory)
+				{
+					Remove(s, o);
+				}
+			}
+		}
+		return _Hit;
+	}
+
 	//---Terms on objects
 	public bool Term_Script_Object_Id(int Script_Id, int Object_Id)
 	{

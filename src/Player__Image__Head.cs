@@ -44,6 +44,7 @@ public class Player__Image__Head : MonoBehaviour
 	public UISprite beard_Sprite;
 	public GameObject mouth_Root, mouth_Obj;
 	public UISprite mouth_Sprite;
+	public UISprite nose_Plus_Sprite;
 
 	public GameObject hat_Trilinear_Root, hat_Trilinear_Obj;
 	public UISprite hat_Trilinear_Sprite;
