@@ -134,9 +134,9 @@ public class Character__State__Special__Objects : MyBehaviour
 		[System.Serializable]
 		public class Sound
 		{
-			public float idle;
-			public float normal;
-			public float turbo;
+			public int idle = 1;
+			public int normal = 2;
+			public int turbo = 3;
 		}
 		public Speed speed = new Speed();
 		[System.Serializable]
@@ -224,9 +224,9 @@ public class Character__State__Special__Objects : MyBehaviour
 		[System.Serializable]
 		public class Sound
 		{
-			public float idle;
-			public float normal;
-			public float turbo;
+			public int idle = 1;
+			public int normal = 2;
+			public int turbo = 3;
 		}
 		public Speed speed = new Speed();
 		[System.Serializable]

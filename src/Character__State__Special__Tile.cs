@@ -19,8 +19,8 @@ public class Character__State__Special__Tile : MyBehaviour
 		[System.Serializable]
 		public class _Step
 		{
-			public int charge;
-			public int shake;
+			public int charge = 1;
+			public int shake = 2;
 		}
 		public _Time _time = new _Time();
 		[System.Serializable]
@@ -31,12 +31,12 @@ public class Character__State__Special__Tile : MyBehaviour
 			public float defecate = 0.3f;
 		}
 		public AnimationCurve animation = AnimationCurve.Linear(0f, 0f, 1f, 0f);
-		public Vector2 position_Offset;
+		public float position_Offset;
 		public Shake shake = new Shake();
 		[System.Serializable]
 		public class Shake
 		{
-			public Vector2 position_Offset;
+			public float position_Offset;
 			public float time = 0.3f;
 		}
 		public Tissue tissue = new Tissue();
@@ -68,14 +68,14 @@ public class Character__State__Special__Tile : MyBehaviour
 		[System.Serializable]
 		public class Move
 		{
-			public float distance;
+			public int distance = 1;
 			public float time = 0.3f;
 			public Type_ type = new Type_();
 			[System.Serializable]
 			public class Type_
 			{
-				public int horizontal;
-				public int vertical;
+				public int horizontal = 1;
+				public int vertical = 2;
 			}
 		}
 	}
@@ -273,8 +273,8 @@ public class Character__State__Special__Tile : MyBehaviour
 			[System.Serializable]
 			public class _Step
 			{
-				public int sleep_Bubble;
-				public int start;
+				public int sleep_Bubble = 2;
+				public int start = 1;
 			}
 			public _Time _time = new _Time();
 			[System.Serializable]
@@ -334,11 +334,11 @@ public class Character__State__Special__Tile : MyBehaviour
 			[System.Serializable]
 			public class Offset
 			{
-				public float bottom;
-				public float left;
+				public Vector2 bottom;
+				public Vector2 left;
 				public Vector2 middle;
-				public float right;
-				public float top;
+				public Vector2 right;
+				public Vector2 top;
 			}
 		}
 		public Step step = new Step();
