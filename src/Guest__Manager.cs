@@ -149,15 +149,29 @@ public class Guest__Manager : MyBehaviour
 	}
 
 	//---Account
-	public void Account__Common__Set(string Name, bool Is_Logined, string Boku_Id, int[] Date_Register, int[] Portrait, string Introduce)
+	/// <summary>
+	/// Date_Register comes as the server writes a date and time (its numbers in order: year,
+	/// month, day ...), Portrait as _Portrait writes it.
+	/// </summary>
+	public void Account__Common__Set(string Name, bool Is_Logined, string Boku_Id, string Date_Register, string Portrait, string Introduce)
 	{
 		int _Id = 0;
 		if (!Term_Have_Guest(ref _Id, Name)) return;
 		Set(ref guests[_Id].account.is_Logined, Is_Logined);
 		Set(ref guests[_Id].account.boku_Id, Boku_Id);
-		guests[_Id].account.date_Register = Date_Register;
-		guests[_Id].account.portrait = Portrait;
+		guests[_Id].account.date_Register = Date_Numbers(Date_Register);
+		guests[_Id].account.portrait = _Portrait.String_To_Id(Portrait);
 		Set(ref guests[_Id].account.introduce, Introduce);
+	}
+	int[] Date_Numbers(string Date)
+	{
+		System.Text.RegularExpressions.MatchCollection _Numbers = System.Text.RegularExpressions.Regex.Matches(Date ?? string.Empty, "[0-9]+");
+		int[] _Date = new int[_Numbers.Count];
+		for (int a = 0; a < _Date.Length; a++)
+		{
+			_Date[a] = int.Parse(_Numbers[a].Value);
+		}
+		return _Date;
 	}
 	public void Account__User_Name__Set(string Name, string User_Name)
 	{
