@@ -81,12 +81,13 @@ namespace UnityEngine
         public static void SetInt(string key, int value) { Prefs[key] = value; }
         public static void SetString(string key, string value) { Prefs[key] = value ?? ""; }
         public static void DeleteKey(string key) { Prefs.Remove(key); }
+        internal static void Save_If_Used() { if (prefs != null) Save(); }
         public static void Save()
         {
             StringBuilder b = new StringBuilder();
             foreach (KeyValuePair<string, object> p in Prefs)
                 b.Append(Escape(p.Key)).Append('\t').Append(p.Value is int ? "i" : "s").Append('\t').Append(Escape(p.Value.ToString())).Append('\n');
-            File.WriteAllText(File_Path, b.ToString(), Encoding.UTF8);
+            File.WriteAllText(File_Path, b.ToString(), new UTF8Encoding(false));
         }
     }
 

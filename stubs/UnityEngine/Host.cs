@@ -28,13 +28,19 @@ namespace UnityEngine
         public static GameObject[] Roots()
         {
             List<GameObject> roots = new List<GameObject>();
-            foreach (GameObject o in objects) if (!o.destroyed && o.transform.parent == null) roots.Add(o);
+            foreach (GameObject o in objects) if (!o.destroyed && !o.asset && o.transform.parent == null) roots.Add(o);
             return roots.ToArray();
         }
-        /// <summary>Destroys every object now (before another scene is built).</summary>
+        /// <summary>Makes an object a prefab: taken out of the scene, it is only copied by Instantiate.</summary>
+        public static void Make_Asset(GameObject o)
+        {
+            o.transform.Set_Parent(null, false);
+            o.asset = true;
+        }
+        /// <summary>Destroys every object now, prefabs included (before another scene is built).</summary>
         public static void Clear_Scene()
         {
-            foreach (GameObject o in Roots()) o.Destroy_Now();
+            foreach (GameObject o in objects.ToArray()) if (o.transform.parent == null) o.Destroy_Now();
             coroutines.Clear();
             pending_Destroy.Clear();
         }
@@ -76,6 +82,9 @@ namespace UnityEngine
             time += Time.deltaTime;
             Time.frameCount++;
         }
+
+        /// <summary>The app quits: PlayerPrefs are written, as Unity does on quitting.</summary>
+        public static void Quit() { PlayerPrefs.Save_If_Used(); }
 
         // ---- device stand-ins that a test drives ----
         /// <summary>The keyboard last opened by TouchScreenKeyboard.Open (null if none).</summary>

@@ -72,6 +72,8 @@ namespace UnityEngine
     {
         internal List<Component> components = new List<Component>();
         internal bool active_Self = true;
+        // A prefab: kept outside the scene (not listed, hit or run), only copied by Instantiate.
+        internal bool asset;
         public Transform transform { get; private set; }
         public string tag { get; set; } = "Untagged";
         public int layer { get; set; }
@@ -89,6 +91,15 @@ namespace UnityEngine
         public bool activeInHierarchy
         {
             get { return active_Self && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+        }
+        internal bool In_Scene
+        {
+            get
+            {
+                Transform t = transform;
+                while (t.parent != null) t = t.parent;
+                return !destroyed && !t.gameObject.asset;
+            }
         }
         [Obsolete] public bool active { get { return activeInHierarchy; } }
         public void SetActive(bool value) { active_Self = value; }

@@ -36,7 +36,7 @@ namespace UnityEngine
             List<RaycastHit> hits = new List<RaycastHit>();
             foreach (GameObject o in Host.objects.ToArray())
             {
-                if (o.destroyed || !o.activeInHierarchy) continue;
+                if (!o.In_Scene || !o.activeInHierarchy) continue;
                 foreach (BoxCollider box in o.GetComponents<BoxCollider>())
                 {
                     if (!box.enabled) continue;
