@@ -80,7 +80,6 @@ namespace UnityEngine
             Input.keys_Down.Clear();
             Input.keys_Up.Clear();
             time += Time.deltaTime;
-            Time.frameCount++;
         }
 
         /// <summary>The app quits: PlayerPrefs are written, as Unity does on quitting.</summary>

@@ -4,8 +4,8 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-    public enum KeyCode { None = 0, Escape = 27, A = 97, D = 100, F = 102, G = 103, RightArrow = 275, LeftArrow = 276 }
+    public enum TouchPhase { Began, Moved, Stationary, Ended }
+    public enum KeyCode { Escape = 27, A = 97, D = 100, F = 102, G = 103, RightArrow = 275, LeftArrow = 276 }
 
     public struct Touch
     {
@@ -29,22 +29,20 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get; internal set; } = 1f / 60f;
-        public static int frameCount { get; internal set; }
     }
 
-    public enum TouchScreenKeyboardType { Default, ASCIICapable, NumbersAndPunctuation, URL, NumberPad, PhonePad, NamePhonePad, EmailAddress }
+    public enum TouchScreenKeyboardType { Default = 0, ASCIICapable = 1, NumberPad = 4 }
 
     // The on-screen keyboard: the host types into the open one (Host.Keyboard_Type) and closes it.
     public class TouchScreenKeyboard
     {
         public string text { get; set; }
         public bool done { get; set; }
-        public TouchScreenKeyboardType type { get; private set; }
         internal static TouchScreenKeyboard open;
 
         public static TouchScreenKeyboard Open(string text, TouchScreenKeyboardType keyboardType, bool autocorrection, bool multiline, bool secure, bool alert)
         {
-            open = new TouchScreenKeyboard { text = text ?? "", type = keyboardType };
+            open = new TouchScreenKeyboard { text = text ?? "" };
             return open;
         }
     }

@@ -43,8 +43,6 @@ namespace UnityEngine
         public GameObject gameObject { get { return _gameObject; } }
         public Transform transform { get { return _gameObject == null ? null : _gameObject.transform; } }
         public override string name { get { return _gameObject == null ? base.name : _gameObject.name; } set { if (_gameObject != null) _gameObject.name = value; } }
-        public string tag { get { return _gameObject.tag; } set { _gameObject.tag = value; } }
-        public T GetComponent<T>() { return _gameObject.GetComponent<T>(); }
         internal override void Destroy_Now()
         {
             base.Destroy_Now();
@@ -78,7 +76,6 @@ namespace UnityEngine
         public string tag { get; set; } = "Untagged";
         public int layer { get; set; }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -156,10 +153,7 @@ namespace UnityEngine
         }
     }
 
-    public class AsyncOperation
-    {
-        public bool isDone { get { return true; } }
-    }
+    public class AsyncOperation { }
 
     [AttributeUsage(AttributeTargets.Field)] public class HeaderAttribute : Attribute { public readonly string header; public HeaderAttribute(string header) { this.header = header; } }
     [AttributeUsage(AttributeTargets.Field)] public class SpaceAttribute : Attribute { public readonly float height; public SpaceAttribute(float height) { this.height = height; } }

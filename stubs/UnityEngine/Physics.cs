@@ -25,7 +25,6 @@ namespace UnityEngine
     public struct RaycastHit
     {
         public Collider collider { get; internal set; }
-        public float distance { get; internal set; }
     }
 
     public static class Physics
@@ -42,16 +41,15 @@ namespace UnityEngine
                     if (!box.enabled) continue;
                     Vector3 a = o.transform.InverseTransformPoint(ray.origin);
                     Vector3 b = o.transform.InverseTransformPoint(ray.GetPoint(maxDistance));
-                    float t;
-                    if (Segment_Hits_Box(a, b, box.center - box.size / 2f, box.center + box.size / 2f, out t))
-                        hits.Add(new RaycastHit { collider = box, distance = t * maxDistance });
+                    if (Segment_Hits_Box(a, b, box.center - box.size / 2f, box.center + box.size / 2f))
+                        hits.Add(new RaycastHit { collider = box });
                 }
             }
             return hits.ToArray();
         }
 
-        // Slab test of the segment a..b against the box min..max; t is the entry point (0..1).
-        static bool Segment_Hits_Box(Vector3 a, Vector3 b, Vector3 min, Vector3 max, out float t)
+        // Slab test of the segment a..b against the box min..max.
+        static bool Segment_Hits_Box(Vector3 a, Vector3 b, Vector3 min, Vector3 max)
         {
             float t0 = 0f, t1 = 1f;
             float[] from = { a.x, a.y, a.z }, to = { b.x, b.y, b.z }, lo = { min.x, min.y, min.z }, hi = { max.x, max.y, max.z };
@@ -60,16 +58,15 @@ namespace UnityEngine
                 float d = to[i] - from[i];
                 if (d == 0f)
                 {
-                    if (from[i] < lo[i] || from[i] > hi[i]) { t = 0f; return false; }
+                    if (from[i] < lo[i] || from[i] > hi[i]) return false;
                     continue;
                 }
                 float e = (lo[i] - from[i]) / d, f = (hi[i] - from[i]) / d;
                 if (e > f) { float s = e; e = f; f = s; }
                 if (e > t0) t0 = e;
                 if (f < t1) t1 = f;
-                if (t0 > t1) { t = 0f; return false; }
+                if (t0 > t1) return false;
             }
-            t = t0;
             return true;
         }
     }

@@ -31,7 +31,6 @@ namespace UnityEngine
             get { return _parent; }
             set { Set_Parent(value, true); }
         }
-        public void SetParent(Transform p) { Set_Parent(p, true); }
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
 

@@ -25,11 +25,9 @@ namespace UnityEngine
         byte[] data;
         string _error;
 
-        public string url { get; private set; }
         public WWW(string url) : this(url, null) { }
         public WWW(string url, WWWForm form)
         {
-            this.url = url;
             string mapped = Map(url);
             if (mapped == null) { _error = "no server for " + url + " (set SERVER_URL)"; done = true; return; }
             Task.Run(() => Load(mapped, form));
@@ -59,8 +57,7 @@ namespace UnityEngine
 
         public bool isDone { get { return done; } }
         public string error { get { return done ? _error : null; } }
-        public byte[] bytes { get { return done && data != null ? data : new byte[0]; } }
-        public string text { get { return Encoding.UTF8.GetString(bytes); } }
+        public string text { get { return done && data != null ? Encoding.UTF8.GetString(data) : ""; } }
         public void Dispose() { }
     }
 }
