@@ -59,8 +59,9 @@ public class Scene_Builder
     }
 
     // ---- the fields of one object (a component or a [Serializable] class in it) ----
-    void Fill(object target, GameObject holder, Scope scope, bool ui)
+    void Fill(object target, GameObject holder, Scope scope, bool ui, int depth = 0)
     {
+        if (depth > 7) return;  // Unity's serializer stops nesting too
         List<FieldInfo> fields = Fields(target.GetType());
         Dictionary<string, GameObject> objects = new Dictionary<string, GameObject>();
         Dictionary<string, GameObject[]> arrays = new Dictionary<string, GameObject[]>();
@@ -103,7 +104,7 @@ public class Scene_Builder
             {
                 object v = f.GetValue(target) ?? New(ft);
                 f.SetValue(target, v);
-                if (v != null) work.Enqueue(() => Fill(v, holder, scope, field_Ui));
+                if (v != null) work.Enqueue(() => Fill(v, holder, scope, field_Ui, depth + 1));
             }
             else if (ft.IsArray && ft.GetArrayRank() == 1 && Serializable(ft.GetElementType()))
             {
@@ -114,7 +115,7 @@ public class Scene_Builder
                 {
                     object v = a.GetValue(i) ?? New(ft.GetElementType());
                     a.SetValue(v, i);
-                    if (v != null) work.Enqueue(() => Fill(v, holder, scope, field_Ui));
+                    if (v != null) work.Enqueue(() => Fill(v, holder, scope, field_Ui, depth + 1));
                 }
                 f.SetValue(target, a);
             }
@@ -193,6 +194,7 @@ public class Scene_Builder
             work.Enqueue(() => Fill(c, o, s, ui));
             return c;
         }
+        if (t == typeof(BoxCollider) && on != null && on.GetComponent<BoxCollider>() != null) return on.GetComponent<BoxCollider>();
         if (on == null || on.GetComponent(t) != null) on = New_Object(index < 0 ? f.Name : f.Name + " " + index, holder, ui);
         if (t.Name == "UIAtlas") UnityEngine.Host.Make_Asset(on);
         Component e = on.AddComponent(t);
