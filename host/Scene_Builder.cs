@@ -176,8 +176,8 @@ public class Scene_Builder
         if (t.IsAbstract || t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour)) return null;
         if (t.Assembly == game && index < 0)
         {
-            // The scene's (or the prefab's) one component of this type.
-            Component found = scope.Find(t);
+            // The scene's (or the prefab's) one component of this type; a *Prefab part is never the scene's.
+            Component found = t.Name.EndsWith("Prefab") ? (scope.own.ContainsKey(t) ? scope.own[t] : null) : scope.Find(t);
             if (found != null) return found;
             GameObject o = New_Object(f.Name, holder, ui);
             Component c = o.AddComponent(t);
