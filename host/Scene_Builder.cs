@@ -28,6 +28,7 @@ public class Scene_Builder
     readonly Assembly game;
     readonly Queue<Action> work = new Queue<Action>(), prefabs = new Queue<Action>();
     int collider_Count;
+    readonly HashSet<GameObject> assets = new HashSet<GameObject>();
     const BindingFlags instance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
     public Component root;
@@ -134,15 +135,15 @@ public class Scene_Builder
         {
             GameObject parent = Parent(f, objects);
             if (parent == null) continue;
-            if (objects.ContainsKey(f.Name) && objects[f.Name] != parent) objects[f.Name].transform.parent = parent.transform;
-            if (arrays.ContainsKey(f.Name)) foreach (GameObject o in arrays[f.Name]) o.transform.parent = parent.transform;
+            if (objects.ContainsKey(f.Name) && objects[f.Name] != parent && !assets.Contains(objects[f.Name])) objects[f.Name].transform.parent = parent.transform;
+            if (arrays.ContainsKey(f.Name)) foreach (GameObject o in arrays[f.Name]) if (!assets.Contains(o)) o.transform.parent = parent.transform;
         }
         foreach (FieldInfo f in fields)
         {
             if (!typeof(Component).IsAssignableFrom(f.FieldType) || f.FieldType.Assembly == game) continue;
             Component c = f.GetValue(target) as Component;
             GameObject parent = Parent(f, objects);
-            if (c != null && parent != null && c.gameObject.transform.parent == holder.transform && !objects.ContainsValue(c.gameObject))
+            if (c != null && parent != null && c.gameObject.transform.parent == holder.transform && !objects.ContainsValue(c.gameObject) && !assets.Contains(c.gameObject))
                 c.gameObject.transform.parent = parent.transform;
         }
     }
@@ -152,7 +153,7 @@ public class Scene_Builder
     {
         string carried;
         bool prefab = f.Name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0;
-        if (prefab) UnityEngine.Host.Make_Asset(o);
+        if (prefab) { UnityEngine.Host.Make_Asset(o); assets.Add(o); }
         if (table.carries.TryGetValue(Key(f), out carried))
         {
             Component c = o.AddComponent(Game_Type(carried));
@@ -196,7 +197,7 @@ public class Scene_Builder
         }
         if (t == typeof(BoxCollider) && on != null && on.GetComponent<BoxCollider>() != null) return on.GetComponent<BoxCollider>();
         if (on == null || on.GetComponent(t) != null) on = New_Object(index < 0 ? f.Name : f.Name + " " + index, holder, ui);
-        if (t.Name == "UIAtlas") UnityEngine.Host.Make_Asset(on);
+        if (t.Name == "UIAtlas") { UnityEngine.Host.Make_Asset(on); assets.Add(on); }
         Component e = on.AddComponent(t);
         Setup(e);
         return e;

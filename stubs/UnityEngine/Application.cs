@@ -24,12 +24,12 @@ namespace UnityEngine
             }
         }
         // No browser here: the address is only logged.
-        public static void OpenURL(string url) { Console.WriteLine("OpenURL: " + url); }
+        public static void OpenURL(string url) { Host.log.WriteLine("OpenURL: " + url); }
     }
 
     public static class Debug
     {
-        public static void Log(object message) { Console.WriteLine(message); }
+        public static void Log(object message) { Host.log.WriteLine(message); }
     }
 
     // Kept in persistentDataPath/playerprefs.txt, one "key<TAB>i|s<TAB>value" a line, written on Save().
@@ -108,7 +108,7 @@ namespace UnityEngine
         }
         public T Call<T>(string methodName, params object[] args)
         {
-            Console.WriteLine("Android: " + name + "." + methodName);
+            Host.log.WriteLine("Android: " + name + "." + methodName);
             return default(T);
         }
     }

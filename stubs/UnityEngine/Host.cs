@@ -16,6 +16,8 @@ namespace UnityEngine
         static List<Action> next_Frame = new List<Action>();
 
         public static int screen_Width = 1280, screen_Height = 720;
+        /// <summary>Where Debug.Log and the device's notes go (standard output).</summary>
+        public static System.IO.TextWriter log = Console.Out;
         /// <summary>Game time in seconds: the sum of the frames' deltaTime.</summary>
         public static float time { get; private set; }
         /// <summary>The level asked for by Load_Level, not yet loaded (null if none).</summary>
