@@ -82,6 +82,7 @@ namespace UnityEngine
         public static void SetString(string key, string value) { Prefs[key] = value ?? ""; }
         public static void DeleteKey(string key) { Prefs.Remove(key); }
         internal static void Save_If_Used() { if (prefs != null) Save(); }
+        internal static void Forget() { prefs = null; }
         public static void Save()
         {
             StringBuilder b = new StringBuilder();

@@ -86,6 +86,18 @@ namespace UnityEngine
 
         /// <summary>The app quits: PlayerPrefs are written, as Unity does on quitting.</summary>
         public static void Quit() { PlayerPrefs.Save_If_Used(); }
+        /// <summary>For a second run in the same process: the engine's state back to a fresh start
+        /// (the saves on disk stay; the game's own static fields are not touched).</summary>
+        public static void Restart()
+        {
+            Clear_Scene();
+            next_Frame.Clear();
+            level_Requested = null;
+            time = 0f;
+            PlayerPrefs.Forget();
+            TouchScreenKeyboard.open = null;
+            Advertisement.ready = false;
+        }
 
         // ---- device stand-ins that a test drives ----
         /// <summary>The keyboard last opened by TouchScreenKeyboard.Open (null if none).</summary>
