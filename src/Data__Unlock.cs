@@ -2,7 +2,6 @@ using UnityEngine;
 
 public partial class Data__Unlock : MyBehaviour
 {
-    public Manager mag;
     //--------------------------------
     public void Tile( int Id , bool Is_Check_Link = true )
     {

@@ -6,6 +6,8 @@ public class Tile_Sprite__Home__Object : MyBehaviour {
 	//
 	public Manager        mag;
 	public Tile_Sprite__Manager ts;
+	const int _0_int = 0, _1_int = 1, _2_int = 2, _3_int = 3, _4_int = 4, _5_int = 5, _6_int = 6, _7_int = 7, _8_int = 8, _9_int = 9, _11_int = 11, _12_int = 12, _31_int = 31;
+	const float _0_float = 0f, _1_float = 1f, _1_5_float = 1.5f, _6_float = 6f, _12_float = 12f, _60_float = 60f, _360_float = 360f;
 	//
 	//--------
 	public _Button_Switch                 _button_Switch                 = new _Button_Switch();
