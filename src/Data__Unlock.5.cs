@@ -7,13 +7,7 @@ using UnityEngine.SceneManagement;
 using Photon.Pun;
 using Rnd = UnityEngine.Random;
 using UR = UnityEngine.Random;        // 0.0f ≤ n < 1.0f
-using Arr = UtilGraph;
 
-using static _Root;
-using static UtilGraph;
-using static _Tile.id.Wait;
-using static _Reference;
-using file = UtilGraph._Scene._Game._File;
 
 #endregion
 #region Unlock

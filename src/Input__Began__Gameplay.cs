@@ -61,7 +61,7 @@ public class Input__Began__Gameplay : MyBehaviour
             }
             else if ( Hit_Object == mag.ui.gameplay.storage.button_Hide_Obj )
             {
-                mag.ui.gameplay.Hide( _State.gameplay.hide );
+                mag.ui.gameplay.Hide( _State.gameplay.hide, false );
                 return true;
             }
             else if ( Hit_Object == mag.ui.gameplay.storage.button_Weather_Obj )
@@ -282,7 +282,7 @@ public class Input__Began__Gameplay : MyBehaviour
             // refused menu button or an unmatched network mode.
             if ( Hit_Object == mag.ui.gameplay.button_Hide )
             {
-                mag.ui.gameplay.Hide( _State.gameplay.hide );
+                mag.ui.gameplay.Hide( _State.gameplay.hide, false );
                 return true;
             }
             else if ( Hit_Object == mag.ui.gameplay.button_Take_Photo )

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Network_Battle_Network_RPC;
 
 public class Network__Multiplayer__Give_Candy : MyBehaviour
 {

@@ -1,5 +1,3 @@
-using ZenvaTia;
-using Network_Battle_Network_RPC;
 using UnityEngine;
 
 public class Network__Multiplayer__Give_Candy__Confirm : MyBehaviour

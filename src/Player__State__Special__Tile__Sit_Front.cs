@@ -1,7 +1,6 @@
 using UnityEngine;
 using DG.Tweening;
 
-using My;
 
 /// <summary>
 /// Front-facing seated state machine: each gesture has an entry method that sets the state id and

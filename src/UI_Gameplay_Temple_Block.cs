@@ -94,17 +94,17 @@ public class UI_Gameplay_Temple_Block : MyBehaviour
         {
             obj = Instantiate(prefab);
             obj.name = "Temple_Block";
-            ParentSet(obj: obj, parent: gp.root);
-            Obj_Reset(obj: obj);
+            ParentSet(Object_Child: obj, Object_Parent: gp.root);
+            Obj_Reset(Object: obj);
 
             cls = obj.GetComponent<UI_Gameplay_Temple_Block_Prefab>();
 
             // Anchored objects are pushed to half the screen height or width so they stick to the
             // screen edges.
-            PosSetY_Array(objs: cls.anchor_Top_Objs, value: _Screen._anchor.height_Half);
-            PosSetY_Array(objs: cls.anchor_Bottom_Objs, value: _Screen._anchor.height_Half.Opposite());
-            PosSetX_Array(objs: cls.anchor_Left_Objs, value: _Screen._anchor.width_Half.Opposite());
-            PosSetX_Array(objs: cls.anchor_Right_Objs, value: _Screen._anchor.width_Half);
+            PosSetY_Array(Object: cls.anchor_Top_Objs, Pos_Y: _Screen._anchor.height_Half);
+            PosSetY_Array(Object: cls.anchor_Bottom_Objs, Pos_Y: _Screen._anchor.height_Half.Opposite());
+            PosSetX_Array(Object: cls.anchor_Left_Objs, Pos_X: _Screen._anchor.width_Half.Opposite());
+            PosSetX_Array(Object: cls.anchor_Right_Objs, Pos_X: _Screen._anchor.width_Half);
             // Registers the overlay under its root id so the gameplay UI can find it.
             gp.roots[gp._roots.id.temple_Block] = obj;
 
@@ -258,13 +258,13 @@ public class UI_Gameplay_Temple_Block : MyBehaviour
         int value = _bell.step % 2;
         if (value == 0)
         {
-            AngleSet(cls.bell_Obj, value: _bell._main.angle.Opposite());
-            AngleSet(cls.bell_Bottom_Obj, value: _bell._bottom.angle);
+            AngleSet(cls.bell_Obj, Angle: _bell._main.angle.Opposite());
+            AngleSet(cls.bell_Bottom_Obj, Angle: _bell._bottom.angle);
         }
         else
         {
-            AngleSet(cls.bell_Obj, value: _bell._main.angle);
-            AngleSet(cls.bell_Bottom_Obj, value: _bell._bottom.angle.Opposite());
+            AngleSet(cls.bell_Obj, Angle: _bell._main.angle);
+            AngleSet(cls.bell_Bottom_Obj, Angle: _bell._bottom.angle.Opposite());
         }
     }
     private void Bell_Update()
@@ -275,7 +275,7 @@ public class UI_Gameplay_Temple_Block : MyBehaviour
             {
                 // Each time the step advances (every 0.1 s) the bell flips side; with step_Max 4
                 // the shake lasts about 0.4 s before the curve phase takes over.
-                if (Term_Timer_Step(ref _bell.step, ref _bell.timer, time: _bell.time))
+                if (Term_Timer_Step(ref _bell.step, ref _bell.timer, Time: _bell.time))
                 {
                     // The step has already been incremented here, so this second check catches the
                     // tick that reaches step_Max.
@@ -288,7 +288,7 @@ public class UI_Gameplay_Temple_Block : MyBehaviour
                         // The main bell rests at 0 while the bottom starts at 15, matching the
                         // curve's first key so the hand-off does not jump.
                         AngleSet(cls.bell_Obj, 0);
-                        AngleSet(cls.bell_Bottom_Obj, value: _bell._bottom.angle);
+                        AngleSet(cls.bell_Bottom_Obj, Angle: _bell._bottom.angle);
                     }
                 }
             }
@@ -296,7 +296,7 @@ public class UI_Gameplay_Temple_Block : MyBehaviour
             {
                 // The timer is reused from the shake phase; this branch expects it to restart from
                 // the step phase so the curve is evaluated from 0 to 1 s.
-                if (Term_Timer(ref _bell.timer, time: _bell._animation.time))
+                if (Term_Timer(ref _bell.timer, Time_: _bell._animation.time))
                 {
                     False(ref _bell.active);
                     AngleSet(cls.bell_Obj, 0);
@@ -306,7 +306,7 @@ public class UI_Gameplay_Temple_Block : MyBehaviour
                 {
                     // Only the bottom part follows the curve; the main bell stays at 0 for the
                     // rest of the swing.
-                    AngleSet(cls.bell_Bottom_Obj, value: _bell._animation.anim.Evaluate(timer: _bell.timer));
+                    AngleSet(cls.bell_Bottom_Obj, Angle: _bell._animation.anim.Evaluate(time: _bell.timer));
                 }
             }
         }
@@ -315,7 +315,7 @@ public class UI_Gameplay_Temple_Block : MyBehaviour
     private void Block()
     {
         // The block drops by 1 on a tap and springs back after 0.1 s in Block_Update.
-        PosSetY(cls.block_Obj, value: _block.position_Offset);
+        PosSetY(cls.block_Obj, Pos_Y: _block.position_Offset);
         Zero(ref _block.timer);
         True(ref _block.active);
     }
@@ -323,7 +323,7 @@ public class UI_Gameplay_Temple_Block : MyBehaviour
     {
         if(_block.active)
         {
-            if (Term_Timer(ref _block.timer, time: _block.time))
+            if (Term_Timer(ref _block.timer, Time_: _block.time))
             {
                 PosSetY(cls.block_Obj, 0);
                 False(ref _block.active);
@@ -369,9 +369,9 @@ public class UI_Gameplay_Temple_Block : MyBehaviour
     /// </summary>
     private void Input_Hit(int Sound_Id, Vector3 Position, ref bool Is_Effect)
     {
-        mag.player.sound.Play_Send(Sound_Id: Sound_Id);
+        mag.player.sound.Play_Send(Id: Sound_Id);
         Vector2 position = new Vector2(Position.x, Position.y);
-        mag.ui.eff._Set(id: mag.ui.eff._id.ring, Position: position, sub_Id: mag.ui.eff._ring._id.temple_Block);
+        mag.ui.eff._Set(Effect_Id: mag.ui.eff._id.ring, Position: position, Type: mag.ui.eff._ring._id.temple_Block);
         False(ref Is_Effect);
     }
     public void Input_Bell(Vector3 Position, ref bool Is_Effect)

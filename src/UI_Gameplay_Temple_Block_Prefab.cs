@@ -53,9 +53,9 @@ public class UI_Gameplay_Temple_Block_Prefab : MyBehaviour
         int direction = Global.layout.direction;
         // Direction is taken as a sign, so the top-left anchor sits at minus half the screen
         // width, mirrored when the layout direction flips.
-        PosSetX(anchor_Top_Left_Obj, value: _Screen.width.Half().Opposite() * direction);
+        PosSetX(anchor_Top_Left_Obj, Pos_X: _Screen.width.Half().Opposite() * direction);
 
         // The settings button is 15 units from centre on the same mirrored side.
-        PosSetX(button_UI_Obj, value: _layout.position_X.button_UI * direction);
+        PosSetX(button_UI_Obj, Pos_X: _layout.position_X.button_UI * direction);
     }
 }

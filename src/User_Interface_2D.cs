@@ -105,8 +105,8 @@ public class UI_Gameplay_Playback : MyBehaviour
         mag.ui.Fade_Set
         (
           forward,
-          speed:        fade_Speed,
-          state__End:   mag.ui.fade.states.playback.start_Out
+          Speed:        fade_Speed,
+          State:        mag.ui.fade.states.playback.start_Out
         );
 
         // Sound
@@ -159,13 +159,13 @@ public class UI_Gameplay_Playback : MyBehaviour
                     pivot_Y  = 0;
                 mag.graphic.Tile_Loop
                 (
-                  find_Id:          ref pivot_Id,
-                  find_Y:           ref pivot_Y,
-                  find_X:           i,
-                  find_Z:           j,
+                  X:                ref pivot_Id,
+                  Y:                ref pivot_Y,
+                  I:                i,
+                  J:                j,
 
-                  pivot_Left:       (int) mag.graphic.tile.world.bottom_Left.x,
-                  pivot_Bottom:     (int) mag.graphic.tile.world.bottom_Left.y
+                  Bottom_Left_X:    (int) mag.graphic.tile.world.bottom_Left.x,
+                  Bottom_Left_Y:    (int) mag.graphic.tile.world.bottom_Left.y
                 );
 
                 // Reset Objects
@@ -301,11 +301,11 @@ public class UI_Gameplay_Playback : MyBehaviour
             // Add Effect
             mag.effect._tile.Tile
             (
-              getter:   mag.tile.tiles,
-              which:    mag.effect._id.tile.add,
-              position: new Vector2(world_Id, world_Y),
-              tile_Id:  tile_Id,
-              mesh_Id:  mesh_Id
+              Tiles:    mag.tile.tiles,
+              Effect_Id: mag.effect._id.tile.add,
+              Position: new Vector2(world_Id, world_Y),
+              Depth:    tile_Id,
+              Id:       mesh_Id
             );
 
             // Remove Ready List
@@ -373,14 +373,14 @@ public class UI_Gameplay_Playback : MyBehaviour
             {
               mag.tile_Sprite._Set
               (
-                getter:   mag.tile.tiles,
-                tile_Id:  nTile_Id,
-                world_X:  n_World_X,
-                world_Y:  n_World_Y,
-                display_X: n_Display_X,
-                display_Z: n_Display_Z,
+                Tiles:    mag.tile.tiles,
+                Depth:    nTile_Id,
+                X:        n_World_X,
+                Y:        n_World_Y,
+                I:        n_Display_X,
+                J:        n_Display_Z,
 
-                world_Border: false
+                Is_Animation: false
               );
               mag.tile_Sprite.animation.Check
               (
@@ -468,8 +468,8 @@ public class UI_Gameplay_Playback : MyBehaviour
       mag.ui.Fade_Set
       (
         forward,
-        speed:   fade_Speed,
-        state__End: mag.ui.fade.states.playback.end_Out
+        Speed:   fade_Speed,
+        State:   mag.ui.fade.states.playback.end_Out
       );
     }
 
