@@ -4,15 +4,9 @@
 using UnityEngine;
 
 /// <summary>Base of every NGUI rectangle; here it carries only the alpha.</summary>
-public class UIRect : MonoBehaviour
+public abstract class UIRect : MonoBehaviour
 {
-    float _alpha = 1f;
-
-    public virtual float alpha
-    {
-        get { return _alpha; }
-        set { _alpha = value; }
-    }
+    public abstract float alpha { get; set; }
 }
 
 /// <summary>A drawn rectangle: size, depth, pivot and colour. Its alpha is its colour's alpha.</summary>
