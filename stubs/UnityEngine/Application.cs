@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine's Application, PlayerPrefs, Resources, Debug and the Android bridge of
 // a phone run headless: the platform is Android, saves go to the folder named by the environment
-// variable SAVE_PATH (default "save" in the working folder), and PlayerPrefs live in a file there.
+// variable SAVE_DIR (default "save" in the working folder), and PlayerPrefs live in a file there.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,7 +18,7 @@ namespace UnityEngine
         {
             get
             {
-                string path = Path.GetFullPath(Environment.GetEnvironmentVariable("SAVE_PATH") ?? "save");
+                string path = Path.GetFullPath(Environment.GetEnvironmentVariable("SAVE_DIR") ?? "save");
                 Directory.CreateDirectory(path);
                 return path;
             }
