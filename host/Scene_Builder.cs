@@ -125,8 +125,8 @@ public class Scene_Builder
                 // Unity's serializer never leaves these null.
                 if (ft == typeof(string)) f.SetValue(target, "");
                 else if (ft == typeof(AnimationCurve)) f.SetValue(target, new AnimationCurve());
-                else if (ft.IsArray && ft.GetArrayRank() == 1) f.SetValue(target, Array.CreateInstance(ft.GetElementType(), 0));
-                else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(target, Activator.CreateInstance(ft));
+                else if (ft.IsArray && ft.GetArrayRank() == 1 && Element(ft.GetElementType())) f.SetValue(target, Array.CreateInstance(ft.GetElementType(), 0));
+                else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && Element(ft.GetGenericArguments()[0])) f.SetValue(target, Activator.CreateInstance(ft));
             }
         }
 
@@ -302,6 +302,12 @@ public class Scene_Builder
     bool Serializable(Type t)
     {
         return t.IsClass && t.Assembly == game && !typeof(UnityEngine.Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false);
+    }
+    // A type whose arrays and lists Unity's serializer keeps.
+    bool Element(Type t)
+    {
+        return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(UnityEngine.Object).IsAssignableFrom(t)
+            || (t.IsValueType && t.Namespace == "UnityEngine") || t == typeof(AnimationCurve) || Serializable(t);
     }
     static object New(Type t)
     {
