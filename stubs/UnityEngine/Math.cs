@@ -150,17 +150,17 @@ namespace UnityEngine
         }
 
         // Hermite between the keys, clamped to the first and last value outside them.
-        public float Evaluate(float timer)
+        public float Evaluate(float time)
         {
             if (keys.Count == 0) return 0f;
-            if (timer <= keys[0].time) return keys[0].value;
+            if (time <= keys[0].time) return keys[0].value;
             Keyframe last = keys[keys.Count - 1];
-            if (timer >= last.time) return last.value;
+            if (time >= last.time) return last.value;
             int i = 1;
-            while (keys[i].time < timer) i++;
+            while (keys[i].time < time) i++;
             Keyframe k0 = keys[i - 1], k1 = keys[i];
             float dt = k1.time - k0.time;
-            float t = (timer - k0.time) / dt, t2 = t * t, t3 = t2 * t;
+            float t = (time - k0.time) / dt, t2 = t * t, t3 = t2 * t;
             return (2f * t3 - 3f * t2 + 1f) * k0.value + (t3 - 2f * t2 + t) * dt * k0.outTangent
                  + (-2f * t3 + 3f * t2) * k1.value + (t3 - t2) * dt * k1.inTangent;
         }
