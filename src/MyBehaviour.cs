@@ -7,7 +7,7 @@ using UnityEngine;
 
 using ArabicSupport;
 
-public class MyBehaviour : MonoBehaviour
+public partial class MyBehaviour : MonoBehaviour
 {
     public static int axis_X = 0, axis_Y = 1;
     /// <summary>

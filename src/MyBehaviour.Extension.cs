@@ -1,0 +1,42 @@
+using UnityEngine;
+
+/// <summary>
+/// The helpers that classes derived from MyBehaviour call by their bare names: the MyExtension
+/// helpers, and the named constants. As members they are found before any type of the same name
+/// (System.Half) that a using brings in.
+/// </summary>
+public partial class MyBehaviour
+{
+    public const int _0_int = 0, _1_int = 1, _2_int = 2, _3_int = 3, _4_int = 4, _5_int = 5, _6_int = 6, _7_int = 7, _8_int = 8, _9_int = 9, _11_int = 11, _12_int = 12, _31_int = 31;
+    public const float _0_float = 0f, _1_float = 1f, _1_5_float = 1.5f, _6_float = 6f, _12_float = 12f, _60_float = 60f, _360_float = 360f;
+
+    /// <summary>
+    /// World units per pixel of art: the world is measured in pixels (a tile is _Tile.pixel_Size).
+    /// </summary>
+    public static class Pixel
+    {
+        public const float value = 1f;
+    }
+
+    public static float Half(float Value) { return MyExtension.Half(Value); }
+    public static float Half(int Value) { return MyExtension.Half(Value); }
+    public static float Opposite(float Value) { return MyExtension.Opposite(Value); }
+    public static int Opposite(int Value) { return MyExtension.Opposite(Value); }
+    public static float TiMe(float Value) { return MyExtension.TiMe(Value); }
+    public static Vector2 TiMe(Vector2 Value) { return MyExtension.TiMe(Value); }
+    public static float TPS(float Tiles) { return MyExtension.TPS(Tiles); }
+    public static float TPS(int Tiles) { return MyExtension.TPS(Tiles); }
+    public static Vector2 TPS(Vector2 Tiles) { return MyExtension.TPS(Tiles); }
+    public static bool Inside(int Value, int Min, int Max) { return MyExtension.Inside(Value, Min, Max); }
+    public static bool Inside(float Value, float Min, float Max) { return MyExtension.Inside(Value, Min, Max); }
+    public static bool Inside_Equal(int Value, int Min, int Max) { return MyExtension.Inside_Equal(Value, Min, Max); }
+    public static bool Inside_Equal(float Value, float Min, float Max) { return MyExtension.Inside_Equal(Value, Min, Max); }
+    public static bool Outside(int Value, int Min, int Max) { return MyExtension.Outside(Value, Min, Max); }
+    public static bool Outside(float Value, float Min, float Max) { return MyExtension.Outside(Value, Min, Max); }
+    public static Vector2 PosXY(GameObject Object) { return MyExtension.PosXY(Object); }
+    public static float PosX(GameObject Object) { return MyExtension.PosX(Object); }
+    public static float PosY(GameObject Object) { return MyExtension.PosY(Object); }
+    public static float ScaleX(GameObject Object) { return MyExtension.ScaleX(Object); }
+    public static float ScaleY(GameObject Object) { return MyExtension.ScaleY(Object); }
+    public static float AngleZ(GameObject Object) { return MyExtension.AngleZ(Object); }
+}
