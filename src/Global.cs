@@ -372,13 +372,14 @@ public class Global
     public static _Application_Level _application_Level = new _Application_Level();
     public class _Application_Level
     {
-        public string title = "Title", main = "Main";
+        public string title = "title", main = "main";
     }
 
     public static void Application_Load_Level(string Level)
     {
-        // ENGINE HOOK (single call site): the engine stand-in loads the named scene.
-        Application.LoadLevel(Level);
+        // The engine's scene change: the host (UnityEngine.Host, not Unity API) loads the named
+        // scene at the end of the frame. This is the one call site to adapt to another engine.
+        Host.Load_Level(Level);
     }
 
     /// <summary>
