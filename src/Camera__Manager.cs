@@ -265,6 +265,19 @@ public partial class Camera__Manager : MyBehaviour {
 		}
 		return false;
 	}
+	/// <summary>
+	/// Visible when the horizontal distance is inside the half view. The display position is the
+	/// point from the player, with a wrapped point (Direction right or left) placed beyond that side.
+	/// </summary>
+	bool Term__Display__X(float D_Point_X, float Left, bool Is_Return, ref Vector2 Position_Display, int Direction, Vector2 Displacement) {
+		if(D_Point_X >= Left)
+			return false;
+		if(Is_Return) {
+			if(Direction == middle) Position_Display = Displacement;
+			else Position_Display = new Vector2(D_Point_X * Direction, Displacement.y);
+		}
+		return true;
+	}
 
 	public bool Term_Is_Not_Max() {
 		if(zoom.state == zoom.state_Max)

@@ -9,6 +9,9 @@ public partial class MyBehaviour
 {
     public const int _0_int = 0, _1_int = 1, _2_int = 2, _3_int = 3, _4_int = 4, _5_int = 5, _6_int = 6, _7_int = 7, _8_int = 8, _9_int = 9, _11_int = 11, _12_int = 12, _31_int = 31;
     public const float _0_float = 0f, _1_float = 1f, _1_5_float = 1.5f, _6_float = 6f, _12_float = 12f, _60_float = 60f, _360_float = 360f;
+    public const int zero = 0, one = 1, ten = 10;
+    public const float zero_Float = 0f;
+    public static readonly Vector2 zero_Vector_2 = Vector2.zero;
 
     /// <summary>
     /// World units per pixel of art: the world is measured in pixels (a tile is _Tile.pixel_Size).
@@ -20,6 +23,7 @@ public partial class MyBehaviour
 
     public static float Half(float Value) { return MyExtension.Half(Value); }
     public static float Half(int Value) { return MyExtension.Half(Value); }
+    public static Vector2 Half(Vector2 Value) { return MyExtension.Half(Value); }
     public static float Opposite(float Value) { return MyExtension.Opposite(Value); }
     public static int Opposite(int Value) { return MyExtension.Opposite(Value); }
     public static float TiMe(float Value) { return MyExtension.TiMe(Value); }
@@ -39,4 +43,19 @@ public partial class MyBehaviour
     public static float ScaleX(GameObject Object) { return MyExtension.ScaleX(Object); }
     public static float ScaleY(GameObject Object) { return MyExtension.ScaleY(Object); }
     public static float AngleZ(GameObject Object) { return MyExtension.AngleZ(Object); }
+
+    public static void Active__False(GameObject Object)
+    {
+        Active(Object, false);
+    }
+
+    /// <summary>
+    /// A viewport point (0..1 across the screen) as a position from the camera's centre, in the
+    /// units of the UI root that the camera shows: one UI pixel, times the camera's zoom.
+    /// </summary>
+    public static void Screen_To_Local(Camera Camera, Vector3 Viewport, ref Vector2 Local_Position)
+    {
+        Local_Position.x = (Viewport.x - 0.5f) * _Screen.width * Camera.orthographicSize;
+        Local_Position.y = (Viewport.y - 0.5f) * _Screen.height * Camera.orthographicSize;
+    }
 }

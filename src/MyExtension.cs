@@ -16,6 +16,10 @@ public static class MyExtension
     {
         return Value / 2f;
     }
+    public static Vector2 Half(this Vector2 Value)
+    {
+        return Value / 2f;
+    }
     public static float Opposite(this float Value)
     {
         return -Value;

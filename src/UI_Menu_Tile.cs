@@ -1,4 +1,5 @@
 using UnityEngine;
+using _ = MyExtension;
 
 public class UI_Menu_Tile : MyBehaviour
 {

@@ -43,7 +43,8 @@ public class _Screen
 
     public static void Init()
     {
-        scale = Mathf.Max(1, Mathf.FloorToInt(Screen.height / _height.standard));
+        scale = Mathf.FloorToInt(Screen.height / _height.standard);
+        if (scale < 1) scale = 1;
         width = Screen.width / scale;
         height = Screen.height / scale;
         ratio = (float)width / height;
@@ -60,9 +61,6 @@ public class _Screen
     {
         Root.scalingStyle = UIRoot.Scaling.Constrained;
         Root.manualHeight = height;
-        Root.manualWidth = width;
-        Root.fitHeight = true;
-        Root.fitWidth = false;
     }
 
     public static void Width_Get(ref int Width)
