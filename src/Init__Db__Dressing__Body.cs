@@ -226,7 +226,7 @@ public class Init__Db__Dressing__Body : MyBehaviour {
 		Order( ref i, ref _Dressing._id.body.male.sport.jacket.poloneck.cover.collar.waistcoat.shirt.trousers.White__Red__Grey__Red__Red__White );
 		Order( ref i, ref _Dressing._id.body.male.sport.jacket.poloneck.cover.collar.waistcoat.shirt.trousers.White__Pink__Grey__Pink__Pink__White );
 		// Jacket(Poloneck-Pocket)_Shirt-Shorts
-		Order( ref i, ref _Dressing._id.body.male.sport.jacket.poloneck.pocket.shirt.shorts.red__White__Red__Black__Red );
+		Order( ref i, ref _Dressing._id.body.male.sport.jacket.poloneck.pocket.shirt.shorts.white__Red__White__Black__Red );
 		Order( ref i, ref _Dressing._id.body.male.sport.jacket.poloneck.pocket.shirt.shorts.yellow__Orange_A__Yellow__Black__Black );
 		Order( ref i, ref _Dressing._id.body.male.sport.jacket.poloneck.pocket.shirt.shorts.yellow__Orange_B__Yellow__Black__Orange_B );
 		Order( ref i, ref _Dressing._id.body.male.sport.jacket.poloneck.pocket.shirt.shorts.white__Green_A__White__Black__Green_A );
