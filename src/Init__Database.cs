@@ -332,6 +332,78 @@ public class Init__Database : MyBehaviour {
 		_Dressing.handheld_Slot_Types = new _Dressing.Slot_Types[_Dressing.handheld_Slot_Type.number];
 
 		for (int i = 0; i < _Dressing.handheld_Slot_Types.Length; i++)	_Dressing.handheld_Slot_Types[i] = new _Dressing.Slot_Types();
+
+		Init__Dressing__Name();
+	}
+
+	/// <summary>
+	/// Numbers the name slots, atlases and kinds that the head, hat and body tables are read into.
+	/// </summary>
+	private void Init__Dressing__Name () {
+
+		int	order = -1;
+
+		Order(ref order, ref _Dressing._head.name.standard.joint);
+		Order(ref order, ref _Dressing._head.name.side.slim.standard);
+		Order(ref order, ref _Dressing._head.name.side.slim.cover);
+		Order(ref order, ref _Dressing._head.name.back.bald);
+		Order(ref order, ref _Dressing._head.name.number);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._hair.altas.male);
+		Order(ref order, ref _Dressing._hair.altas.small);
+		Order(ref order, ref _Dressing._hair.altas.female._short);
+		Order(ref order, ref _Dressing._hair.altas.female._long);
+		Order(ref order, ref _Dressing._hair.altas.female.other);
+		Order(ref order, ref _Dressing._hair.altas.female.middle.common);
+		Order(ref order, ref _Dressing._hair.altas.female.middle.other);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._hair.name.common.standard.slide);
+		Order(ref order, ref _Dressing._hair.name.common.front.down);
+		Order(ref order, ref _Dressing._hair.name.common.back.up);
+		Order(ref order, ref _Dressing._hair.name.common.number);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._hair.name.back.standard.up);
+		Order(ref order, ref _Dressing._hair.name.back.standard.slide);
+		Order(ref order, ref _Dressing._hair.name.back.number);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._hat.altas.standard);
+		Order(ref order, ref _Dressing._hat.altas.accessory);
+		Order(ref order, ref _Dressing._hat.altas.animal.farm);
+		Order(ref order, ref _Dressing._hat.altas.animal.home);
+		Order(ref order, ref _Dressing._hat.altas.animal.wild);
+		Order(ref order, ref _Dressing._hat.altas.animal.large);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._hat.name.standard.down);
+		Order(ref order, ref _Dressing._hat.name.standard.slide);
+		Order(ref order, ref _Dressing._hat.name.standard.mouth);
+		Order(ref order, ref _Dressing._hat.name.front.down);
+		Order(ref order, ref _Dressing._hat.name.front.mouth);
+		Order(ref order, ref _Dressing._hat.name.number);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._face.nose.standard);
+		Order(ref order, ref _Dressing._face.nose.side);
+		Order(ref order, ref _Dressing._face.nose.number);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._body.idle.standard);
+		Order(ref order, ref _Dressing._body.idle.droop.standard);
+		Order(ref order, ref _Dressing._body.idle.droop.close);
+		Order(ref order, ref _Dressing._body.idle.pocket);
+		Order(ref order, ref _Dressing._body.idle.slim);
+		Order(ref order, ref _Dressing._body.idle.kimono);
 	}
 
 	//============================================================
