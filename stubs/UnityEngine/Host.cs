@@ -16,6 +16,8 @@ namespace UnityEngine
         static List<Action> next_Frame = new List<Action>();
 
         public static int screen_Width = 1280, screen_Height = 720;
+        /// <summary>Where Debug.Log and the device's notes go (standard output).</summary>
+        public static System.IO.TextWriter log = Console.Out;
         /// <summary>Game time in seconds: the sum of the frames' deltaTime.</summary>
         public static float time { get; private set; }
         /// <summary>The level asked for by Load_Level, not yet loaded (null if none).</summary>
@@ -84,6 +86,18 @@ namespace UnityEngine
 
         /// <summary>The app quits: PlayerPrefs are written, as Unity does on quitting.</summary>
         public static void Quit() { PlayerPrefs.Save_If_Used(); }
+        /// <summary>For a second run in the same process: the engine's state back to a fresh start
+        /// (the saves on disk stay; the game's own static fields are not touched).</summary>
+        public static void Restart()
+        {
+            Clear_Scene();
+            next_Frame.Clear();
+            level_Requested = null;
+            time = 0f;
+            PlayerPrefs.Forget();
+            TouchScreenKeyboard.open = null;
+            Advertisement.ready = false;
+        }
 
         // ---- device stand-ins that a test drives ----
         /// <summary>The keyboard last opened by TouchScreenKeyboard.Open (null if none).</summary>
