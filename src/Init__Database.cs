@@ -337,7 +337,8 @@ public class Init__Database : MyBehaviour {
 	}
 
 	/// <summary>
-	/// Numbers the name slots, atlases and kinds that the head, hat and body tables are read into.
+	/// Numbers the name slots, atlases and kinds that the head, hat and body tables are read into, and
+	/// the face's (Init__Dressing__Face).
 	/// </summary>
 	private void Init__Dressing__Name () {
 
@@ -390,11 +391,7 @@ public class Init__Database : MyBehaviour {
 		Order(ref order, ref _Dressing._hat.name.front.mouth);
 		Order(ref order, ref _Dressing._hat.name.number);
 
-		order = -1;
-
-		Order(ref order, ref _Dressing._face.nose.standard);
-		Order(ref order, ref _Dressing._face.nose.side);
-		Order(ref order, ref _Dressing._face.nose.number);
+		Init__Dressing__Face();
 
 		order = -1;
 
@@ -404,6 +401,79 @@ public class Init__Database : MyBehaviour {
 		Order(ref order, ref _Dressing._body.idle.pocket);
 		Order(ref order, ref _Dressing._body.idle.slim);
 		Order(ref order, ref _Dressing._body.idle.kimono);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._foot._color.type.standard);
+		Order(ref order, ref _Dressing._foot._color.type.motion);
+	}
+
+	/// <summary>
+	/// Numbers the face's sides, directions and the kinds and states of its parts. The hat table
+	/// has one nose position per nose kind.
+	/// </summary>
+	private void Init__Dressing__Face () {
+
+		int	order = -1;
+
+		Order(ref order, ref _Dressing._face.right);
+		Order(ref order, ref _Dressing._face.left);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._face.eyes.type.eyeball);
+		Order(ref order, ref _Dressing._face.eyes.type.socket);
+		Order(ref order, ref _Dressing._face.eyes.type.number);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._face.eyes.state.standard);
+		Order(ref order, ref _Dressing._face.eyes.state.blink);
+		Order(ref order, ref _Dressing._face.eyes.state.tumble);
+		Order(ref order, ref _Dressing._face.eyes.state.kiss);
+		Order(ref order, ref _Dressing._face.eyes.state.defecate);
+		Order(ref order, ref _Dressing._face.eyes.state.sleep);
+		Order(ref order, ref _Dressing._face.eyes.state.shy);
+		Order(ref order, ref _Dressing._face.eyes.state.sneeze);
+		Order(ref order, ref _Dressing._face.eyes.state.number);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._face.nose.standard);
+		Order(ref order, ref _Dressing._face.nose.side);
+		Order(ref order, ref _Dressing._face.nose.number);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._face.beard.direction.standard);
+		Order(ref order, ref _Dressing._face.beard.direction.side);
+		Order(ref order, ref _Dressing._face.beard.direction.number);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._face.beard.state.standard);
+		Order(ref order, ref _Dressing._face.beard.state.horizontal);
+		Order(ref order, ref _Dressing._face.beard.state.vertical);
+		Order(ref order, ref _Dressing._face.beard.state.number);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._face.mouth.state.standard);
+		Order(ref order, ref _Dressing._face.mouth.state.side);
+		Order(ref order, ref _Dressing._face.mouth.state.horizontal);
+		Order(ref order, ref _Dressing._face.mouth.state.vertical);
+		Order(ref order, ref _Dressing._face.mouth.state.sneeze);
+		Order(ref order, ref _Dressing._face.mouth.state.defecate);
+		Order(ref order, ref _Dressing._face.mouth.state.piss);
+		Order(ref order, ref _Dressing._face.mouth.state._null);
+		Order(ref order, ref _Dressing._face.mouth.state.number);
+
+		order = -1;
+
+		Order(ref order, ref _Dressing._face.direction.standard);
+		Order(ref order, ref _Dressing._face.direction.side);
+		Order(ref order, ref _Dressing._face.direction.front);
+		Order(ref order, ref _Dressing._face.direction.number);
 	}
 
 	//============================================================
