@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using UnityEngine;
 
 /// <summary>
 /// Reads a catalogue table (src/Database/*.csv, copied beside the program) into rows of cells.
