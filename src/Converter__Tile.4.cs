@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using My;
 
 /*
     <Summary>
@@ -8,7 +7,7 @@ using My;
     </Summary>
 
 */
-public class Converter__Tile : MyBehaviour {
+public partial class Converter__Tile : MyBehaviour {
 
     #region ID Converter
 

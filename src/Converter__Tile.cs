@@ -1,4 +1,5 @@
 using UnityEngine;
+using static _Tile;
 
 public partial class Converter__Tile : MyBehaviour
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Life_.Photon.Walk;
 
 public partial class Converter__Tile : MyBehaviour {
 

@@ -1,23 +1,15 @@
 using UnityEngine;
 
 
-using static Nature__Planet;
-using static Nature__Obj__Flower;
 
 
 using static Tile__Manager;
 
 
-using static Tile__Manager__Update;
-
-using static NegativeSpace;
 
 
-using static Innovation;
-using static Game1;
-using static Save__Menu;
 
-using static Tile__Manager__Tags;
+
 
 
 using static Tile_Sprite__Manager;

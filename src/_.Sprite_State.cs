@@ -88,7 +88,7 @@ public class Tile_Sprite__State : MyBehaviour
    	   	   }
    	    	    //_Closet -> Setting
    	    	    //_Closets -> Bcs Depth Matter
-   	    	    ts._Set(Tiles, depth, x,y,i,j,single_Tile: true);
+   	    	    ts._Set(Tiles, depth, x,y,i,j,Is_Animation: true);
 	   }
    }
    /// <summary>
@@ -126,7 +126,7 @@ public class Tile_Sprite__State : MyBehaviour
    	   	   // Step is stored one lower than next, so a step of next-1 never equals next and this
    	   	   // branch runs on every call.
    	   	   Set(ref  Tiles[x,y,depth].state.step, (next - 1));//ここは−１
-   	   	   ts._Set(Tiles, depth, x,y,i,j,single_Tile: true);
+   	   	   ts._Set(Tiles, depth, x,y,i,j,Is_Animation: true);
    	   	   ///sound
    	   	   //Center Of Wait
    	   	   //6 16 <- Check On "how to get tile information"(google slide)
@@ -195,7 +195,7 @@ private bool Term_Run_Drum_Kit (int State)
    	 		}
    	 	}
    	 	////setting
-   	 	ts._Set(Tiles, depth, x,y,i,j,single_Tile: true);
+   	 	ts._Set(Tiles, depth, x,y,i,j,Is_Animation: true);
    	 }
    }
 ////------------------------------------------------------------
