@@ -193,36 +193,36 @@ public class Tile_Sprite__Animation : MyBehaviour
 
     /// <summary>
     /// Called for each drawn tile: keeps it for redrawing when it animates, and marks the looping
-    /// sound it makes in Sound (indexed by Graphic__Manager._sound._id).
+    /// sound it makes in animation_Sound (indexed by Graphic__Manager._sound._id).
     /// </summary>
-    public void Check(Tile__Manager.Tiles[,,] Tiles, int Tile_Id, int X, int Y, int I, int J, ref bool[] Sound)
+    public void Check(Tile__Manager.Tiles[,,] tile_Getter, int mesh_Id, int world_X, int world_Y, int display_X, int display_Z, ref bool[] animation_Sound)
     {
-        int depth = _Tile.tiles[Tile_Id].depth;
-        bool is_On = Tiles[X, Y, depth].toggle.state != off;
+        int depth = _Tile.tiles[mesh_Id].depth;
+        bool is_On = tile_Getter[world_X, world_Y, depth].toggle.state != off;
 
-        if (Term_Animation(Tile_Id))
+        if (Term_Animation(mesh_Id))
         {
             cells.Add(new Cell());
             int n = cells.Count - 1;
-            Set(ref cells[n].x, X);
-            Set(ref cells[n].y, Y);
-            Set(ref cells[n].i, I);
-            Set(ref cells[n].j, J);
+            Set(ref cells[n].x, world_X);
+            Set(ref cells[n].y, world_Y);
+            Set(ref cells[n].i, display_X);
+            Set(ref cells[n].j, display_Z);
             Set(ref cells[n].depth, depth);
         }
 
         Graphic__Manager._Sound._Id sound = mag.graphic._sound._id;
 
-        if (ts._home_Object.Term_Clock_Old(Tile_Id)) { True(ref Sound[sound.clock_Pendulum]); }
-        if (ts._nature_Element.Term__Fire(Tile_Id)) { True(ref Sound[sound.fire]); }
+        if (ts._home_Object.Term_Clock_Old(mesh_Id)) { True(ref animation_Sound[sound.clock_Pendulum]); }
+        if (ts._nature_Element.Term__Fire(mesh_Id)) { True(ref animation_Sound[sound.fire]); }
         if (is_On)
         {
-            if (ts._home_Kitchen.Term_Cooker(Tile_Id)) { True(ref Sound[sound.cooker]); }
-            if (ts._home_Kitchen.Term_Microwave_Oven(Tile_Id)) { True(ref Sound[sound.microwave]); }
-            if (ts._home_Object.Term_Fan_Stand_Dynamic_Small(Tile_Id)) { True(ref Sound[sound.fan]); }
-            if (ts._home_Toilet.Term_Fan_Exhaust(Tile_Id)) { True(ref Sound[sound.exhaust_Fan]); }
-            if (ts._home_Toilet.Term_Washer(Tile_Id)) { True(ref Sound[sound.washer]); }
-            if (ts._factory.Term_Gear_Small(Tile_Id)) { True(ref Sound[sound.gear]); }
+            if (ts._home_Kitchen.Term_Cooker(mesh_Id)) { True(ref animation_Sound[sound.cooker]); }
+            if (ts._home_Kitchen.Term_Microwave_Oven(mesh_Id)) { True(ref animation_Sound[sound.microwave]); }
+            if (ts._home_Object.Term_Fan_Stand_Dynamic_Small(mesh_Id)) { True(ref animation_Sound[sound.fan]); }
+            if (ts._home_Toilet.Term_Fan_Exhaust(mesh_Id)) { True(ref animation_Sound[sound.exhaust_Fan]); }
+            if (ts._home_Toilet.Term_Washer(mesh_Id)) { True(ref animation_Sound[sound.washer]); }
+            if (ts._factory.Term_Gear_Small(mesh_Id)) { True(ref animation_Sound[sound.gear]); }
         }
     }
 

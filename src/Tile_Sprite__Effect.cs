@@ -94,14 +94,14 @@ public class Tile_Sprite__Effect : MyBehaviour
             int I = 0, J = 0;
             mag.converter.Position__Tile_World__To__Tile_Display(ref I, ref J, lights[n].x, lights[n].y);
 
-            int level = Mathf.Clamp(_Tile.tiles[id].light_Level - 1, _Tile.light.small, _Tile.light.large);
+            int level = System.Math.Max(_Tile.light.small, System.Math.Min(_Tile.tiles[id].light_Level - 1, _Tile.light.large));
             int size = MyExtension.TPS(_light.sizes[level]);
 
             Tile__Effect effect = effects[n];
             Active(effect.obj, true);
             PosSet(effect.obj,
-                MyExtension.TPS(I + MyExtension.Half(_Tile.tiles[id].size.width)),
-                MyExtension.TPS(J - MyExtension.Half(_Tile.tiles[id].size.height)));
+                MyExtension.TPS(I + _Tile.tiles[id].size.width * 0.5f),
+                MyExtension.TPS(J - _Tile.tiles[id].size.height * 0.5f));
             Sprite_Refresh(ref effect.sprite, _light.sprite_Name);
             Sprite_Size(ref effect.sprite, size);
             Sprite_Color(ref effect.sprite, _light._color.white);

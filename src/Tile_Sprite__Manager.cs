@@ -515,7 +515,7 @@ public class Tile_Sprite__Manager : MyBehaviour
     /// Prepares Number sprites. An empty name leaves all names null; with depth suffixes set, each
     /// name gets its layer suffix appended.
     /// </summary>
-    public void Tile_Reset_Multi(int Id, int Number, string Sprite_Name = "", bool Is_Sprite_Name_Depth = false)
+    public void Tile_Reset_Multi(int Id, int Number = 2, string Sprite_Name = "", bool Is_Sprite_Name_Depth = false)
     {
         temp.sprite_Names = new string[Number];
 
@@ -759,7 +759,7 @@ public class Tile_Sprite__Manager : MyBehaviour
     /// Resets the neighbour flags; must run before Check_Same_* since those only ever set flags to
     /// true.
     /// </summary>
-    public void Same_Container(int Number)
+    public void Same_Container(int Number = 2)
     {
         temp.is_Same = new bool[Number];
         Falses(ref temp.is_Same);

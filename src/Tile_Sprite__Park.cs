@@ -763,7 +763,7 @@ public class Tile_Sprite__Park : MyBehaviour
 	private void Playground_Ladder_Set(int Id)
 	{
 		// set sprite names.
-		ts.Tile_Reset_Multi(Id, sprite_Name:_playground.sprite_Name.ladder, is_Combined:true);
+		ts.Tile_Reset_Multi(Id, 2, _playground.sprite_Name.ladder, true);
 
 		// ladder variations depending if there is no bottom/top joint.
 

@@ -96,7 +96,7 @@ public class Tile__Explode : MyBehaviour
         explosions.Add(new Explosion());
         int n = explosions.Count - 1;
         Set(ref explosions[n].position, Position);
-        Set(ref explosions[n].step, Mathf.Min(Step, _superposition.step.number - 1));
+        Set(ref explosions[n].step, System.Math.Min(Step, _superposition.step.number - 1));
     }
 
     void Explode(Vector2 Position, int Step)
@@ -192,7 +192,7 @@ public class Tile__Explode : MyBehaviour
     /// </summary>
     public void Receive_Range_(Vector2 Position, int Step)
     {
-        Range(Position, Mathf.Clamp(Step, 0, _superposition.step.number - 1));
+        Range(Position, System.Math.Max(0, System.Math.Min(Step, _superposition.step.number - 1)));
     }
 
     public void Receive_Camera_Shake_(Vector2 Position)

@@ -360,7 +360,7 @@ public class Tile__Manager : MyBehaviour
             for (int n = 0; n < Cls.sprites[d].Length; n++)
             {
                 // A layer with more sprites than depths gives the extra ones its last depth.
-                int depth = Depths[d][Mathf.Min(n, Depths[d].Length - 1)];
+                int depth = Depths[d][System.Math.Min(n, Depths[d].Length - 1)];
                 Sprite_Depth(ref Cls.sprites[d][n], Depth_Start + depth);
             }
         }

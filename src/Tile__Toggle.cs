@@ -276,8 +276,8 @@ public class Tile__Toggle : MyBehaviour
         if (Send_Type == _Tile.toggle.send_Type._switch) { return State < max ? State + 1 : 0; }
         if (Send_Type == _Tile.toggle.send_Type.on) { return max; }
         if (Send_Type == _Tile.toggle.send_Type.off) { return 0; }
-        if (Send_Type == _Tile.toggle.send_Type.add) { return Mathf.Min(State + 1, max); }
-        if (Send_Type == _Tile.toggle.send_Type.subtract) { return Mathf.Max(State - 1, 0); }
+        if (Send_Type == _Tile.toggle.send_Type.add) { return System.Math.Min(State + 1, max); }
+        if (Send_Type == _Tile.toggle.send_Type.subtract) { return System.Math.Max(State - 1, 0); }
         return State;
     }
 
