@@ -28,6 +28,7 @@ public class Scene_Builder
     readonly Assembly game;
     readonly Queue<Action> work = new Queue<Action>(), prefabs = new Queue<Action>();
     int collider_Count;
+    readonly HashSet<GameObject> assets = new HashSet<GameObject>();
     const BindingFlags instance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
     public Component root;
@@ -124,8 +125,8 @@ public class Scene_Builder
                 // Unity's serializer never leaves these null.
                 if (ft == typeof(string)) f.SetValue(target, "");
                 else if (ft == typeof(AnimationCurve)) f.SetValue(target, new AnimationCurve());
-                else if (ft.IsArray && ft.GetArrayRank() == 1) f.SetValue(target, Array.CreateInstance(ft.GetElementType(), 0));
-                else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(target, Activator.CreateInstance(ft));
+                else if (ft.IsArray && ft.GetArrayRank() == 1 && Element(ft.GetElementType())) f.SetValue(target, Array.CreateInstance(ft.GetElementType(), 0));
+                else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>) && Element(ft.GetGenericArguments()[0])) f.SetValue(target, Activator.CreateInstance(ft));
             }
         }
 
@@ -134,15 +135,15 @@ public class Scene_Builder
         {
             GameObject parent = Parent(f, objects);
             if (parent == null) continue;
-            if (objects.ContainsKey(f.Name) && objects[f.Name] != parent) objects[f.Name].transform.parent = parent.transform;
-            if (arrays.ContainsKey(f.Name)) foreach (GameObject o in arrays[f.Name]) o.transform.parent = parent.transform;
+            if (objects.ContainsKey(f.Name) && objects[f.Name] != parent && !assets.Contains(objects[f.Name])) objects[f.Name].transform.parent = parent.transform;
+            if (arrays.ContainsKey(f.Name)) foreach (GameObject o in arrays[f.Name]) if (!assets.Contains(o)) o.transform.parent = parent.transform;
         }
         foreach (FieldInfo f in fields)
         {
             if (!typeof(Component).IsAssignableFrom(f.FieldType) || f.FieldType.Assembly == game) continue;
             Component c = f.GetValue(target) as Component;
             GameObject parent = Parent(f, objects);
-            if (c != null && parent != null && c.gameObject.transform.parent == holder.transform && !objects.ContainsValue(c.gameObject))
+            if (c != null && parent != null && c.gameObject.transform.parent == holder.transform && !objects.ContainsValue(c.gameObject) && !assets.Contains(c.gameObject))
                 c.gameObject.transform.parent = parent.transform;
         }
     }
@@ -152,7 +153,7 @@ public class Scene_Builder
     {
         string carried;
         bool prefab = f.Name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0;
-        if (prefab) UnityEngine.Host.Make_Asset(o);
+        if (prefab) { UnityEngine.Host.Make_Asset(o); assets.Add(o); }
         if (table.carries.TryGetValue(Key(f), out carried))
         {
             Component c = o.AddComponent(Game_Type(carried));
@@ -176,8 +177,8 @@ public class Scene_Builder
         if (t.IsAbstract || t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour)) return null;
         if (t.Assembly == game && index < 0)
         {
-            // The scene's (or the prefab's) one component of this type.
-            Component found = scope.Find(t);
+            // The scene's (or the prefab's) one component of this type; a *Prefab part is never the scene's.
+            Component found = t.Name.EndsWith("Prefab") ? (scope.own.ContainsKey(t) ? scope.own[t] : null) : scope.Find(t);
             if (found != null) return found;
             GameObject o = New_Object(f.Name, holder, ui);
             Component c = o.AddComponent(t);
@@ -196,7 +197,7 @@ public class Scene_Builder
         }
         if (t == typeof(BoxCollider) && on != null && on.GetComponent<BoxCollider>() != null) return on.GetComponent<BoxCollider>();
         if (on == null || on.GetComponent(t) != null) on = New_Object(index < 0 ? f.Name : f.Name + " " + index, holder, ui);
-        if (t.Name == "UIAtlas") UnityEngine.Host.Make_Asset(on);
+        if (t.Name == "UIAtlas") { UnityEngine.Host.Make_Asset(on); assets.Add(on); }
         Component e = on.AddComponent(t);
         Setup(e);
         return e;
@@ -301,6 +302,12 @@ public class Scene_Builder
     bool Serializable(Type t)
     {
         return t.IsClass && t.Assembly == game && !typeof(UnityEngine.Object).IsAssignableFrom(t) && t.IsDefined(typeof(SerializableAttribute), false);
+    }
+    // A type whose arrays and lists Unity's serializer keeps.
+    bool Element(Type t)
+    {
+        return t.IsPrimitive || t.IsEnum || t == typeof(string) || typeof(UnityEngine.Object).IsAssignableFrom(t)
+            || (t.IsValueType && t.Namespace == "UnityEngine") || t == typeof(AnimationCurve) || Serializable(t);
     }
     static object New(Type t)
     {

@@ -1,6 +1,6 @@
 // Stand-in for UnityEngine's Application, PlayerPrefs, Resources, Debug and the Android bridge of
 // a phone run headless: the platform is Android, saves go to the folder named by the environment
-// variable SAVE_PATH (default "save" in the working folder), and PlayerPrefs live in a file there.
+// variable SAVE_DIR (default "save" in the working folder), and PlayerPrefs live in a file there.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,18 +18,18 @@ namespace UnityEngine
         {
             get
             {
-                string path = Path.GetFullPath(Environment.GetEnvironmentVariable("SAVE_PATH") ?? "save");
+                string path = Path.GetFullPath(Environment.GetEnvironmentVariable("SAVE_DIR") ?? "save");
                 Directory.CreateDirectory(path);
                 return path;
             }
         }
         // No browser here: the address is only logged.
-        public static void OpenURL(string url) { Console.WriteLine("OpenURL: " + url); }
+        public static void OpenURL(string url) { Host.log.WriteLine("OpenURL: " + url); }
     }
 
     public static class Debug
     {
-        public static void Log(object message) { Console.WriteLine(message); }
+        public static void Log(object message) { Host.log.WriteLine(message); }
     }
 
     // Kept in persistentDataPath/playerprefs.txt, one "key<TAB>i|s<TAB>value" a line, written on Save().
@@ -82,6 +82,7 @@ namespace UnityEngine
         public static void SetString(string key, string value) { Prefs[key] = value ?? ""; }
         public static void DeleteKey(string key) { Prefs.Remove(key); }
         internal static void Save_If_Used() { if (prefs != null) Save(); }
+        internal static void Forget() { prefs = null; }
         public static void Save()
         {
             StringBuilder b = new StringBuilder();
@@ -108,7 +109,7 @@ namespace UnityEngine
         }
         public T Call<T>(string methodName, params object[] args)
         {
-            Console.WriteLine("Android: " + name + "." + methodName);
+            Host.log.WriteLine("Android: " + name + "." + methodName);
             return default(T);
         }
     }
