@@ -41,6 +41,7 @@ public class Background__Manager : MyBehaviour
 	public void _Update()
 	{
 		period._Update();
+		weather._Update();
 	}
 
 	/// <summary>

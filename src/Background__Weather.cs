@@ -21,6 +21,7 @@ public class Background__Weather : MyBehaviour
 	public _Id _id = new _Id();
 	public _Rain _rain = new _Rain();
 	public _Glow _glow = new _Glow();
+	public _Effect _effect = new _Effect();
 
 	public void Init()
 	{
@@ -111,6 +112,59 @@ public class Background__Weather : MyBehaviour
 	public void Position_Refresh()
 	{
 		Refresh();
+	}
+	#endregion
+
+	#region Effect
+	/// <summary>
+	/// Runs once a frame: while the weather reaches the player, a new particle of it starts at
+	/// each interval (the effect places it around the view).
+	/// </summary>
+	public void _Update()
+	{
+		if (Term__Effect() && id != _id.standard)
+		{
+			if (Term_Timer(ref _effect.timer, Effect__Interval()))
+			{
+				Effect__New();
+			}
+		}
+	}
+	float Effect__Interval()
+	{
+		if (id == _id.rain) return _effect.interval.rain;
+		if (id == _id.thunderstorm) return _effect.interval.thunderstorm;
+		if (id == _id.snow) return _effect.interval.snow;
+		if (id == _id.leaf) return _effect.interval.leaf;
+		if (id == _id.sakura) return _effect.interval.sakura;
+		return _effect.interval.glow;
+	}
+	void Effect__New()
+	{
+		if (id == _id.rain)
+		{
+			mag.effect.Set__Type(mag.effect._id.background.rain, Vector2.zero, mag.effect._background._rain.type.rain);
+		}
+		else if (id == _id.thunderstorm)
+		{
+			mag.effect.Set__Type(mag.effect._id.background.rain, Vector2.zero, mag.effect._background._rain.type.thunderstorm);
+		}
+		else if (id == _id.snow)
+		{
+			mag.effect._Set(mag.effect._id.background.snow, Vector2.zero, 0);
+		}
+		else if (id == _id.leaf)
+		{
+			mag.effect._Set(mag.effect._id.background.leaf, Vector2.zero, 0);
+		}
+		else if (id == _id.sakura)
+		{
+			mag.effect._Set(mag.effect._id.background.sakura, Vector2.zero, 0);
+		}
+		else if (id == _id.glow)
+		{
+			mag.effect._Set(mag.effect._id.background.glow, Vector2.zero, 0);
+		}
 	}
 	#endregion
 
@@ -239,6 +293,24 @@ public class Background__Weather : MyBehaviour
 			{
 				public readonly float angle = 20f;
 			}
+		}
+	}
+	public class _Effect
+	{
+		public float timer;
+		public Interval interval = new Interval();
+
+		/// <summary>
+		/// Seconds between two new particles of each weather.
+		/// </summary>
+		public class Interval
+		{
+			public readonly float rain = 0.02f;
+			public readonly float thunderstorm = 0.01f;
+			public readonly float snow = 0.1f;
+			public readonly float leaf = 0.4f;
+			public readonly float sakura = 0.4f;
+			public readonly float glow = 0.3f;
 		}
 	}
 	public class _Glow

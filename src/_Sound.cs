@@ -330,7 +330,6 @@ public class _Sound : MyBehaviour
 		Audios a = new Audios();
 		a.obj = obj;
 		a.audio_Source = obj.AddComponent<AudioSource>();
-		a.audio_Source.playOnAwake = false;
 		a.audio_Source.clip = _audio[Id].clip;
 
 		_audio[Id].audios.Add(a);
