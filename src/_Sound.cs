@@ -427,7 +427,7 @@ public class _Sound : MyBehaviour
 		}
 		else
 		{
-			Set(ref A.volume, Mathf.Lerp(A.fade.from, A.fade.to, A.fade.timer / A.fade.time));
+			Set(ref A.volume, A.fade.from + (A.fade.to - A.fade.from) * A.fade.timer / A.fade.time);
 		}
 
 		A.audio_Source.volume = Volume__Setting(Id) * A.volume;
