@@ -396,13 +396,15 @@ public class _Sound : MyBehaviour
 	}
 
 	/// <summary>
-	/// Runs once a frame: advances the fades.
+	/// Runs once a frame: drops the sources that ended with their scene and advances the fades.
 	/// </summary>
 	public static void _Update()
 	{
 		for (int id = 0; id < _audio.Length; id++)
 		{
 			List<Audios> audios = _audio[id].audios;
+
+			audios.RemoveAll(x => x.audio_Source == null);
 
 			for (int i = 0; i < audios.Count; i++)
 			{
