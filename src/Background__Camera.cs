@@ -15,8 +15,6 @@ public class Background__Camera : MyBehaviour
 	public __Camera _camera = new __Camera();
 	public _Direction _direction = new _Direction();
 
-	WebCamTexture webCam;
-
 	public void Init()
 	{
 		Init__Direction();
@@ -118,7 +116,7 @@ public class Background__Camera : MyBehaviour
 	#region Open, Close
 	void Open()
 	{
-		webCam = new WebCamTexture(Device__Name());
+		WebCamTexture webCam = new WebCamTexture(Device__Name());
 		texture.mainTexture = webCam;
 		webCam.Play();
 
@@ -130,6 +128,8 @@ public class Background__Camera : MyBehaviour
 	}
 	void Close()
 	{
+		WebCamTexture webCam = texture.mainTexture as WebCamTexture;
+
 		if (webCam != null)
 		{
 			webCam.Stop();
