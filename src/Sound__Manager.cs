@@ -189,13 +189,6 @@ public class Sound__Manager : MyBehaviour
 
 	#region Bgm
 	/// <summary>
-	/// Starts the gameplay music, unless it is playing.
-	/// </summary>
-	public void Bgm__Gameplay()
-	{
-		Loop(_Sound._id.bgm.gameplay, _volume.bgm);
-	}
-	/// <summary>
 	/// Is_In true fades the gameplay music in (starting it if needed); false fades it out and
 	/// stops it.
 	/// </summary>
