@@ -1,10 +1,9 @@
 using UnityEngine;
 
 /// <summary>
-/// The far background behind the world (mag.bg.background). There is one background per entry
-/// of roots, in the order of the window's background buttons; its id is saved with the world.
-/// Each background has a picture for each period, and it moves slower than the world as the
-/// player walks and climbs.
+/// The far background behind the world (mag.bg.background). Its id is the index of the window's
+/// background button that chose it, and is saved with the world. Each background has a picture
+/// for each period, and it moves slower than the world as the player walks and climbs.
 /// </summary>
 public class Background__Bg : MyBehaviour
 {
@@ -12,8 +11,7 @@ public class Background__Bg : MyBehaviour
 	public Background__Period period;
 
 	public GameObject root;
-	public GameObject[] roots;
-	public UISprite[] sprites;
+	public UISprite sprite;
 
 	[System.NonSerialized]
 	public int id;
@@ -64,15 +62,10 @@ public class Background__Bg : MyBehaviour
 		}
 	}
 	/// <summary>
-	/// Shows the current background with its picture for the current period.
+	/// Draws the current background with its picture for the current period.
 	/// </summary>
 	public void Refresh()
 	{
-		for (int i = 0; i < roots.Length; i++)
-		{
-			Active(roots[i], i == id);
-		}
-
 		Sprite__Refresh(period.id);
 		Position__Refresh__X();
 		Position__Refresh__Y();
@@ -89,10 +82,7 @@ public class Background__Bg : MyBehaviour
 	}
 	void Sprite__Refresh(int Period)
 	{
-		if (id < sprites.Length)
-		{
-			Sprite_Refresh(ref sprites[id], _sprite_Name.standard + (id + 1).ToString() + "_" + _sprite_Name.periods[Period]);
-		}
+		Sprite_Refresh(ref sprite, _sprite_Name.standard + (id + 1).ToString() + "_" + _sprite_Name.periods[Period]);
 	}
 	#endregion
 
@@ -105,9 +95,9 @@ public class Background__Bg : MyBehaviour
 	{
 		float x = mag.player.phy.position.world.x * _parallax.rate;
 
-		if (id < sprites.Length && sprites[id].width > 0)
+		if (sprite.width > 0)
 		{
-			x %= sprites[id].width;
+			x %= sprite.width;
 		}
 
 		PosSetX(root, MyExtension.Opposite(x));
