@@ -10,7 +10,6 @@ public class Background__Bg : MyBehaviour
 	public Manager mag;
 	public Background__Period period;
 
-	public GameObject root;
 	public UISprite sprite;
 
 	[System.NonSerialized]
@@ -100,7 +99,7 @@ public class Background__Bg : MyBehaviour
 			x %= sprite.width;
 		}
 
-		PosSetX(root, MyExtension.Opposite(x));
+		PosSetX(sprite.gameObject, MyExtension.Opposite(x));
 	}
 	/// <summary>
 	/// Keeps the background on the horizon: it moves down as the player climbs, at a fraction of
@@ -110,7 +109,7 @@ public class Background__Bg : MyBehaviour
 	{
 		float horizon = MyExtension.TPS(mag.tile.world_Size.horizon);
 
-		PosSetY(root, (horizon - mag.player.phy.position.world.y) * _parallax.rate);
+		PosSetY(sprite.gameObject, (horizon - mag.player.phy.position.world.y) * _parallax.rate);
 	}
 	#endregion
 

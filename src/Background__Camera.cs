@@ -9,7 +9,6 @@ public class Background__Camera : MyBehaviour
 {
 	public Manager mag;
 
-	public GameObject root;
 	public UITexture texture;
 
 	public __Camera _camera = new __Camera();
@@ -20,7 +19,7 @@ public class Background__Camera : MyBehaviour
 		Init__Direction();
 
 		False(ref _camera.active);
-		Active(root, _camera.active);
+		Active(texture.gameObject, _camera.active);
 	}
 	/// <summary>
 	/// The direction ids are the indexes of the window's two choice buttons.
@@ -121,8 +120,8 @@ public class Background__Camera : MyBehaviour
 		webCam.Play();
 
 		True(ref _camera.active);
-		Active(root, _camera.active);
-		Active(mag.bg.background.root, false);
+		Active(texture.gameObject, _camera.active);
+		Active(mag.bg.background.sprite.gameObject, false);
 
 		Texture__Zoom();
 	}
@@ -136,8 +135,8 @@ public class Background__Camera : MyBehaviour
 		}
 
 		False(ref _camera.active);
-		Active(root, _camera.active);
-		Active(mag.bg.background.root, true);
+		Active(texture.gameObject, _camera.active);
+		Active(mag.bg.background.sprite.gameObject, true);
 	}
 	/// <summary>
 	/// Closes the webcam background if it is on, as the world is left for a menu or another
@@ -157,7 +156,7 @@ public class Background__Camera : MyBehaviour
 	{
 		if (_camera.active)
 		{
-			ScaleSet(root, mag.camera.cameras[mag.camera._id._default].orthographicSize);
+			ScaleSet(texture.gameObject, mag.camera.cameras[mag.camera._id._default].orthographicSize);
 		}
 	}
 	#endregion

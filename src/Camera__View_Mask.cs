@@ -9,15 +9,14 @@ public class Camera__View_Mask : MyBehaviour
 {
 	public Manager mag;
 
-	public GameObject root;
 	public GameObject pivot;
-	public UISprite sprite;
+	public UISprite pivot_Sprite;
 
 	public void Init()
 	{
 		// The mask is the size of the screen at zoom 1.
-		sprite.width = _Screen.width;
-		sprite.height = _Screen.height;
+		pivot_Sprite.width = _Screen.width;
+		pivot_Sprite.height = _Screen.height;
 
 		Pivot__Scale__Refresh();
 		Enable();
@@ -33,6 +32,6 @@ public class Camera__View_Mask : MyBehaviour
 	/// </summary>
 	public void Enable()
 	{
-		Active(root, Global.setting.graphic.is_Mask);
+		Active(pivot, Global.setting.graphic.is_Mask);
 	}
 }
