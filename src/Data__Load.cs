@@ -169,6 +169,8 @@ public class Data__Load : MyBehaviour
             }
         }
 
+        Write__Clear();
+
         if(mag.data.progress >= mag.data.progress_Length)
         {
             mag.data.files = null;
@@ -251,14 +253,19 @@ public class Data__Load : MyBehaviour
 
     //=== [ End ] ===
 
-    void End()
+    /// <summary>
+    /// Placing the saved tiles queues the same entries for writing; the files already hold them,
+    /// so the queues are emptied each frame rather than written back.
+    /// </summary>
+    void Write__Clear()
     {
-        // Placing the saved tiles queued the same entries for writing; the files already hold
-        // them, so the queues are emptied rather than written back.
         mag.data.write.tiles      .Clear();
         mag.data.write.objects    .Clear();
         mag.data.write.tile_States.Clear();
+    }
 
+    void End()
+    {
         Zero(ref mag.data.step);
 
         mag.init.step++;
