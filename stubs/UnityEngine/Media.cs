@@ -30,6 +30,10 @@ namespace UnityEngine
             return true;
         }
 
+        // The renderer's stand-in draws nothing: what is read from the screen is blank.
+        public void ReadPixels(Rect source, int destX, int destY) { png = null; }
+        public void Apply() { }
+
         public byte[] EncodeToPNG()
         {
             if (png != null) return (byte[])png.Clone();
