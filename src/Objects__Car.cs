@@ -192,7 +192,7 @@ public class Objects__Car : MyBehaviour
 
 		Init_Direction	(Direction);
 
-		Set_Y		(ref om._effect.position_Y_Offset, om.phy.collider.middle);
+		Set		(ref om._effect.position_Y_Offset, om.phy.collider.middle);
 
 		State_Standard	();
 	}
