@@ -29,7 +29,7 @@ public partial class MyBehaviour
     public static float TiMe(float Value) { return MyExtension.TiMe(Value); }
     public static Vector2 TiMe(Vector2 Value) { return MyExtension.TiMe(Value); }
     public static float TPS(float Tiles) { return MyExtension.TPS(Tiles); }
-    public static float TPS(int Tiles) { return MyExtension.TPS(Tiles); }
+    public static int TPS(int Tiles) { return MyExtension.TPS(Tiles); }
     public static Vector2 TPS(Vector2 Tiles) { return MyExtension.TPS(Tiles); }
     public static bool Inside(int Value, int Min, int Max) { return MyExtension.Inside(Value, Min, Max); }
     public static bool Inside(float Value, float Min, float Max) { return MyExtension.Inside(Value, Min, Max); }
@@ -43,6 +43,23 @@ public partial class MyBehaviour
     public static float ScaleX(GameObject Object) { return MyExtension.ScaleX(Object); }
     public static float ScaleY(GameObject Object) { return MyExtension.ScaleY(Object); }
     public static float AngleZ(GameObject Object) { return MyExtension.AngleZ(Object); }
+
+    /// <summary>
+    /// A position held in a Vector2 (as in physics), set like a GameObject's.
+    /// </summary>
+    public static void PosSet(ref Vector2 Position, float Pos_X, float Pos_Y)
+    {
+        Position.x = Pos_X;
+        Position.y = Pos_Y;
+    }
+    public static void PosSetX(ref Vector2 Position, float Pos_X)
+    {
+        Position.x = Pos_X;
+    }
+    public static void PosSetY(ref Vector2 Position, float Pos_Y)
+    {
+        Position.y = Pos_Y;
+    }
 
     public static void Active__False(GameObject Object)
     {

@@ -46,7 +46,7 @@ public static class MyExtension
     {
         return Tiles * _Tile.pixel_Size;
     }
-    public static float TPS(this int Tiles)
+    public static int TPS(this int Tiles)
     {
         return Tiles * _Tile.pixel_Size;
     }
@@ -88,6 +88,14 @@ public static class MyExtension
     public static bool Outside_Equal(this float Value, float Min, float Max)
     {
         return Value <= Min || Value >= Max;
+    }
+
+    /// <summary>
+    /// A valid index into an array of Length items: 0 to Length - 1.
+    /// </summary>
+    public static bool Inside_Id_Length(this int Id, int Length)
+    {
+        return Id >= 0 && Id < Length;
     }
 
     /// <summary>

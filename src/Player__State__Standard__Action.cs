@@ -42,7 +42,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 	/// one screen.
 	/// </summary>
 	public bool Term__Action__Standard__UI_Gameplay (Vector2 Position) {
-		int id = Zero;
+		int id = zero;
 		if (Term__Action__Standard__UI_Gameplay_ (ref id, Position, _Tile.id.office.calculator.grey, _Tile.interact.calculator)) {
 			mag.ui.gameplay.calculator.Open (id);
 			return true;
@@ -71,7 +71,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 		// Returning the player to idle before the screen opens keeps the action state from running
 		// underneath it.
 		if (_Tile.tiles[Id].interacts[Interact_Type]) {
-			standard.ground._static.Idle (false, Zero);
+			standard.ground._static.Idle (false, zero);
 			return true;
 		}
 		return false;
@@ -81,7 +81,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 	/// only then does releasing the action key end the carry.
 	/// </summary>
 	public void Action__Carry () {
-		state._Set (mag.character.state._id.action.carry, Zero, time_Interval_Action);
+		state._Set (mag.character.state._id.action.carry, zero, time_Interval_Action);
 		Set (ref ply.states.step, mag.character.state.standard.action._action.step.start);
 		// Held objects are drawn behind the body while carrying.
 		sprite.Objects_Position_Depth (mag.character.part.objects.position.action_Carry, _Sprite.depth.player_Images[ply._sprite.depth_Id].objects_Backs);
@@ -91,7 +91,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 		if (ply.states.step == mag.character.state.standard.action._action.step.start) {
 			Term_Timer_Step (ref ply.states.step, ref ply._sprite.timer, ply._sprite.time);
 		} else if (!mag.input.action.keep) {
-			standard.ground._static.Idle__Carry (false, Zero);
+			standard.ground._static.Idle__Carry (false, zero);
 		}
 	}
 	public void Action__Up (bool Is_Interact = true) {
@@ -144,7 +144,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 	}
 	private bool Term__Action__Up__UI_Gameplay_ (int Id, int Interact_Type) {
 		if (_Tile.tiles[Id].interacts[Interact_Type]) {
-			standard.ground._static.Idle (false, Zero);
+			standard.ground._static.Idle (false, zero);
 			return true;
 		}
 		return false;
@@ -156,7 +156,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 	/// </summary>
 	private void Action__Up__Check__Pick_Handheld (Vector2 Position) {
 		if (ply.Term_Handheld_Empty ()) {
-			for (int depth = Zero; depth < _Tile.depth.collider; ++ depth) {
+			for (int depth = zero; depth < _Tile.depth.collider; ++ depth) {
 				int id = mag.tile.Origin_Id (Position, depth);
 				if (mag.tile.term.Interact__Pick (id)) {
 					standard.ground._static.Pick__Handheld__Up_ (Position, depth, id);
@@ -166,10 +166,10 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 			}
 		} else if (Term__Action__Up__Pick_Handheld_Down (Position)) {
 			Vector2 position_Out = Vector2.zero;
-			int depth_Out = Zero;
-			int interact_Type = Zero;
+			int depth_Out = zero;
+			int interact_Type = zero;
 			bool data_Have = false;
-			int id_Have = Zero;
+			int id_Have = zero;
 			if (standard.ground._static.Term__Pick__Handheld__Down (ref position_Out, ref depth_Out, ref interact_Type, ref data_Have, ref id_Have, Position)) {
 				// A target that already holds data swaps it with the held item instead of a plain
 				// put-down.
@@ -186,7 +186,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 	/// Same depth scan as the pick-up branch above, but returns whether anything was picked.
 	/// </summary>
 	public bool Term__Action__Up__Pick_Handheld_Up (Vector2 Position_Tile) {
-		for (int depth = Zero; depth < _Tile.depth.collider; ++ depth) {
+		for (int depth = zero; depth < _Tile.depth.collider; ++ depth) {
 			int id = mag.tile.Origin_Id (Position_Tile, depth);
 			if (mag.tile.term.Interact__Pick (id)) {
 				standard.ground._static.Pick__Handheld__Up_ (Position_Tile, depth, id);
@@ -218,7 +218,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 	}
 
 	public void Eat__Tile__Ready () {
-		state.Set__Speed_Zero (mag.character.state._id.eat.ready, Zero, Zero);
+		state.Set__Speed_Zero (mag.character.state._id.eat.ready, zero, zero);
 	}
 	/// <summary>
 	/// The tile is removed and the eat effect plays only after the ready delay.
@@ -230,7 +230,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 		}
 	}
 	public void Eat__Tile__Action () {
-		state._Set (mag.character.state._id.eat.action, Zero, Zero);
+		state._Set (mag.character.state._id.eat.action, zero, zero);
 		Set (ref ply.states.step, mag.character.state.standard.action._action.step.start);
 		common.Eat__Tile__Effect (mag.character.state.standard.action._eat.effect.position);
 	}
@@ -249,7 +249,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 	}
 
 	public void Kiss__Ready () {
-		state.Set__Speed_Zero (mag.character.state._id.kiss.ready, Zero, Zero);
+		state.Set__Speed_Zero (mag.character.state._id.kiss.ready, zero, zero);
 	}
 	public void Kiss__Ready__Update () {
 		if (Term_Timer (ref ply._sprite.timer, mag.character.state.standard.action._kiss._time.ready)) {
@@ -257,7 +257,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 		}
 	}
 	public void Kiss__Action () {
-		state._Set (mag.character.state._id.kiss.action, Zero, Zero);
+		state._Set (mag.character.state._id.kiss.action, zero, zero);
 		Vector2 position = mag.physics.Position_Offset (ply.phy, mag.character.state.standard.action._kiss.effect.position);
 		common.Kiss (position);
 	}
@@ -269,7 +269,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 		}
 	}
 	private void Kiss__End () {
-		state._Set (mag.character.state._id.kiss.end, Zero, Zero);
+		state._Set (mag.character.state._id.kiss.end, zero, zero);
 	}
 	public void Kiss__End__Update () {
 		if (common.Term__Timer__Input_Action_Keep_False (ref ply._sprite.timer, mag.character.state.standard.action._kiss._time.end)) {
@@ -282,7 +282,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 	/// phase.
 	/// </summary>
 	public void Kiss__Combo () {
-		state._Set (mag.character.state._id.kiss.combo, Zero, Zero);
+		state._Set (mag.character.state._id.kiss.combo, zero, zero);
 	}
 	public void Kiss__Combo__Update () {
 		if (Term_Timer (ref ply._sprite.timer, mag.character.state.standard.action._kiss._time.action)) {
@@ -314,7 +314,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 	}
 	public void Clapping__End__Update () {
 		if (common.Term__Clapping__End__Update ()) {
-			standard.ground._static.Idle (false, Zero);
+			standard.ground._static.Idle (false, zero);
 		}
 	}
 
@@ -327,7 +327,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 		Rock_Paper_Scissors__Ready__Sprite_Refresh ();
 	}
 	public void Rock_Paper_Scissors__Ready__Animation () {
-		state._Set (mag.character.state._id.rock_Paper_Scissors.ready.animation, Zero, Zero);
+		state._Set (mag.character.state._id.rock_Paper_Scissors.ready.animation, zero, zero);
 		Rock_Paper_Scissors__Ready__Animation__Add_Refresh ();
 	}
 	public void Rock_Paper_Scissors__Ready__Animation__Update () {
@@ -337,7 +337,7 @@ public class Player__State__Standard__Action__Hand : MyBehaviour {
 	}
 	private void Rock_Paper_Scissors__Ready__Animation__Add_Refresh () {
 		// Step loops between 0 and 1, so the ready animation alternates two sprites each interval.
-		Add_Loop (ref ply.states.step, Zero, One, One, One);
+		Add_Loop (ref ply.states.step, zero, one, one, one);
 		Rock_Paper_Scissors__Ready__Sprite_Refresh ();
 	}
 	public void Rock_Paper_Scissors__Rock () {
