@@ -191,7 +191,8 @@ public class Character__Sprite__Handheld : MyBehaviour
 			return;
 		}
 		// Up for light_Time, then down for light_Time.
-		float _Phase = (Time.frameCount * Time.deltaTime % (light_Time * 2f)) / light_Time;
+		Image.handheld_Light_Timer = (Image.handheld_Light_Timer + Time.deltaTime) % (light_Time * 2f);
+		float _Phase = Image.handheld_Light_Timer / light_Time;
 		if (_Phase > 1f)
 		{
 			_Phase = 2f - _Phase;

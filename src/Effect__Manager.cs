@@ -93,7 +93,11 @@ public class Effect__Manager : MyBehaviour
 	public class _Id
 	{
 		public int brake_Smoke, move_Smoke, lava, debris, sharp, raindrop, heart, eat, clink, clapping, rock_Paper_Scissors, watering, gun_Shoot, musical_Note, drum_Kit, temple_Block, taiko;
-		public int rain, snow, leaf, sakura, glow;
+		public Background background = new Background();
+		public class Background
+		{
+			public int rain, snow, leaf, sakura, glow;
+		}
 		public Speed_Line speed_Line = new Speed_Line();
 		public class Speed_Line
 		{
@@ -255,11 +259,11 @@ public class Effect__Manager : MyBehaviour
 		Order(ref Id, ref _id.tile.explode);
 		Order(ref Id, ref _id.sharp);
 		Order(ref Id, ref _id.raindrop);
-		Order(ref Id, ref _id.rain);
-		Order(ref Id, ref _id.snow);
-		Order(ref Id, ref _id.leaf);
-		Order(ref Id, ref _id.sakura);
-		Order(ref Id, ref _id.glow);
+		Order(ref Id, ref _id.background.rain);
+		Order(ref Id, ref _id.background.snow);
+		Order(ref Id, ref _id.background.leaf);
+		Order(ref Id, ref _id.background.sakura);
+		Order(ref Id, ref _id.background.glow);
 	}
 
 	//---Pool
@@ -435,11 +439,11 @@ public class Effect__Manager : MyBehaviour
 		else if (a == _id.tile.explode) _tile.Explode(Id);
 		else if (a == _id.sharp) _other.Sharp(Id);
 		else if (a == _id.raindrop) _other.Raindrop(Id);
-		else if (a == _id.rain) _background.Rain(Id);
-		else if (a == _id.snow) _background.Snow(Id);
-		else if (a == _id.leaf) _background.Leaf(Id);
-		else if (a == _id.sakura) _background.Sakura(Id);
-		else if (a == _id.glow) _background.Glow(Id);
+		else if (a == _id.background.rain) _background.Rain(Id);
+		else if (a == _id.background.snow) _background.Snow(Id);
+		else if (a == _id.background.leaf) _background.Leaf(Id);
+		else if (a == _id.background.sakura) _background.Sakura(Id);
+		else if (a == _id.background.glow) _background.Glow(Id);
 	}
 
 	//---Each frame
@@ -480,11 +484,11 @@ public class Effect__Manager : MyBehaviour
 		else if (a == _id.musical_Note) _instrument.Musical_Note__Update(Id);
 		else if (a == _id.debris) _tile.Debris__Update(Id);
 		else if (a == _id.sharp) _other.Sharp__Update(Id);
-		else if (a == _id.rain) _background.Rain__Update(Id);
-		else if (a == _id.snow) _background.Snow__Update(Id);
-		else if (a == _id.leaf) _background.Leaf__Update(Id);
-		else if (a == _id.sakura) _background.Sakura__Update(Id);
-		else if (a == _id.glow) _background.Glow__Update(Id);
+		else if (a == _id.background.rain) _background.Rain__Update(Id);
+		else if (a == _id.background.snow) _background.Snow__Update(Id);
+		else if (a == _id.background.leaf) _background.Leaf__Update(Id);
+		else if (a == _id.background.sakura) _background.Sakura__Update(Id);
+		else if (a == _id.background.glow) _background.Glow__Update(Id);
 		else Update__Standard(Id);
 	}
 

@@ -32,6 +32,11 @@ public class Player__Image : MonoBehaviour
 	/// </summary>
 	public GameObject handheld_Root, handheld_Angle, handheld_Obj;
 	public UISprite[] handheld_Sprites;
+	/// <summary>
+	/// Where the held item's light is in its breathing (Character__Sprite__Handheld).
+	/// </summary>
+	[System.NonSerialized]
+	public float handheld_Light_Timer;
 
 	public UISprite neck_Sprite;
 

@@ -545,7 +545,7 @@ public class Player__State__Special__Objects__Vehicle__Motorcycle : MyBehaviour 
 	/// it.
 	/// </summary>
 	private void State__Set (int State) {
-		state._Set (State, _Image.__state.step.motorcycle);
+		state._Set (State, _Image.__state.step.motorcycle, 0f);
 	}
 
 	public void Idle__Ground () {
