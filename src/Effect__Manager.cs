@@ -40,7 +40,7 @@ public class Effect__Manager : MyBehaviour
 		public int type;
 		public int direction;
 		/// <summary>
-		/// How far off the screen (in tiles) the effect still lives.
+		/// The off-screen margin (in tiles) the effect's type gives it.
 		/// </summary>
 		public int offset;
 		public Vector2 position;
@@ -530,10 +530,6 @@ public class Effect__Manager : MyBehaviour
 		AngleSet(e.obj, e._sprite.angle);
 		Sprite_Refresh(ref e.sprite, e.sprite_Name, e._sprite.step);
 		Sprite_Color(ref e.sprite, e._sprite.color, e._sprite.alpha);
-		if (!mag.camera.Term__Display(e.position, e.offset))
-		{
-			End(Id);
-		}
 	}
 
 	/// <summary>
