@@ -111,7 +111,7 @@ public class Character__State__Special__Tile : MyBehaviour
 				public float _2 = 0.3f;
 			}
 		}
-		public float time_To_Sleep = 0.3f;
+		public float time_To_Sleep = 10f;
 	}
 	public _Side_Jump _side_Jump = new _Side_Jump();
 	[System.Serializable]

@@ -152,16 +152,16 @@ public class Character__State__Standard__Air : MyBehaviour
 			[System.Serializable]
 			public class X
 			{
-				public float per_Step;
-				public float standard;
+				public float per_Step = 20f;
+				public float standard = 80f;
 			}
 			public Y y = new Y();
 			[System.Serializable]
 			public class Y
 			{
 				public float offset_Ratio = 0.5f;
-				public float per_Step;
-				public float standard;
+				public float per_Step = 40f;
+				public float standard = 200f;
 			}
 		}
 	}
