@@ -8,7 +8,6 @@ using UnityEngine;
 /// </summary>
 public class Character__State : MyBehaviour
 {
-	public Manager mag;
 	public Character__Manager chr;
 
 	public Character__State__Term term;

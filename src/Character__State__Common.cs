@@ -8,7 +8,6 @@ public class Character__State__Common : MyBehaviour
 	public Manager mag;
 	public Character__Manager chr;
 	public Character__Sprite sprite;
-	public Character__State__Term term;
 
 	public _Move_Fast _move_Fast = new _Move_Fast();
 	[System.Serializable]

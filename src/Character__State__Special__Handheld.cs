@@ -6,9 +6,7 @@ using UnityEngine;
 public class Character__State__Special__Handheld : MyBehaviour
 {
 	public Manager mag;
-	public Character__Manager chr;
 	public Character__Sprite sprite;
-	public Character__State__Term term;
 
 	public _Trumpet _trumpet = new _Trumpet();
 	[System.Serializable]

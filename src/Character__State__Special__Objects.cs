@@ -5,10 +5,7 @@ using UnityEngine;
 /// </summary>
 public class Character__State__Special__Objects : MyBehaviour
 {
-	public Manager mag;
 	public Character__Manager chr;
-	public Character__Sprite sprite;
-	public Character__State__Term term;
 
 	public _Bicycle _bicycle = new _Bicycle();
 	[System.Serializable]

@@ -5,10 +5,8 @@ using UnityEngine;
 /// </summary>
 public class Character__State__Special__Tile : MyBehaviour
 {
-	public Manager mag;
 	public Character__Manager chr;
 	public Character__Sprite sprite;
-	public Character__State__Term term;
 	public Character__State__Special__Tile__Instrument instrument;
 
 	public _Defecate _defecate = new _Defecate();

@@ -7,8 +7,6 @@ public class Character__State__Special__Tile__Instrument : MyBehaviour
 {
 	public Manager mag;
 	public Character__Manager chr;
-	public Character__Sprite sprite;
-	public Character__State__Term term;
 
 	public _Drum_Kit_ _drum_Kit = new _Drum_Kit_();
 	[System.Serializable]

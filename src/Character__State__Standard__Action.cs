@@ -8,7 +8,6 @@ public class Character__State__Standard__Action : MyBehaviour
 	public Manager mag;
 	public Character__Manager chr;
 	public Character__Sprite sprite;
-	public Character__State__Term term;
 
 	public _Action _action = new _Action();
 	[System.Serializable]

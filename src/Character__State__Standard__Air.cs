@@ -6,9 +6,7 @@ using UnityEngine;
 public class Character__State__Standard__Air : MyBehaviour
 {
 	public Manager mag;
-	public Character__Manager chr;
 	public Character__Sprite sprite;
-	public Character__State__Term term;
 
 	public _Broom_Fly _broom_Fly = new _Broom_Fly();
 	[System.Serializable]
