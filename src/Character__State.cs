@@ -8,8 +8,6 @@ using UnityEngine;
 /// </summary>
 public class Character__State : MyBehaviour
 {
-	public Character__Manager chr;
-
 	public Character__State__Term term;
 	public Character__State__Standard standard;
 	public Character__State__Special special;
