@@ -373,7 +373,7 @@ public class Character__State__Standard__Action : MyBehaviour
 			public class Effect_
 			{
 				public Vector2 position;
-				public float radius;
+				public Vector2 radius = new Vector2(8f, 8f);
 			}
 		}
 	}

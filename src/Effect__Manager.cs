@@ -707,13 +707,14 @@ public class Effect__Manager : MyBehaviour
 		return false;
 	}
 	/// <summary>
-	/// A slash pops every bubble within Radius of Position.
+	/// A slash pops every bubble its rect (half extents Radius around Position) touches.
 	/// </summary>
-	public void Interact__Rect(Vector2 Position, float Radius)
+	public void Interact__Rect(Vector2 Position, Vector2 Radius)
 	{
 		for (int i = 0; i <= active_Id_Max && i < effects.Count; i++)
 		{
-			if (Term__Bubble__Point(i, Position, Radius))
+			Effect e = effects[i];
+			if (e.active && _handheld.Term_Bubble(e.effect_Id) && e.step != _handheld._bubble.step.pop && Rect_Contact_Rect(Position, Radius, e.position, MyExtension.Half(e.size.x)))
 			{
 				_handheld.Bubble__Pop(i);
 			}
@@ -724,7 +725,8 @@ public class Effect__Manager : MyBehaviour
 	/// </summary>
 	public void Interact__Broom_Sweep(Vector2 Position)
 	{
-		Interact__Rect(Position, MyExtension.Half((float)_Tile.pixel_Size));
+		float _Half = MyExtension.Half((float)_Tile.pixel_Size);
+		Interact__Rect(Position, new Vector2(_Half, _Half));
 	}
 	/// <summary>
 	/// A shot going from Position_Prev to Position_Next pops the bubbles on its way.

@@ -315,11 +315,11 @@ public class Objects__Manager : MyBehaviour
 	}
 
 	//---What stands at a point
-	bool Term_Point(Objects__Main Main, Vector2 Position, float Margin = 0f)
+	bool Term_Point(Objects__Main Main, Vector2 Position)
 	{
 		Vector2 _World = Main.phy.position.world;
-		if (Position.x >= _World.x + Main.phy.collider.left - Margin && Position.x <= _World.x + Main.phy.collider.right + Margin &&
-			Position.y >= _World.y + Main.phy.collider.bottom - Margin && Position.y <= _World.y + Main.phy.collider.top + Margin)
+		if (Position.x >= _World.x + Main.phy.collider.left && Position.x <= _World.x + Main.phy.collider.right &&
+			Position.y >= _World.y + Main.phy.collider.bottom && Position.y <= _World.y + Main.phy.collider.top)
 		{
 			return true;
 		}
@@ -426,10 +426,10 @@ public class Objects__Manager : MyBehaviour
 		return false;
 	}
 	/// <summary>
-	/// A slash at Position reaches the objects within Radius: each sparks in Effect_Color, and
-	/// breaks, or (a shot coming at the player) is struck back.
+	/// A slash (a rect of half extents Radius around Position) reaches the objects it touches:
+	/// each sparks in Effect_Color, and breaks, or (a shot coming at the player) is struck back.
 	/// </summary>
-	public bool Hit_Slash(Vector2 Position, float Radius, Color Effect_Color)
+	public bool Hit_Slash(Vector2 Position, Vector2 Radius, Color Effect_Color)
 	{
 		bool _Hit = false;
 		for (int s = 0; s < scripts.Length; s++)
@@ -441,7 +441,12 @@ public class Objects__Manager : MyBehaviour
 			for (int o = 0; o < scripts[s].objects.Count; o++)
 			{
 				Objects__Main _Main = scripts[s].objects[o];
-				if (_Main == null || Term_State_Parent(s, o) || _Main.state == _states.id.remove || !Term_Point(_Main, Position, Radius))
+				if (_Main == null || Term_State_Parent(s, o) || _Main.state == _states.id.remove)
+				{
+					continue;
+				}
+				Vector2 _Center = _Main.phy.position.world + new Vector2(_Main.phy.collider.pivot.x, _Main.phy.collider.middle);
+				if (!Rect_Contact_Rect(Position, Radius, _Center, MyExtension.Half(_Main.phy.collider.size)))
 				{
 					continue;
 				}

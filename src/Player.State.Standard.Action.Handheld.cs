@@ -594,7 +594,7 @@ public class Player__State__Standard__Action__Handheld : MyBehaviour
             {
                 mag.tile.record.Set(mag.tile.record._states.remove, Position, _Id);
                 mag.tile.change.Remove(Position, Depth);
-                mag.multi.passage.Tile_Remove(Position, Depth);
+                mag.multi.passage.Tile_Remove(Position, Depth, off);
             }
             else
             {
@@ -604,7 +604,7 @@ public class Player__State__Standard__Action__Handheld : MyBehaviour
                 mag.tile.record.Set_Change(Position, _Id, string.Empty, Position, _Change, string.Empty);
                 mag.tile.change.Remove(Position, Depth);
                 mag.tile.change.Add(Position, _Change, string.Empty);
-                mag.multi.passage.Tile_Replace(Position, Depth, _Change);
+                mag.multi.passage.Tile_Replace(Position, Depth, _Change, off);
             }
         }
     }
