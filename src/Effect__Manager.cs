@@ -677,14 +677,14 @@ public class Effect__Manager : MyBehaviour
 	}
 
 	//---A character or shot reaching effects: bubbles pop
-	bool Term__Bubble__Point(int Id, Vector2 Position, float Margin)
+	bool Term__Bubble__Point(int Id, Vector2 Position)
 	{
 		Effect e = effects[Id];
 		if (!e.active || !_handheld.Term_Bubble(e.effect_Id) || e.step == _handheld._bubble.step.pop)
 		{
 			return false;
 		}
-		float _Half = MyExtension.Half(e.size.x) + Margin;
+		float _Half = MyExtension.Half(e.size.x);
 		if (Mathf.Abs(Position.x - e.position.x) <= _Half && Mathf.Abs(Position.y - e.position.y) <= _Half)
 		{
 			return true;
@@ -698,7 +698,7 @@ public class Effect__Manager : MyBehaviour
 	{
 		for (int i = 0; i <= active_Id_Max && i < effects.Count; i++)
 		{
-			if (Term__Bubble__Point(i, Position, 0f))
+			if (Term__Bubble__Point(i, Position))
 			{
 				_handheld.Bubble__Pop(i);
 				return true;
