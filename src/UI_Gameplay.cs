@@ -423,6 +423,7 @@ public class UI_Gameplay : MyBehaviour {
 		
 		playback._Update();
 		video.Update_();
+		free_Candy._Update();
 
 
 	}
