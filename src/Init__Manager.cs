@@ -41,12 +41,14 @@ public class Init__Manager : MyBehaviour
     /// </summary>
     bool is_Second;
     bool is_End;
+    int step_Prev;
 
     public void Init()
     {
         Init__Step();
 
         Set(ref step, _step.database);
+        Set(ref step_Prev, step);
         False(ref is_Second);
         False(ref is_End);
 
@@ -110,6 +112,24 @@ public class Init__Manager : MyBehaviour
         else if (step == _step.end)
         {
             End();
+        }
+
+        Progress__Step();
+    }
+
+    /// <summary>
+    /// Each step that ends counts one in the loading progress (its maximum, set by data.Init,
+    /// counts _step.end of them).
+    /// </summary>
+    void Progress__Step()
+    {
+        if (step == step_Prev) return;
+        Set(ref step_Prev, step);
+
+        if (mag.ui.loading.progress_Max > 0)
+        {
+            if (mag.ui.loading.progress < mag.ui.loading.progress_Max) mag.ui.loading.progress++;
+            mag.ui.loading.Progress_Refresh();
         }
     }
 
