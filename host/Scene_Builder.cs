@@ -41,7 +41,7 @@ public class Scene_Builder
 
     public static Type Game_Type(string name)
     {
-        Type t = Type.GetType(name + ", Program");
+        Type t = Type.GetType(name + ", Program") ?? Type.GetType(name + ", NGUI") ?? Type.GetType("UnityEngine." + name + ", UnityEngine");
         if (t == null) throw new ArgumentException("no type " + name + " in the game");
         return t;
     }

@@ -103,6 +103,9 @@ public class UIAtlas : MonoBehaviour
 /// <summary>The root of a UI hierarchy.</summary>
 public class UIRoot : MonoBehaviour
 {
+    public enum Scaling { Constrained }
+    public Scaling scalingStyle;
+    public int manualHeight = 720;
 }
 
 public static class NGUIText

@@ -42,7 +42,7 @@ namespace UnityEngine
         /// <summary>Destroys every object now, prefabs included (before another scene is built).</summary>
         public static void Clear_Scene()
         {
-            foreach (GameObject o in objects.ToArray()) if (o.transform.parent == null) o.Destroy_Now();
+            foreach (GameObject o in objects.ToArray()) if (o.transform.parent == null && !o.kept) o.Destroy_Now();
             coroutines.Clear();
             pending_Destroy.Clear();
         }
@@ -90,6 +90,7 @@ namespace UnityEngine
         /// (the saves on disk stay; the game's own static fields are not touched).</summary>
         public static void Restart()
         {
+            foreach (GameObject o in objects) o.kept = false;
             Clear_Scene();
             next_Frame.Clear();
             level_Requested = null;

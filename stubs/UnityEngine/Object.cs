@@ -34,6 +34,13 @@ namespace UnityEngine
             if (!Dead(o)) Host.pending_Destroy.Add(o);
         }
         internal virtual void Destroy_Now() { destroyed = true; }
+
+        // The object's root stays when the host loads another scene.
+        public static void DontDestroyOnLoad(Object target)
+        {
+            GameObject g = target as GameObject ?? (target as Component)?.gameObject;
+            if (g != null) { while (g.transform.parent != null) g = g.transform.parent.gameObject; g.kept = true; }
+        }
     }
 
     public class Component : Object
@@ -70,7 +77,7 @@ namespace UnityEngine
         internal List<Component> components = new List<Component>();
         internal bool active_Self = true;
         // A prefab: kept outside the scene (not listed, hit or run), only copied by Instantiate.
-        internal bool asset;
+        internal bool asset, kept;
         public Transform transform { get; private set; }
         public string tag { get; set; } = "Untagged";
         public int layer { get; set; }
