@@ -7,8 +7,6 @@ using UnityEngine;
 /// </summary>
 public partial class MyBehaviour
 {
-    public const int _0_int = 0, _1_int = 1, _2_int = 2, _3_int = 3, _4_int = 4, _5_int = 5, _6_int = 6, _7_int = 7, _8_int = 8, _9_int = 9, _11_int = 11, _12_int = 12, _31_int = 31;
-    public const float _0_float = 0f, _1_float = 1f, _1_5_float = 1.5f, _6_float = 6f, _12_float = 12f, _60_float = 60f, _360_float = 360f;
     public const int zero = 0, one = 1, ten = 10;
     public const float zero_Float = 0f;
     public static readonly Vector2 zero_Vector_2 = Vector2.zero;
