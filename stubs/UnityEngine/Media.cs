@@ -30,6 +30,10 @@ namespace UnityEngine
             return true;
         }
 
+        // The renderer's stand-in draws nothing: what is read from the screen is blank.
+        public void ReadPixels(Rect source, int destX, int destY) { png = null; }
+        public void Apply() { }
+
         public byte[] EncodeToPNG()
         {
             if (png != null) return (byte[])png.Clone();
@@ -70,6 +74,12 @@ namespace UnityEngine
     public class AudioClip : Object
     {
         public float length { get; set; } = 1f;
+
+        // A blank clip of the given length: art is a placeholder, the clip plays silently.
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
+        {
+            return new AudioClip { name = name, length = (float)lengthSamples / frequency };
+        }
     }
 
     public class AudioSource : Behaviour
