@@ -169,8 +169,6 @@ public class Data__Load : MyBehaviour
             }
         }
 
-        Write__Clear();
-
         if(mag.data.progress >= mag.data.progress_Length)
         {
             mag.data.files = null;
@@ -195,8 +193,9 @@ public class Data__Load : MyBehaviour
     }
 
     /// <summary>
-    /// Tiles are "x,y,w,h" runs of origins, string tiles "x,y,c", objects "x,y,direction" in the
-    /// order of their ids, as Data__Write writes them.
+    /// Tiles go into the grid through Tile__Manager.Tile_Set, which neither saves nor redraws, so
+    /// the load writes nothing back. Tiles are "x,y,w,h" runs of origins, string tiles "x,y,c",
+    /// objects "x,y,direction" in the order of their ids, as Data__Write writes them.
     /// </summary>
     void Row__Area(string[] Parts)
     {
@@ -212,13 +211,13 @@ public class Data__Load : MyBehaviour
             {
                 for(int i = 0; i < w; i++)
                 {
-                    mag.tile.change.Add(new Vector2(x + i, y + j), tile_Id, string.Empty);
+                    mag.tile.Tile_Set(new Vector2(x + i, y + j), tile_Id);
                 }
             }
         }
         else if(_Tile.tiles[tile_Id].type == _Tile.type._string)
         {
-            mag.tile.change.Add(new Vector2(x, y), tile_Id, Parts[2]);
+            mag.tile.Tile_Set(new Vector2(x, y), tile_Id, Parts[2]);
         }
         else if(_Tile.tiles[tile_Id].type == _Tile.type.objects)
         {
@@ -248,21 +247,16 @@ public class Data__Load : MyBehaviour
             !Term_Int_Parse(ref direction, Parts[3])
         ) { return; }
 
-        mag.tile.toggle._State(x, y, _Tile.tiles[tile_Id].depth, state, direction);
+        // Set in place, as the file holds it; Tile__Toggle._State would queue it to be saved again.
+        int depth = _Tile.tiles[tile_Id].depth;
+        if(!mag.tile.Inside_World_Y(y)) { return; }
+        mag.tile.X_Loop(ref x);
+
+        Set(ref mag.tile.tiles[x, y, depth].toggle.state    , state);
+        Set(ref mag.tile.tiles[x, y, depth].toggle.direction, direction);
     }
 
     //=== [ End ] ===
-
-    /// <summary>
-    /// Placing the saved tiles queues the same entries for writing; the files already hold them,
-    /// so the queues are emptied each frame rather than written back.
-    /// </summary>
-    void Write__Clear()
-    {
-        mag.data.write.tiles      .Clear();
-        mag.data.write.objects    .Clear();
-        mag.data.write.tile_States.Clear();
-    }
 
     void End()
     {

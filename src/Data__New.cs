@@ -221,16 +221,16 @@ public class Data__New : MyBehaviour
         float amplitude = height * _land.amplitude_Rate;
 
         int[] shifts = new int[_land.wave_Number];
-        for(int k = 0; k < shifts.Length; k++) { Set(ref shifts[k], Random.Range(0, width)); }
+        for(int k = 0; k < shifts.Length; k++) { Set(ref shifts[k], UnityEngine.Random.Range(0, width)); }
 
         for(int x = 0; x < width; x++)
         {
             float h = mag.tile.world_Size.horizon;
             for(int k = 0; k < shifts.Length; k++)
             {
-                h += amplitude / (k + 1) * Mathf.Sin(2 * Mathf.PI * (k + 1) * (x + shifts[k]) / width);
+                h += amplitude / (k + 1) * Mathf.Sin(2 * (float)Math.PI * (k + 1) * (x + shifts[k]) / width);
             }
-            Set(ref heights[x], Mathf.Clamp(Mathf.RoundToInt(h), 1, height - 2));
+            Set(ref heights[x], Mathf.RoundToInt(Mathf.Clamp(h, 1, height - 2)));
         }
 
         bool is_Change = true;
@@ -286,9 +286,9 @@ public class Data__New : MyBehaviour
         // Columns under a tree already placed stay free.
         if(X < plant_End) { return; }
 
-        if(Random.Range(0, _land.tree_Chance) == 0)
+        if(UnityEngine.Random.Range(0, _land.tree_Chance) == 0)
         {
-            int id = _land.trees[Random.Range(0, _land.trees.Length)];
+            int id = _land.trees[UnityEngine.Random.Range(0, _land.trees.Length)];
             int w  = _Tile.tiles[id].size.width;
             int h  = _Tile.tiles[id].size.height;
 
@@ -302,7 +302,7 @@ public class Data__New : MyBehaviour
             }
         }
 
-        if(Random.Range(0, _land.grass_Chance) == 0)
+        if(UnityEngine.Random.Range(0, _land.grass_Chance) == 0)
         {
             mag.data.write.Tile__Add(_land.grass, X, heights[X]);
         }
