@@ -356,7 +356,7 @@ public class Global
             public Completed completed = new Completed();
             public class Completed
             {
-                public string rename = "Task_Completed_Rename", gender = "Task_Completed_Gender", birthday = "Task_Completed_Birthday", portrait = "Task_Completed_Portrait", rate_It = "Task_Completed_Rate_It", share_Replay = "Task_Completed_Share_Replay";
+                public string rename = "Task_Completed_Rename", gender = "Task_Completed_Gender", birthday = "Task_Completed_Birthday", portrait = "Task_Completed_Portrait", rate_It = "Task_Completed_Rate_It", share_Replay = "Task_Completed_Share_Replay", share_Photo = "Task_Completed_Share_Photo";
             }
             public Rewarded rewarded = new Rewarded();
             public class Rewarded
