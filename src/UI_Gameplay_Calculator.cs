@@ -132,7 +132,7 @@ public class UI_Gameplay_Calculator : MyBehaviour
 	/// </summary>
 	private void Setup(int Tile_id)
 	{
-		Color color = Color.clear;
+		Color color = default(Color);
 		bool is_Color = true;
 
 		if (Tile_id == _Tile.id.office.calculator.grey) color = _Palette._grey._60;

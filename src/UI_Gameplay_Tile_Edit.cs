@@ -315,10 +315,10 @@ public class UI_Gameplay_Tile_Edit : MyBehaviour
 		if (_button.mode == _button.id.select)
 		{
 			True(ref _select.is_Selected);
-			Set(ref _select.left, (int)Mathf.Min(_drag.start.x, cell.x));
-			Set(ref _select.right, (int)Mathf.Max(_drag.start.x, cell.x));
-			Set(ref _select.bottom, (int)Mathf.Min(_drag.start.y, cell.y));
-			Set(ref _select.top, (int)Mathf.Max(_drag.start.y, cell.y));
+			Set(ref _select.left, (int)System.Math.Min(_drag.start.x, cell.x));
+			Set(ref _select.right, (int)System.Math.Max(_drag.start.x, cell.x));
+			Set(ref _select.bottom, (int)System.Math.Min(_drag.start.y, cell.y));
+			Set(ref _select.top, (int)System.Math.Max(_drag.start.y, cell.y));
 		}
 		else if (_button.mode == _button.id.move || _button.mode == _button.id.copy)
 		{
