@@ -7,8 +7,6 @@ using UnityEngine;
 /// </summary>
 public partial class MyBehaviour
 {
-    public const int _0_int = 0, _1_int = 1, _2_int = 2, _3_int = 3, _4_int = 4, _5_int = 5, _6_int = 6, _7_int = 7, _8_int = 8, _9_int = 9, _11_int = 11, _12_int = 12, _31_int = 31;
-    public const float _0_float = 0f, _1_float = 1f, _1_5_float = 1.5f, _6_float = 6f, _12_float = 12f, _60_float = 60f, _360_float = 360f;
     public const int zero = 0, one = 1, ten = 10;
     public const float zero_Float = 0f;
     public static readonly Vector2 zero_Vector_2 = Vector2.zero;
@@ -29,7 +27,7 @@ public partial class MyBehaviour
     public static float TiMe(float Value) { return MyExtension.TiMe(Value); }
     public static Vector2 TiMe(Vector2 Value) { return MyExtension.TiMe(Value); }
     public static float TPS(float Tiles) { return MyExtension.TPS(Tiles); }
-    public static float TPS(int Tiles) { return MyExtension.TPS(Tiles); }
+    public static int TPS(int Tiles) { return MyExtension.TPS(Tiles); }
     public static Vector2 TPS(Vector2 Tiles) { return MyExtension.TPS(Tiles); }
     public static bool Inside(int Value, int Min, int Max) { return MyExtension.Inside(Value, Min, Max); }
     public static bool Inside(float Value, float Min, float Max) { return MyExtension.Inside(Value, Min, Max); }
@@ -43,6 +41,23 @@ public partial class MyBehaviour
     public static float ScaleX(GameObject Object) { return MyExtension.ScaleX(Object); }
     public static float ScaleY(GameObject Object) { return MyExtension.ScaleY(Object); }
     public static float AngleZ(GameObject Object) { return MyExtension.AngleZ(Object); }
+
+    /// <summary>
+    /// A position held in a Vector2 (as in physics), set like a GameObject's.
+    /// </summary>
+    public static void PosSet(ref Vector2 Position, float Pos_X, float Pos_Y)
+    {
+        Position.x = Pos_X;
+        Position.y = Pos_Y;
+    }
+    public static void PosSetX(ref Vector2 Position, float Pos_X)
+    {
+        Position.x = Pos_X;
+    }
+    public static void PosSetY(ref Vector2 Position, float Pos_Y)
+    {
+        Position.y = Pos_Y;
+    }
 
     public static void Active__False(GameObject Object)
     {
