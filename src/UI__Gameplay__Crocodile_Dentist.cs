@@ -109,7 +109,7 @@ public class UI__Gameplay__Crocodile_Dentist : MyBehaviour
 
     public void                     Input__Tooth( int Id )
     {
-        if( state == __state.open && !tooths[Id].pressed )
+        if( state == __state.open && Id < tooths.Length && !tooths[Id].pressed )
         {
             // Zero out of (teeth still up) bites.
             if( UnityEngine.Random.Range( 0, Tooth__Up__Number() ) == 0 )
