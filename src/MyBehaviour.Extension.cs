@@ -7,6 +7,11 @@ using UnityEngine;
 /// </summary>
 public partial class MyBehaviour
 {
+    // The value forms of PosAddX/PosAddY and a square Set, as the effect types call them on positions and sizes.
+    public static void PosAddX(ref Vector2 Pos, float Pos_X) { Pos.x += Pos_X; }
+    public static void PosAddY(ref Vector2 Pos, float Pos_Y) { Pos.y += Pos_Y; }
+    public static void Set(ref Vector2 A, float B) { Set(ref A, new Vector2(B, B)); }
+
     public const int zero = 0, one = 1, ten = 10;
     public const float zero_Float = 0f;
     public static readonly Vector2 zero_Vector_2 = Vector2.zero;

@@ -334,7 +334,7 @@ public class UI_Menu_Unlock : MyBehaviour
         mag.ui.menu.Title(__tile.title);
         mag.ui.menu.Page_Disable();
         mag.ui.menu.Bottom_Disable();
-        mag.ui.menu.Item_Page_Setup();
+        mag.ui.menu.Item_Page_Setup(mag.ui.menu.tile._layout.item.position_X.ui_Page, true);
 
         Tile_Type_Refresh();
 
@@ -894,7 +894,7 @@ public class UI_Menu_Unlock : MyBehaviour
         mag.ui.menu.Title(__dressing.title);
         mag.ui.menu.Page_Disable();
         mag.ui.menu.Bottom_Disable();
-        mag.ui.menu.Item_Page_Setup();
+        mag.ui.menu.Item_Page_Setup(mag.ui.menu.tile._layout.item.position_X.ui_Page, true);
 
         Dressing_Type_Refresh();
 

@@ -1939,7 +1939,7 @@ public class UI_Menu_World : MyBehaviour
 	private void Save_Start ()
 	{
 
-		mag.ui.message.Progress (worlds._text.save.progress);
+		mag.ui.message.Progress (worlds._text.save.progress, false);
 
 		mag.data.snapshot._Start (worlds.slot.id_Select);
 
@@ -1957,7 +1957,7 @@ public class UI_Menu_World : MyBehaviour
 	public void Input_Save_Confirm_Yes ()
 	{
 
-		mag.ui.message.Progress (worlds._text.save.progress);
+		mag.ui.message.Progress (worlds._text.save.progress, false);
 
 		// Replacing a world first runs the delete process in save mode. Save_Success runs only
 		// after that chain finishes.
@@ -2085,7 +2085,7 @@ public class UI_Menu_World : MyBehaviour
 	public void Input_Delete_Confirm_Yes ()
 	{
 
-		mag.ui.message.Progress (worlds._text.delete.progress);
+		mag.ui.message.Progress (worlds._text.delete.progress, false);
 
 		mag.data.delete._Start (worlds.slot.id_Select, mag.data.delete.__state.delete);
 

@@ -1,0 +1,55 @@
+// Runs the host as a person would: a fresh process with its own save folder, commands on standard input,
+// the printed screen and the save files read back.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+
+public class Host_Run : IDisposable
+{
+    public readonly string save = Path.Combine(Path.GetTempPath(), "program-tests-" + Guid.NewGuid().ToString("N"));
+    public Dictionary<string, string> environment = new Dictionary<string, string>();
+
+    public Host_Run() { Directory.CreateDirectory(save); }
+
+    /// <summary>Starts the host (from the title scene unless another is named), feeds the commands and
+    /// returns what it printed.</summary>
+    public string Run(string commands, string scene = null)
+    {
+        string host = Path.Combine(AppContext.BaseDirectory, "Host.dll");
+        ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false, WorkingDirectory = save };
+        start.ArgumentList.Add(host);
+        if (scene != null) { start.ArgumentList.Add("--scene"); start.ArgumentList.Add(scene); }
+        start.Environment["SAVE_DIR"] = save;
+        foreach (KeyValuePair<string, string> e in environment) start.Environment[e.Key] = e.Value;
+        using (Process p = Process.Start(start))
+        {
+            var error = p.StandardError.ReadToEndAsync();
+            p.StandardInput.Write(commands.Replace("; ", "\n") + "\nquit\n");
+            p.StandardInput.Close();
+            string output = p.StandardOutput.ReadToEnd();
+            if (!p.WaitForExit(300000)) { p.Kill(true); throw new TimeoutException(output); }
+            if (p.ExitCode != 0) throw new Exception("host exited " + p.ExitCode + "\n" + output + error.Result);
+            return output;
+        }
+    }
+
+    /// <summary>The last screen the host printed (between "--- screen ---" and "--- end ---").</summary>
+    public static string Last_Screen(string output)
+    {
+        int a = output.LastIndexOf("--- screen ---");
+        int b = output.IndexOf("--- end ---", a < 0 ? 0 : a);
+        return a < 0 || b < 0 ? "" : output.Substring(a, b - a);
+    }
+
+    public string File_Text(params string[] parts)
+    {
+        string p = Path.Combine(save, Path.Combine(parts));
+        return File.Exists(p) ? File.ReadAllText(p) : null;
+    }
+
+    public void Dispose()
+    {
+        try { Directory.Delete(save, true); } catch (IOException) { }
+    }
+}
