@@ -56,9 +56,13 @@ namespace UnityEngine
         public static void Random_Seed(int seed) { Random.random = new System.Random(seed); }
 
         // ---- the frame ----
-        /// <summary>Runs what was put off to this frame (ad results).</summary>
+        /// <summary>Called at the start of every frame, on the game's thread: the network stand-in
+        /// delivers what arrived since the last frame through it.</summary>
+        public static event Action frame;
+        /// <summary>Runs the frame hooks, then what was put off to this frame (ad results).</summary>
         public static void Begin_Frame()
         {
+            if (frame != null) frame();
             List<Action> actions = next_Frame;
             next_Frame = new List<Action>();
             foreach (Action a in actions) a();

@@ -57,5 +57,9 @@ namespace UnityEngine
     public static class Microphone
     {
         public static string[] devices { get { return new string[0]; } }
+        // With no device there is nothing to record: no clip, no samples.
+        public static AudioClip Start(string deviceName, bool loop, int lengthSec, int frequency) { return null; }
+        public static int GetPosition(string deviceName) { return 0; }
+        public static void End(string deviceName) { }
     }
 }

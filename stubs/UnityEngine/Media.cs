@@ -74,6 +74,26 @@ namespace UnityEngine
     public class AudioClip : Object
     {
         public float length { get; set; } = 1f;
+        float[] data = new float[0];
+        /// <summary>A clip of lengthSamples silent samples, to be filled by SetData.</summary>
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
+        {
+            AudioClip clip = new AudioClip();
+            clip.name = name;
+            clip.data = new float[lengthSamples * channels];
+            clip.length = frequency > 0 ? (float)lengthSamples / frequency : 0f;
+            return clip;
+        }
+        public bool SetData(float[] samples, int offsetSamples)
+        {
+            System.Array.Copy(samples, 0, data, offsetSamples, System.Math.Min(samples.Length, data.Length - offsetSamples));
+            return true;
+        }
+        public bool GetData(float[] samples, int offsetSamples)
+        {
+            System.Array.Copy(data, offsetSamples, samples, 0, System.Math.Min(samples.Length, data.Length - offsetSamples));
+            return true;
+        }
     }
 
     public class AudioSource : Behaviour
