@@ -75,17 +75,19 @@ namespace UnityEngine
     {
         public float length { get; set; } = 1f;
         float[] data = new float[0];
-        /// <summary>A clip of lengthSamples silent samples, to be filled by SetData.</summary>
+        int data_Length;
+        /// <summary>A blank clip of lengthSamples silent samples (art is a placeholder), which SetData may fill.</summary>
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
             AudioClip clip = new AudioClip();
             clip.name = name;
-            clip.data = new float[lengthSamples * channels];
+            clip.data_Length = lengthSamples * channels;
             clip.length = frequency > 0 ? (float)lengthSamples / frequency : 0f;
             return clip;
         }
         public bool SetData(float[] samples, int offsetSamples)
         {
+            if (data.Length != data_Length) data = new float[data_Length];
             System.Array.Copy(samples, 0, data, offsetSamples, System.Math.Min(samples.Length, data.Length - offsetSamples));
             return true;
         }
