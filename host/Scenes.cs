@@ -30,6 +30,8 @@ public static partial class Scene_Tables
         t.carries["Grid__Manager.prefab"] = "UISprite";
         t.carries["Guest__Manager.prefab"] = "Guest__Main";
         t.carries["Network__Multiplayer.setting_Prefab"] = "Network__Multiplayer__Setting__Prefab";
+        t.carries["Network__Multiplayer__Chat.prefab"] = "Network__Multiplayer__Chat__Prefab";
+        t.carries["Network__Multiplayer__Chat.message_Prefab"] = "Network__Multiplayer__Chat__Message__Prefab";
         t.carries["Network__Multiplayer__Give_Candy.prefab"] = "Network__Multiplayer__Give_Candy__Prefab";
         t.carries["Network__Multiplayer__Give_Candy__Confirm.prefab"] = "Network__Multiplayer__Give_Candy__Confirm__Prefab";
         t.carries["Network__Multiplayer__Guest__Profile.prefab"] = "Network__Multiplayer__Guest__Profile__Prefab";
@@ -106,6 +108,10 @@ public static partial class Scene_Tables
         t.lengths["Network__Account__User_Detail__Prefab.button__Page__Roots"] = 2;
         t.lengths["Network__Account__User_List__Prefab.button__Page__Objs"] = 2;
         t.lengths["Network__Account__User_List__Prefab.button__Page__Roots"] = 2;
+        t.lengths["Network__Multiplayer__Chat__Prefab.input_Field__Text__Labels"] = 2;
+        t.lengths["Network__Multiplayer__Chat__Prefab.input_Field__Text__Objs"] = 2;
+        t.lengths["Network__Multiplayer__Chat__Prefab.no_Message__Text__Labels"] = 2;
+        t.lengths["Network__Multiplayer__Chat__Prefab.no_Message__Text__Objs"] = 2;
         t.lengths["Network__Multiplayer__Give_Candy.buttons"] = 13;
         t.lengths["Network__Multiplayer__Give_Candy__Confirm__Prefab.image_Roots"] = 2;
         t.lengths["Network__Multiplayer__Give_Candy__Confirm__Prefab.images"] = 2;

@@ -178,7 +178,7 @@ public class Init__Manager : MyBehaviour
 
         if (Global.multiplayer.traverse.state == Global.multiplayer.traverse.__state.client.world)
         {
-            mag.network.single.multiplayer.join.Traverse();
+            mag.network.single.multiplayer.world.join.select_Room.Traverse();
         }
         else step++;
     }
