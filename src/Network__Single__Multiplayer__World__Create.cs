@@ -81,11 +81,11 @@ public class Network__Single__Multiplayer__World__Create : MyBehaviour
 	}
 
 	/// <summary>
-	/// Closing the progress message gives up: the connection is dropped.
+	/// Closing the progress message leaves the creating state, so the Photon callbacks that
+	/// follow drop the connection instead of making the room (Network__Multiplayer__Photon).
 	/// </summary>
 	public void Quick_Create__Creating__Close()
 	{
-		PhotonNetwork.Disconnect();
 		mag.ui.message.Disable(_State.network.single._multiplayer.world.create.process.main, true);
 		mag.sound.Tap();
 	}
