@@ -281,6 +281,7 @@ public static class PhotonNetwork
     // ---- the frame: what arrived is applied and its callbacks called ----
     static void Deliver()
     {
+        scene = null;
         foreach (string callback in failed.ToArray())
         {
             failed.Remove(callback);
@@ -374,11 +375,15 @@ public static class PhotonNetwork
     }
 
     // ---- calls by name on the scene's behaviours ----
+    // The scene's behaviours, listed once a frame (a level loads only between frames).
+    static List<UnityEngine.MonoBehaviour> scene;
+
     internal static List<UnityEngine.MonoBehaviour> Behaviours()
     {
-        List<UnityEngine.MonoBehaviour> list = new List<UnityEngine.MonoBehaviour>();
-        foreach (UnityEngine.GameObject root in UnityEngine.Host.Roots()) Behaviours(root.transform, list);
-        return list;
+        if (scene != null) return scene;
+        scene = new List<UnityEngine.MonoBehaviour>();
+        foreach (UnityEngine.GameObject root in UnityEngine.Host.Roots()) Behaviours(root.transform, scene);
+        return scene;
     }
 
     static void Behaviours(UnityEngine.Transform t, List<UnityEngine.MonoBehaviour> list)
@@ -503,12 +508,20 @@ public class PhotonView
         m.Invoke(owner, parameters);
     }
 
+    static readonly Dictionary<string, PhotonView> found = new Dictionary<string, PhotonView>();
+
     internal static PhotonView Find(string key)
     {
+        PhotonView view;
+        if (found.TryGetValue(key, out view) && view.owner) return view;
         foreach (UnityEngine.MonoBehaviour b in PhotonNetwork.Behaviours())
         {
             Photon.MonoBehaviour p = b as Photon.MonoBehaviour;
-            if (p != null && b && p.GetType().Name == key) return p.photonView;
+            if (p != null && b && p.GetType().Name == key)
+            {
+                found[key] = p.photonView;
+                return p.photonView;
+            }
         }
         return null;
     }
