@@ -314,7 +314,7 @@ public class Network__Multiplayer__World__Server__Transfer : MyBehaviour
 			List<string> data = new List<string>();
 			data.Add(Position.x.ToString());
 			data.Add(Position.y.ToString());
-			world.transfer.Send_Server(world.method.server.client.explosion.camera_Shake, String_Merge(data, "¦"));
+			world.transfer.Send(world.method.server.client.explosion.camera_Shake, String_Merge(data, "¦"));
 		}
 	}
 
@@ -326,7 +326,7 @@ public class Network__Multiplayer__World__Server__Transfer : MyBehaviour
 			data.Add(Position.x.ToString());
 			data.Add(Position.y.ToString());
 			data.Add(Step.ToString());
-			world.transfer.Send_Server(world.method.server.client.explosion.player, String_Merge(data, "¦"));
+			world.transfer.Send(world.method.server.client.explosion.player, String_Merge(data, "¦"));
 		}
 	}
 
