@@ -42,6 +42,18 @@ public class Photon_Server
         listener = new TcpListener(IPAddress.Loopback, port);
     }
 
+    /// <summary>
+    /// Starts a server on the port that PHOTON_PORT names (default 5055); the host's Photon
+    /// stand-in finds it through PHOTON_URL (e.g. tcp://127.0.0.1:5055).
+    /// </summary>
+    public static Photon_Server Start_From_Environment()
+    {
+        string port = Environment.GetEnvironmentVariable("PHOTON_PORT");
+        Photon_Server server = new Photon_Server(string.IsNullOrEmpty(port) ? 5055 : int.Parse(port));
+        server.Start();
+        return server;
+    }
+
     public int port
     {
         get { return ((IPEndPoint)listener.LocalEndpoint).Port; }
