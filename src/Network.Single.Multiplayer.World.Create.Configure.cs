@@ -46,7 +46,7 @@ public class Network__Single__Multiplayer__World__Create__Configure : MyBehaviou
         // UI - Menu
         mag.ui.menu.Enable(mag.ui.menu._id.multiplayer.world.create.room_Name);
         mag.ui.menu.Button_Close(mag.ui.menu._close.back);
-        mag.ui.menu.Title(mag.network.single._multiplayer._text.create_Process.title, button__Close:-1);
+        mag.ui.menu.Title(mag.network.single._multiplayer._text.create_Process.title, -1);
         mag.ui.menu.Page_Disable();
         mag.ui.menu.Bottom(mag.ui.menu._button.bottom.position_X.side, _room_Name._text.bottom_Button);
         mag.ui.menu.Bottom_Button_On();
@@ -177,7 +177,7 @@ public class Network__Single__Multiplayer__World__Create__Configure : MyBehaviou
         // UI - Menu
         mag.ui.menu.Enable(mag.ui.menu._id.multiplayer.world.create.type);
         mag.ui.menu.Button_Close(mag.ui.menu._close.back);
-        mag.ui.menu.Title(mag.network.single._multiplayer._text.create_Process.title, button__Close:-1);
+        mag.ui.menu.Title(mag.network.single._multiplayer._text.create_Process.title, -1);
         mag.ui.menu.Page_Disable();
         mag.ui.menu.Bottom(mag.ui.menu._button.bottom.position_X.side, _type._text.bottom_Button);
         mag.ui.menu.Bottom_Button_On();
@@ -347,7 +347,7 @@ public class Network__Single__Multiplayer__World__Create__Configure : MyBehaviou
         // UI - Menu
         mag.ui.menu.Enable(mag.ui.menu._id.multiplayer.setting);
         mag.ui.menu.Button_Close(mag.ui.menu._close.back);
-        mag.ui.menu.Title(mag.network.single._multiplayer._text.create_Process.title, button__Close:-1);
+        mag.ui.menu.Title(mag.network.single._multiplayer._text.create_Process.title, -1);
         mag.ui.menu.Page_Disable();
         mag.ui.menu.Bottom(mag.ui.menu._button.bottom.position_X.side, _setting._text.bottom_Button);
         mag.ui.menu.Bottom_Button_On();
