@@ -5,10 +5,7 @@ using UnityEngine;
 /// </summary>
 public class Character__State__Special__Objects : MyBehaviour
 {
-	public Manager mag;
 	public Character__Manager chr;
-	public Character__Sprite sprite;
-	public Character__State__Term term;
 
 	public _Bicycle _bicycle = new _Bicycle();
 	[System.Serializable]
@@ -134,9 +131,9 @@ public class Character__State__Special__Objects : MyBehaviour
 		[System.Serializable]
 		public class Sound
 		{
-			public float idle;
-			public float normal;
-			public float turbo;
+			public int idle = 1;
+			public int normal = 2;
+			public int turbo = 3;
 		}
 		public Speed speed = new Speed();
 		[System.Serializable]
@@ -224,9 +221,9 @@ public class Character__State__Special__Objects : MyBehaviour
 		[System.Serializable]
 		public class Sound
 		{
-			public float idle;
-			public float normal;
-			public float turbo;
+			public int idle = 1;
+			public int normal = 2;
+			public int turbo = 3;
 		}
 		public Speed speed = new Speed();
 		[System.Serializable]
@@ -278,6 +275,18 @@ public class Character__State__Special__Objects : MyBehaviour
 				public Vector2 position_Offset;
 				public int step_Max = 2;
 			}
+		}
+	}
+
+	/// <summary>
+	/// A running motorcycle shakes its rider: the figure bobs on even steps, faster on turbo.
+	/// </summary>
+	public void Motorcycle__Image__Update(ref Player__Image Image, int[] Dressing_Id, int Depth_Id, int State, ref int Step, int Step_Max, ref float Timer)
+	{
+		float _Time = chr.state.term.special.Motorcycle__Operate__Turbo(State) ? _motorcycle.sprite.shake._time.turbo : _motorcycle.sprite.shake._time.normal;
+		if (Term_Timer_Step_Loop(ref Step, 1, Step_Max, ref Timer, _Time, true))
+		{
+			PosSetY(Image.offset, Step % 2 == 0 ? _motorcycle.sprite.shake.position_Offset.y : 0f);
 		}
 	}
 }

@@ -5,10 +5,8 @@ using UnityEngine;
 /// </summary>
 public class Character__State__Special__Tile : MyBehaviour
 {
-	public Manager mag;
 	public Character__Manager chr;
 	public Character__Sprite sprite;
-	public Character__State__Term term;
 	public Character__State__Special__Tile__Instrument instrument;
 
 	public _Defecate _defecate = new _Defecate();
@@ -19,8 +17,8 @@ public class Character__State__Special__Tile : MyBehaviour
 		[System.Serializable]
 		public class _Step
 		{
-			public int charge;
-			public int shake;
+			public int charge = 1;
+			public int shake = 2;
 		}
 		public _Time _time = new _Time();
 		[System.Serializable]
@@ -31,12 +29,12 @@ public class Character__State__Special__Tile : MyBehaviour
 			public float defecate = 0.3f;
 		}
 		public AnimationCurve animation = AnimationCurve.Linear(0f, 0f, 1f, 0f);
-		public Vector2 position_Offset;
+		public float position_Offset;
 		public Shake shake = new Shake();
 		[System.Serializable]
 		public class Shake
 		{
-			public Vector2 position_Offset;
+			public float position_Offset;
 			public float time = 0.3f;
 		}
 		public Tissue tissue = new Tissue();
@@ -68,14 +66,14 @@ public class Character__State__Special__Tile : MyBehaviour
 		[System.Serializable]
 		public class Move
 		{
-			public float distance;
+			public int distance = 1;
 			public float time = 0.3f;
 			public Type_ type = new Type_();
 			[System.Serializable]
 			public class Type_
 			{
-				public int horizontal;
-				public int vertical;
+				public int horizontal = 1;
+				public int vertical = 2;
 			}
 		}
 	}
@@ -111,7 +109,7 @@ public class Character__State__Special__Tile : MyBehaviour
 				public float _2 = 0.3f;
 			}
 		}
-		public float time_To_Sleep = 0.3f;
+		public float time_To_Sleep = 10f;
 	}
 	public _Side_Jump _side_Jump = new _Side_Jump();
 	[System.Serializable]
@@ -273,8 +271,8 @@ public class Character__State__Special__Tile : MyBehaviour
 			[System.Serializable]
 			public class _Step
 			{
-				public int sleep_Bubble;
-				public int start;
+				public int sleep_Bubble = 2;
+				public int start = 1;
 			}
 			public _Time _time = new _Time();
 			[System.Serializable]
@@ -334,11 +332,11 @@ public class Character__State__Special__Tile : MyBehaviour
 			[System.Serializable]
 			public class Offset
 			{
-				public float bottom;
-				public float left;
+				public Vector2 bottom;
+				public Vector2 left;
 				public Vector2 middle;
-				public float right;
-				public float top;
+				public Vector2 right;
+				public Vector2 top;
 			}
 		}
 		public Step step = new Step();
@@ -368,6 +366,106 @@ public class Character__State__Special__Tile : MyBehaviour
 				public float _3 = 0.3f;
 			}
 			public float[] speeds = new float[] { 1f, 0.5f, 0.25f };
+		}
+	}
+
+	public _Idle_Animation _idle_Animation = new _Idle_Animation();
+	[System.Serializable]
+	public class _Idle_Animation
+	{
+		/// <summary>
+		/// Seated, the upper arms sway by angle over time, as standing idle does.
+		/// </summary>
+		public float time = 2f;
+		public float angle = 5f;
+	}
+
+	/// <summary>
+	/// The seated idle sway: both upper arms swing from where they are and back, mirrored.
+	/// </summary>
+	public void Idle_Animation_Setup(Player__Image Image, ref float Timer, ref AnimationCurve Arm_Right_Root, ref AnimationCurve Arm_Left_Root)
+	{
+		Zero(ref Timer);
+		float _Time = _idle_Animation.time;
+		float _Angle = AngleZ(Image.arm_Right_Upper_Root);
+		Arm_Right_Root = new AnimationCurve(new Keyframe(0, _Angle), new Keyframe(Half(_Time), _Angle + Opposite(_idle_Animation.angle)), new Keyframe(_Time, _Angle));
+		_Angle = AngleZ(Image.arm_Left_Upper_Root);
+		Arm_Left_Root = new AnimationCurve(new Keyframe(0, _Angle), new Keyframe(Half(_Time), _Angle + _idle_Animation.angle), new Keyframe(_Time, _Angle));
+	}
+	public void Idle_Animation_Run(Player__Image Image, ref float Timer, AnimationCurve Arm_Right_Root, AnimationCurve Arm_Left_Root)
+	{
+		Term_Timer(ref Timer, _idle_Animation.time, true);
+		AngleSet(Image.arm_Right_Upper_Root, Arm_Right_Root.Evaluate(Timer));
+		AngleSet(Image.arm_Left_Upper_Root, Arm_Left_Root.Evaluate(Timer));
+	}
+
+	/// <summary>
+	/// Animation keeps the standing idle's type (standard) for the seated poses.
+	/// </summary>
+	public void Sit_Side_Idle_Animation_Setup(Player__Image Image, int[] Dressing_Id, ref int Animation, ref float Timer, ref AnimationCurve Arm_Right_Root, ref AnimationCurve Arm_Left_Root)
+	{
+		Set(ref Animation, chr.state.standard.ground._idle.animation.type.standard);
+		Idle_Animation_Setup(Image, ref Timer, ref Arm_Right_Root, ref Arm_Left_Root);
+	}
+	public void Sit_Side_Idle_Animation_Run(Player__Image Image, int[] Dressing_Id, int Animation, ref float Timer, AnimationCurve Arm_Right_Root, AnimationCurve Arm_Left_Root)
+	{
+		Idle_Animation_Run(Image, ref Timer, Arm_Right_Root, Arm_Left_Root);
+	}
+	public void Sit_Front_Idle_Animation_Setup(Player__Image Image, int[] Dressing_Id, ref int Animation, ref float Timer, ref AnimationCurve Arm_Right_Root, ref AnimationCurve Arm_Left_Root)
+	{
+		Set(ref Animation, chr.state.standard.ground._idle.animation.type.standard);
+		Idle_Animation_Setup(Image, ref Timer, ref Arm_Right_Root, ref Arm_Left_Root);
+	}
+	public void Sit_Front_Idle_Animation_Run(Player__Image Image, int[] Dressing_Id, int Animation, ref float Timer, AnimationCurve Arm_Right_Root, AnimationCurve Arm_Left_Root)
+	{
+		Idle_Animation_Run(Image, ref Timer, Arm_Right_Root, Arm_Left_Root);
+	}
+
+	//---Swing
+	public void Swing_Refresh(ref Player__Image Image, int[] Dressing_Id, int Step, int Depth_Id, int Direction)
+	{
+		int[] _Swing = _Image.state.swing;
+		sprite.Set__Body(ref Image, _Swing[((Step % _Swing.Length) + _Swing.Length) % _Swing.Length], Dressing_Id, false, Depth_Id);
+		ScaleSetX(Image.root, Direction);
+	}
+
+	//---Sleep
+	/// <summary>
+	/// The sleeper's nose bubble appears (its first, smallest frame).
+	/// </summary>
+	public void Sleep_Side_Bubble_Sprite(ref Player__Image Image)
+	{
+		Active(Image.head.nose_Plus_Obj, true);
+		Sprite_Refresh(ref Image.head.nose_Plus_Sprite, str_Player + str_Face + str_Nose + str_Plus, 1);
+	}
+	/// <summary>
+	/// The nose bubble swells a frame each Time, and bursts back to its first frame.
+	/// </summary>
+	public void Sleep_Side_Bubble_Run(ref Player__Image Image, ref int Step, ref float Timer, ref float Time_)
+	{
+		if (Term_Timer_Step_Loop(ref Step, 1, _sleep.side.sprite.step_Max, ref Timer, Time_, true))
+		{
+			Sprite_Refresh(ref Image.head.nose_Plus_Sprite, str_Player + str_Face + str_Nose + str_Plus, Step);
+		}
+	}
+	/// <summary>
+	/// Rolling in bed: even steps lie on the back, odd steps on the side.
+	/// </summary>
+	public void Sleep_Front_Roll_Sprite(ref Player__Image Image, int Step, int[] Dressing_Id, int Direction, int Depth_Id)
+	{
+		int _Image_State = Step % 2 == 0 ? _Image.state.sleep.front.standard : _Image.state.sleep.side.standard;
+		sprite.Set__Body(ref Image, _Image_State, Dressing_Id, false, Depth_Id);
+		ScaleSetX(Image.root, Direction);
+	}
+	/// <summary>
+	/// Dozing on the knees: the head nods through the kneel sleep frames each Time.
+	/// </summary>
+	public void Kneel_Sleep_Sprite_Run(ref Player__Image Image, int[] Dressing_Id, int Depth_Id, ref int Step, ref float Timer, ref float Time_)
+	{
+		int[] _Sleep = _Image.state.kneel.sleep;
+		if (Term_Timer_Step_Loop(ref Step, 0, _Sleep.Length - 1, ref Timer, Time_, true))
+		{
+			sprite.Set__Body(ref Image, _Sleep[Step], Dressing_Id, false, Depth_Id);
 		}
 	}
 }

@@ -40,7 +40,7 @@ public class Effect__Manager : MyBehaviour
 		public int type;
 		public int direction;
 		/// <summary>
-		/// How far off the screen (in tiles) the effect still lives.
+		/// The off-screen margin (in tiles) the effect's type gives it.
 		/// </summary>
 		public int offset;
 		public Vector2 position;
@@ -92,8 +92,12 @@ public class Effect__Manager : MyBehaviour
 	public _Id _id = new _Id();
 	public class _Id
 	{
-		public int brake_Smoke, move_Smoke, lava, debris, explode, sharp, raindrop, heart, eat, clink, clapping, rock_Paper_Scissors, watering, gun_Shoot, musical_Note, drum_Kit, temple_Block, taiko;
-		public int rain, snow, leaf, sakura, glow;
+		public int brake_Smoke, move_Smoke, lava, debris, sharp, raindrop, heart, eat, clink, clapping, rock_Paper_Scissors, watering, gun_Shoot, musical_Note, drum_Kit, temple_Block, taiko;
+		public Background background = new Background();
+		public class Background
+		{
+			public int rain, snow, leaf, sakura, glow;
+		}
 		public Speed_Line speed_Line = new Speed_Line();
 		public class Speed_Line
 		{
@@ -137,7 +141,7 @@ public class Effect__Manager : MyBehaviour
 		public Tile tile = new Tile();
 		public class Tile
 		{
-			public int add, remove;
+			public int add, remove, explode;
 		}
 		public Bubble bubble = new Bubble();
 		public class Bubble
@@ -252,14 +256,14 @@ public class Effect__Manager : MyBehaviour
 		Order(ref Id, ref _id.tile.add);
 		Order(ref Id, ref _id.tile.remove);
 		Order(ref Id, ref _id.debris);
-		Order(ref Id, ref _id.explode);
+		Order(ref Id, ref _id.tile.explode);
 		Order(ref Id, ref _id.sharp);
 		Order(ref Id, ref _id.raindrop);
-		Order(ref Id, ref _id.rain);
-		Order(ref Id, ref _id.snow);
-		Order(ref Id, ref _id.leaf);
-		Order(ref Id, ref _id.sakura);
-		Order(ref Id, ref _id.glow);
+		Order(ref Id, ref _id.background.rain);
+		Order(ref Id, ref _id.background.snow);
+		Order(ref Id, ref _id.background.leaf);
+		Order(ref Id, ref _id.background.sakura);
+		Order(ref Id, ref _id.background.glow);
 	}
 
 	//---Pool
@@ -432,14 +436,14 @@ public class Effect__Manager : MyBehaviour
 		else if (a == _id.taiko) _instrument.Taiko(Id);
 		else if (_tile.Term__Tile(a)) _tile.Tile_Set(Id);
 		else if (a == _id.debris) _tile.Debris(Id);
-		else if (a == _id.explode) _tile.Explode(Id);
+		else if (a == _id.tile.explode) _tile.Explode(Id);
 		else if (a == _id.sharp) _other.Sharp(Id);
 		else if (a == _id.raindrop) _other.Raindrop(Id);
-		else if (a == _id.rain) _background.Rain(Id);
-		else if (a == _id.snow) _background.Snow(Id);
-		else if (a == _id.leaf) _background.Leaf(Id);
-		else if (a == _id.sakura) _background.Sakura(Id);
-		else if (a == _id.glow) _background.Glow(Id);
+		else if (a == _id.background.rain) _background.Rain(Id);
+		else if (a == _id.background.snow) _background.Snow(Id);
+		else if (a == _id.background.leaf) _background.Leaf(Id);
+		else if (a == _id.background.sakura) _background.Sakura(Id);
+		else if (a == _id.background.glow) _background.Glow(Id);
 	}
 
 	//---Each frame
@@ -480,11 +484,11 @@ public class Effect__Manager : MyBehaviour
 		else if (a == _id.musical_Note) _instrument.Musical_Note__Update(Id);
 		else if (a == _id.debris) _tile.Debris__Update(Id);
 		else if (a == _id.sharp) _other.Sharp__Update(Id);
-		else if (a == _id.rain) _background.Rain__Update(Id);
-		else if (a == _id.snow) _background.Snow__Update(Id);
-		else if (a == _id.leaf) _background.Leaf__Update(Id);
-		else if (a == _id.sakura) _background.Sakura__Update(Id);
-		else if (a == _id.glow) _background.Glow__Update(Id);
+		else if (a == _id.background.rain) _background.Rain__Update(Id);
+		else if (a == _id.background.snow) _background.Snow__Update(Id);
+		else if (a == _id.background.leaf) _background.Leaf__Update(Id);
+		else if (a == _id.background.sakura) _background.Sakura__Update(Id);
+		else if (a == _id.background.glow) _background.Glow__Update(Id);
 		else Update__Standard(Id);
 	}
 
@@ -526,10 +530,6 @@ public class Effect__Manager : MyBehaviour
 		AngleSet(e.obj, e._sprite.angle);
 		Sprite_Refresh(ref e.sprite, e.sprite_Name, e._sprite.step);
 		Sprite_Color(ref e.sprite, e._sprite.color, e._sprite.alpha);
-		if (!mag.camera.Term__Display(e.position, e.offset))
-		{
-			End(Id);
-		}
 	}
 
 	/// <summary>
@@ -677,14 +677,14 @@ public class Effect__Manager : MyBehaviour
 	}
 
 	//---A character or shot reaching effects: bubbles pop
-	bool Term__Bubble__Point(int Id, Vector2 Position, float Margin)
+	bool Term__Bubble__Point(int Id, Vector2 Position)
 	{
 		Effect e = effects[Id];
 		if (!e.active || !_handheld.Term_Bubble(e.effect_Id) || e.step == _handheld._bubble.step.pop)
 		{
 			return false;
 		}
-		float _Half = MyExtension.Half(e.size.x) + Margin;
+		float _Half = MyExtension.Half(e.size.x);
 		if (Mathf.Abs(Position.x - e.position.x) <= _Half && Mathf.Abs(Position.y - e.position.y) <= _Half)
 		{
 			return true;
@@ -698,7 +698,7 @@ public class Effect__Manager : MyBehaviour
 	{
 		for (int i = 0; i <= active_Id_Max && i < effects.Count; i++)
 		{
-			if (Term__Bubble__Point(i, Position, 0f))
+			if (Term__Bubble__Point(i, Position))
 			{
 				_handheld.Bubble__Pop(i);
 				return true;
@@ -707,13 +707,14 @@ public class Effect__Manager : MyBehaviour
 		return false;
 	}
 	/// <summary>
-	/// A slash pops every bubble within Radius of Position.
+	/// A slash pops every bubble its rect (half extents Radius around Position) touches.
 	/// </summary>
-	public void Interact__Rect(Vector2 Position, float Radius)
+	public void Interact__Rect(Vector2 Position, Vector2 Radius)
 	{
 		for (int i = 0; i <= active_Id_Max && i < effects.Count; i++)
 		{
-			if (Term__Bubble__Point(i, Position, Radius))
+			Effect e = effects[i];
+			if (e.active && _handheld.Term_Bubble(e.effect_Id) && e.step != _handheld._bubble.step.pop && Rect_Contact_Rect(Position, Radius, e.position, MyExtension.Half(e.size.x)))
 			{
 				_handheld.Bubble__Pop(i);
 			}
@@ -724,7 +725,8 @@ public class Effect__Manager : MyBehaviour
 	/// </summary>
 	public void Interact__Broom_Sweep(Vector2 Position)
 	{
-		Interact__Rect(Position, MyExtension.Half((float)_Tile.pixel_Size));
+		float _Half = MyExtension.Half((float)_Tile.pixel_Size);
+		Interact__Rect(Position, new Vector2(_Half, _Half));
 	}
 	/// <summary>
 	/// A shot going from Position_Prev to Position_Next pops the bubbles on its way.
