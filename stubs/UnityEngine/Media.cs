@@ -74,11 +74,27 @@ namespace UnityEngine
     public class AudioClip : Object
     {
         public float length { get; set; } = 1f;
-
-        // A blank clip of the given length: art is a placeholder, the clip plays silently.
+        float[] data = new float[0];
+        int data_Length;
+        /// <summary>A blank clip of lengthSamples silent samples (art is a placeholder), which SetData may fill.</summary>
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
-            return new AudioClip { name = name, length = (float)lengthSamples / frequency };
+            AudioClip clip = new AudioClip();
+            clip.name = name;
+            clip.data_Length = lengthSamples * channels;
+            clip.length = frequency > 0 ? (float)lengthSamples / frequency : 0f;
+            return clip;
+        }
+        public bool SetData(float[] samples, int offsetSamples)
+        {
+            if (data.Length != data_Length) data = new float[data_Length];
+            System.Array.Copy(samples, 0, data, offsetSamples, System.Math.Min(samples.Length, data.Length - offsetSamples));
+            return true;
+        }
+        public bool GetData(float[] samples, int offsetSamples)
+        {
+            System.Array.Copy(data, offsetSamples, samples, 0, System.Math.Min(samples.Length, data.Length - offsetSamples));
+            return true;
         }
     }
 
