@@ -25,12 +25,13 @@ public class _Language
 
     /// <summary>
     /// bitmap and dynamic are the indexes of a label pair (MyBehaviour.bitmap, MyBehaviour.dynamic);
-    /// setting picks bitmap for English and dynamic for the others.
+    /// setting picks bitmap for English and dynamic for the others; it is -1, the default Type of
+    /// Language_Set and its kin, so a caller that names no font type gets the setting's.
     /// </summary>
     public static Font_Type font_Type = new Font_Type();
     public class Font_Type
     {
-        public int bitmap = MyBehaviour.bitmap, dynamic = MyBehaviour.dynamic, setting = 2;
+        public int bitmap = MyBehaviour.bitmap, dynamic = MyBehaviour.dynamic, setting = -1;
     }
 
     /// <summary>
