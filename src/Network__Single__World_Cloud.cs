@@ -186,7 +186,7 @@ public class Network__Single__World_Cloud : MyBehaviour
         if (_detail.world_Title.Length == 0)
         {
             string str = share._detail._text.content;
-            String_Replace(ref str, str_Key_Player_Name, str);
+            String_Replace(ref str, str_Key_Player_Name, Global.account.user_Name);
             Detail__World_Title__Set(str);
         }
     }

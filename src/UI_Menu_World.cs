@@ -1403,7 +1403,7 @@ public class UI_Menu_World : MyBehaviour
 
 	}
 
-	private void Data_Active (int State)
+	public void Data_Active (int State)
 	{
 
 		Set (ref worlds.state, State);

@@ -15,6 +15,8 @@ namespace UnityEngine
         internal List<KeyValuePair<string, string>> fields = new List<KeyValuePair<string, string>>();
         public void AddField(string fieldName, string value) { fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
         public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
+        internal List<Tuple<string, byte[], string, string>> files = new List<Tuple<string, byte[], string, string>>();
+        public void AddBinaryData(string fieldName, byte[] contents, string fileName = null, string mimeType = null) { files.Add(Tuple.Create(fieldName, contents, fileName ?? fieldName, mimeType ?? "application/octet-stream")); }
     }
 
     public class WWW : IDisposable
@@ -47,7 +49,7 @@ namespace UnityEngine
             {
                 HttpResponseMessage response = form == null
                     ? await client.GetAsync(address)
-                    : await client.PostAsync(address, new FormUrlEncodedContent(form.fields));
+                    : await client.PostAsync(address, Content(form));
                 data = await response.Content.ReadAsByteArrayAsync();
                 if (!response.IsSuccessStatusCode) _error = (int)response.StatusCode + " " + response.ReasonPhrase;
             }
@@ -55,7 +57,23 @@ namespace UnityEngine
             done = true;
         }
 
+        // A form with binary data goes as multipart/form-data, as Unity sends it.
+        static HttpContent Content(WWWForm form)
+        {
+            if (form.files.Count == 0) return new FormUrlEncodedContent(form.fields);
+            MultipartFormDataContent content = new MultipartFormDataContent();
+            foreach (KeyValuePair<string, string> f in form.fields) content.Add(new StringContent(f.Value, Encoding.UTF8), f.Key);
+            foreach (Tuple<string, byte[], string, string> f in form.files)
+            {
+                ByteArrayContent file = new ByteArrayContent(f.Item2);
+                file.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue(f.Item4);
+                content.Add(file, f.Item1, f.Item3);
+            }
+            return content;
+        }
+
         public bool isDone { get { return done; } }
+        public byte[] bytes { get { return done && data != null ? data : new byte[0]; } }
         public string error { get { return done ? _error : null; } }
         public string text { get { return done && data != null ? Encoding.UTF8.GetString(data) : ""; } }
         public void Dispose() { }
