@@ -334,6 +334,7 @@ public class Network__Single__World_Cloud__Share : MyBehaviour
         form.AddField("Post__Login__Username", mag.network._server.login.username);
         form.AddField("Post__Login__Password", mag.network._server.login.password);
         form.AddField("Post__Database__User", mag.network._server.database.user);
+        form.AddField("Post__Table__User", mag.network._server.table.user);
         return form;
     }
 
