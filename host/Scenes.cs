@@ -39,6 +39,14 @@ public static partial class Scene_Tables
         t.carries["Network__Single__Multiplayer__World__Join__Select_Room.prefab"] = "Network__Single__Multiplayer__World__Join__Prefab";
         t.carries["Network__Single__Multiplayer__World__Region.prefab"] = "Network__Single__Multiplayer__World__Region__Prefab";
         t.carries["Network__Single__World_Cloud.detail_Prefab"] = "Network__Single__World_Cloud__Detail__Prefab";
+        t.carries["Network__Single__World_Cloud__Download.browse_Prefab"] = "Network__Single__World_Cloud__Browse__Prefab";
+        // The world cloud's tapped parts whose names don't say "button".
+        foreach (string f in new[] { "Network__Single__World_Cloud__Detail__Prefab.snapshot__Zoom__Root", "Network__Single__World_Cloud__Detail__Prefab.title_Input_Obj",
+            "Network__Single__World_Cloud__Detail__Prefab.button__Rate__Root", "Network__Single__World_Cloud__Browse__Prefab.snapshot__Zoom__Roots",
+            "Network__Single__World_Cloud__Browse__Prefab.snapshot__Colliders_1", "Network__Single__World_Cloud__Browse__Prefab.snapshot__Colliders_2",
+            "Network__Single__World_Cloud__Browse__Prefab.snapshot__Colliders_3", "Network__Single__World_Cloud__Browse__Prefab.button__Page__Roots",
+            "Network__Single__World_Cloud__Browse__Prefab.button__Search__Root", "Network__Single__World_Cloud__Browse__Prefab.button__Sort__Rate__Root" })
+            t.colliders.Add(f);
         t.carries["Objects__Manager.prefab"] = "Objects__Main";
         t.carries["Tile_Sprite__Effect.prefab"] = "Tile__Effect";
         t.carries["Tile__Manager.prefab"] = "Tile__Prefab";
@@ -159,6 +167,19 @@ public static partial class Scene_Tables
         t.lengths["Network__Single__Multiplayer__World__Join__Prefab.message_Text_Objs"] = 2;
         t.lengths["Network__Single__Multiplayer__World__Region__Prefab.text_Labels"] = 2;
         t.lengths["Network__Single__Multiplayer__World__Region__Prefab.text_Objs"] = 2;
+        t.lengths["Network__Single__World_Cloud__Browse__Prefab.button__Page__Objs"] = 2;
+        t.lengths["Network__Single__World_Cloud__Browse__Prefab.button__Page__Roots"] = 2;
+        t.lengths["Network__Single__World_Cloud__Browse__Prefab.rate__Label__Objs"] = 3;
+        t.lengths["Network__Single__World_Cloud__Browse__Prefab.rate__Labels"] = 3;
+        t.lengths["Network__Single__World_Cloud__Browse__Prefab.snapshot__Colliders_1"] = 1;
+        t.lengths["Network__Single__World_Cloud__Browse__Prefab.snapshot__Colliders_2"] = 1;
+        t.lengths["Network__Single__World_Cloud__Browse__Prefab.snapshot__Colliders_3"] = 1;
+        t.lengths["Network__Single__World_Cloud__Browse__Prefab.snapshot__Texture__Objs"] = 3;
+        t.lengths["Network__Single__World_Cloud__Browse__Prefab.snapshot__Textures"] = 3;
+        t.lengths["Network__Single__World_Cloud__Browse__Prefab.snapshot__Zoom__Roots"] = 3;
+        t.lengths["Network__Single__World_Cloud__Browse__Prefab.title__Label__Objs"] = 3;
+        t.lengths["Network__Single__World_Cloud__Browse__Prefab.title__Labels"] = 3;
+        t.lengths["Network__Single__World_Cloud__Browse__Prefab.world__Roots"] = 3;
         t.lengths["Nose.states"] = 20;
         t.lengths["Objects__Main.objs"] = 16;
         t.lengths["Objects__Main.sprites"] = 16;
