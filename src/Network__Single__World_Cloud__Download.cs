@@ -386,6 +386,7 @@ public class Network__Single__World_Cloud__Download : MyBehaviour
         if (Search != _select.search) { yield break; }
         if (!world_Cloud.share.Term__Transfer__Success(post))
         {
+            Select__Refresh();
             Timeout(_State.network.single.world_Cloud.download.select);
             yield break;
         }
