@@ -143,27 +143,27 @@ public class Background__Weather : MyBehaviour
 	{
 		if (id == _id.rain)
 		{
-			mag.effect.Set__Type(mag.effect._id.rain, Vector2.zero, mag.effect._background._rain.type.rain);
+			mag.effect.Set__Type(mag.effect._id.background.rain, Vector2.zero, mag.effect._background._rain.type.rain);
 		}
 		else if (id == _id.thunderstorm)
 		{
-			mag.effect.Set__Type(mag.effect._id.rain, Vector2.zero, mag.effect._background._rain.type.thunderstorm);
+			mag.effect.Set__Type(mag.effect._id.background.rain, Vector2.zero, mag.effect._background._rain.type.thunderstorm);
 		}
 		else if (id == _id.snow)
 		{
-			mag.effect._Set(mag.effect._id.snow, Vector2.zero, 0);
+			mag.effect._Set(mag.effect._id.background.snow, Vector2.zero, 0);
 		}
 		else if (id == _id.leaf)
 		{
-			mag.effect._Set(mag.effect._id.leaf, Vector2.zero, 0);
+			mag.effect._Set(mag.effect._id.background.leaf, Vector2.zero, 0);
 		}
 		else if (id == _id.sakura)
 		{
-			mag.effect._Set(mag.effect._id.sakura, Vector2.zero, 0);
+			mag.effect._Set(mag.effect._id.background.sakura, Vector2.zero, 0);
 		}
 		else if (id == _id.glow)
 		{
-			mag.effect._Set(mag.effect._id.glow, Vector2.zero, 0);
+			mag.effect._Set(mag.effect._id.background.glow, Vector2.zero, 0);
 		}
 	}
 	#endregion
