@@ -557,6 +557,7 @@ public class UI_Menu : MyBehaviour {
 		mag.ui.menu.setting.Init();
 		contact.Init();
 		mag.multi.Init();
+		mag.account.Init();
 		Init_Button_1();
 		Init_Button_2();
 		Init_Button_3();
