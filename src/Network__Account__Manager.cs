@@ -522,8 +522,11 @@ public class Network__Account__Manager : MyBehaviour
 		if (Global.account.is_Logined && Term__Reply(lines, _reply.success))
 		{
 			Users__Set(local.verifies, lines, 1);
-			Set(ref _check__Friend_Verify.prompt, local.verifies.Count);
-			Prompt__Refresh();
+			if (_check__Friend_Verify.prompt != local.verifies.Count)
+			{
+				Set(ref _check__Friend_Verify.prompt, local.verifies.Count);
+				Prompt__Refresh();
+			}
 		}
 
 		// Requests of the signed-in user that the other side took: the friend list has changed.
@@ -549,8 +552,11 @@ public class Network__Account__Manager : MyBehaviour
 		{
 			count += Message__Unread(pair.Key);
 		}
-		Set(ref _check__Message.prompt, count);
-		Prompt__Refresh();
+		if (_check__Message.prompt != count)
+		{
+			Set(ref _check__Message.prompt, count);
+			Prompt__Refresh();
+		}
 	}
 
 	public int Message__Unread(string Boku_Id)
