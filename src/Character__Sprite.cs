@@ -425,7 +425,7 @@ public class Character__Sprite : MyBehaviour
 		_Dressing.Types.Bodys.Foot _Foot = _Dressing.bodys[Body_Id].foot;
 		_Image.Foot_Pivots _Pivots = _Image.foot_Pivots[_Image.foot_Pivot.id.standard, Image_State];
 		_Image.Foot_Sprites _Sprites = _Image.foot_Sprites[_Foot.sprite, Image_State];
-		Character__Manager._Images.Depth.Leg _Depth = chr._images[Image_State].depth.foot;
+		Character__Manager._Images.Depth.Foot _Depth = chr._images[Image_State].depth.foot;
 
 		Color _Color = _Dressing._color.bodys[Dressing_Id[_Dressing._type._color.body]]._color.standard;
 		if (Color_Type == _Dressing._foot._color.type.motion)
@@ -487,5 +487,22 @@ public class Character__Sprite : MyBehaviour
 		part.Face_Plus_Set(ref Head, _Face, _Hat, _Direction, chr.state._face_Plus.standard);
 		part.Beard_Set(ref Head, _Face, _Hat, Dressing_Id[_Dressing._type._color.hair], _Direction, _Dressing._face.beard.state.standard);
 		part.Mouth_Set(ref Head, _Face, _Hat, Dressing_Id[_Dressing._type._color.mouth], _Direction, _Dressing._face.mouth.state.standard);
+	}
+
+	/// <summary>
+	/// Where a part of a figure is in the world: its place added up through its parents, each
+	/// turned by the parent's facing (scale); turns of the parents are left out.
+	/// </summary>
+	public Vector2 Position_World(GameObject Obj)
+	{
+		Vector2 _Position = Vector2.zero;
+		Transform _Transform = Obj.transform;
+		while (_Transform != null)
+		{
+			Vector3 _Local = _Transform.localPosition;
+			_Position = new Vector2(_Local.x + _Position.x * _Transform.localScale.x, _Local.y + _Position.y * _Transform.localScale.y);
+			_Transform = _Transform.parent;
+		}
+		return _Position;
 	}
 }

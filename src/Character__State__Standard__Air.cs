@@ -6,9 +6,7 @@ using UnityEngine;
 public class Character__State__Standard__Air : MyBehaviour
 {
 	public Manager mag;
-	public Character__Manager chr;
 	public Character__Sprite sprite;
-	public Character__State__Term term;
 
 	public _Broom_Fly _broom_Fly = new _Broom_Fly();
 	[System.Serializable]
@@ -152,16 +150,16 @@ public class Character__State__Standard__Air : MyBehaviour
 			[System.Serializable]
 			public class X
 			{
-				public float per_Step;
-				public float standard;
+				public float per_Step = 20f;
+				public float standard = 80f;
 			}
 			public Y y = new Y();
 			[System.Serializable]
 			public class Y
 			{
 				public float offset_Ratio = 0.5f;
-				public float per_Step;
-				public float standard;
+				public float per_Step = 40f;
+				public float standard = 200f;
 			}
 		}
 	}
@@ -213,5 +211,17 @@ public class Character__State__Standard__Air : MyBehaviour
 				public float up_Ratio = 0.5f;
 			}
 		}
+	}
+
+	/// <summary>
+	/// A flying broom leaves stars behind it.
+	/// </summary>
+	public void Broom_Fly_Effect(Player__Image Image, int State, int Handheld_Id)
+	{
+		mag.effect._Set(mag.effect._id.broom.star, sprite.Position_World(Image.handheld_Obj), ScaleX_Sign(Image.root));
+	}
+	int ScaleX_Sign(GameObject Obj)
+	{
+		return Obj.transform.localScale.x < 0f ? left : right;
 	}
 }
