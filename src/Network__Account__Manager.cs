@@ -599,13 +599,21 @@ public class Network__Account__Manager : MyBehaviour
 	/// </summary>
 	public WWWForm Form__New()
 	{
+		return Form__New(Global.account.boku_Id);
+	}
+
+	/// <summary>
+	/// The same for a user not signed in yet (sign up, login, password reset).
+	/// </summary>
+	public WWWForm Form__New(string Self_Id)
+	{
 		WWWForm m_Form = new WWWForm();
 		m_Form.AddField("Post__Login__Url", mag.network._server.login.url);
 		m_Form.AddField("Post__Login__Username", mag.network._server.login.username);
 		m_Form.AddField("Post__Login__Password", mag.network._server.login.password);
 		m_Form.AddField("Post__Database__User", mag.network._server.database.user);
 		m_Form.AddField("Post__Table__User", mag.network._server.table.user);
-		m_Form.AddField("Post__Self_ID", Global.account.boku_Id);
+		m_Form.AddField("Post__Self_ID", Self_Id);
 		return m_Form;
 	}
 

@@ -206,8 +206,7 @@ public class Network__Account__Login : MyBehaviour
 
 	IEnumerator Login_()
 	{
-		WWWForm m_Form = account.Form__New();
-		m_Form.AddField("Post__Self_ID", boku_Id);
+		WWWForm m_Form = account.Form__New(boku_Id);
 		m_Form.AddField("Post__Password", password);
 		WWW m_Post = new WWW(_Path.url.server.account.login.submit, m_Form);
 		yield return m_Post;
@@ -366,8 +365,7 @@ public class Network__Account__Sign_Up : MyBehaviour
 
 	IEnumerator Id_Check_()
 	{
-		WWWForm m_Form = account.Form__New();
-		m_Form.AddField("Post__Self_ID", boku_Id);
+		WWWForm m_Form = account.Form__New(boku_Id);
 		WWW m_Post = new WWW(_Path.url.server.account.sign_Up.id_Check, m_Form);
 		yield return m_Post;
 		string[] lines = account.Reply__Lines(m_Post);
@@ -458,8 +456,7 @@ public class Network__Account__Sign_Up : MyBehaviour
 			Set(ref gender, account._gender.database.female);
 		}
 
-		WWWForm m_Form = account.Form__New();
-		m_Form.AddField("Post__Self_ID", boku_Id);
+		WWWForm m_Form = account.Form__New(boku_Id);
 		m_Form.AddField("Post__Password", password);
 		m_Form.AddField("Post__Name", Global.account.user_Name);
 		m_Form.AddField("Post__Gender", gender);
@@ -599,8 +596,7 @@ public class Network__Account__Reset_Password : MyBehaviour
 
 	IEnumerator Reset_()
 	{
-		WWWForm m_Form = account.Form__New();
-		m_Form.AddField("Post__Self_ID", account.login.boku_Id);
+		WWWForm m_Form = account.Form__New(account.login.boku_Id);
 		m_Form.AddField("Post__Email", email);
 		WWW m_Post = new WWW(_Path.url.server.account.login.reset_Password, m_Form);
 		yield return m_Post;

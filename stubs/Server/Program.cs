@@ -130,7 +130,7 @@ public class Router
         if (context.Request.HasFormContentType)
         {
             IFormCollection form = await context.Request.ReadFormAsync();
-            foreach (KeyValuePair<string, Microsoft.Extensions.Primitives.StringValues> pair in form) request.form[pair.Key] = pair.Value.ToString();
+            foreach (KeyValuePair<string, Microsoft.Extensions.Primitives.StringValues> pair in form) request.form[pair.Key] = pair.Value[pair.Value.Count - 1];  // as PHP: the last of a repeated field
             request.files = form.Files;
         }
         lock (gate)
