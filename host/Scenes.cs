@@ -27,6 +27,7 @@ public static partial class Scene_Tables
     static void Carries(Scene_Table t)
     {
         t.carries["Character__Sprite.prefab"] = "Player__Image";
+        t.carries["Effect__Manager.prefab"] = "Effect__Prefab";
         t.carries["Grid__Manager.prefab"] = "UISprite";
         t.carries["Guest__Manager.prefab"] = "Guest__Main";
         t.carries["Network__Multiplayer.setting_Prefab"] = "Network__Multiplayer__Setting__Prefab";
