@@ -200,7 +200,19 @@ public static partial class Scene_Tables
         t.lengths["Temp._objects"] = 4;
         t.lengths["Temp.sprites"] = 16;
         t.lengths["Tile_Sprite__Animation.types"] = 79;
-        t.lengths["Tile__Prefab.text_Objs"] = 2;
+        // A tile layer draws up to 4 sprites (Tile_Sprite__Manager.Tile_Reset_Multi's Number, Sprite_Multi_Depth).
+        t.lengths["Tile__Prefab.back_Objs"] = 4;
+        t.lengths["Tile__Prefab.back_Sprites"] = 4;
+        t.lengths["Tile__Prefab.front_Objs"] = 4;
+        t.lengths["Tile__Prefab.front_Sprites"] = 4;
+        t.lengths["Tile__Prefab.middle_Objs"] = 4;
+        t.lengths["Tile__Prefab.middle_Sprites"] = 4;
+        t.lengths["Tile__Prefab.text_Objs"] = 4;
+        t.lengths["Tile__Prefab.text_Sprites"] = 4;
+        t.lengths["Tile__Prefab.wire_1_Objs"] = 4;
+        t.lengths["Tile__Prefab.wire_1_Sprites"] = 4;
+        t.lengths["Tile__Prefab.wire_2_Objs"] = 4;
+        t.lengths["Tile__Prefab.wire_2_Sprites"] = 4;
         t.lengths["Title.cameras"] = 2;
         t.lengths["Title.loading_Bg_Sprites"] = 2;
         t.lengths["Title.loading_Left_Objs"] = 2;
