@@ -499,6 +499,28 @@ public static partial class Scene_Tables
         t.lengths["_Body.middles"] = 6;
         t.lengths["_Body.uppers"] = 3;
         t.lengths["_Column.states"] = 20;
+        // A dressing slot: a root per dressing type and one for the portrait background (_Dressing._type.number + 1);
+        // pairs indexed by _Image._depth (front, back) or right/left; the handheld's item and light sprites.
+        t.lengths["UI_Dressing_Slot.roots"] = 13;
+        t.lengths["UI_Dressing_Slot_Head.hair_Upper_Back_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Head.hair_Upper_Front_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Head.hair_Lower_Back_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Head.hair_Lower_Front_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Head.hair_Back_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Color_Hair.hair_Front_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.eyes_Parts_Pivots"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.eyes_Parts_Objs"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.eyes_Parts_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.brow_Roots"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.brow_Objs"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.brow_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.face_Plus_Roots"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.face_Plus_Objs"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.face_Plus_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Body.body_Upper_Sprites"] = 3;
+        t.lengths["UI_Dressing_Slot_Body.body_Middle_Sprites"] = 3;
+        t.lengths["UI_Dressing_Slot_Body.body_Lower_Sprites"] = 3;
+        t.lengths["UI_Dressing_Slot_Handheld.sprites"] = 2;
         t.lengths["_Dressing.altas_Hair"] = 41;
         t.lengths["_Dressing.body_Slot_Types"] = 3;
         t.lengths["_Dressing.handheld_Slot_Types"] = 5;
