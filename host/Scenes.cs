@@ -348,10 +348,19 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu_Download_Prefab.app_Icon_Text_Objs"] = 2;
         t.lengths["UI_Menu_Download_Prefab.app_Store_Text_Labels"] = 2;
         t.lengths["UI_Menu_Download_Prefab.app_Store_Text_Objs"] = 2;
-        t.lengths["UI_Menu_Dressing.item_Slot_Bg_Sprites"] = 44;
-        t.lengths["UI_Menu_Dressing.item_Slot_Border_Sprites"] = 44;
-        t.lengths["UI_Menu_Dressing.item_Slot_Lock_Objs"] = 44;
-        t.lengths["UI_Menu_Dressing.item_Slot_Objs"] = 44;
+        // The dressing menu: type._page.number (3) pages of 6 shape, 5 handheld and 7 colour types; item.slot_Number (10) items a page.
+        t.lengths["UI_Menu_Dressing.type_Page_Objs"] = 3;
+        t.lengths["UI_Menu_Dressing.type_Slot_Page_Bg_Sprites"] = 3;
+        t.lengths["UI_Menu_Dressing.type_Slot_Page_Shape_Objs"] = 6;
+        t.lengths["UI_Menu_Dressing.type_Slot_Page_Handheld_Objs"] = 5;
+        t.lengths["UI_Menu_Dressing.type_Slot_Page_Color_Objs"] = 7;
+        t.lengths["UI_Menu_Dressing.item_Slot_Roots"] = 10;
+        t.lengths["UI_Menu_Dressing.item_Slot_Border_Sprites"] = 10;
+        t.lengths["UI_Menu_Dressing.item_Slot_Bg_Sprites"] = 10;
+        t.lengths["UI_Menu_Dressing.item_Slot_Objs"] = 10;
+        t.lengths["UI_Menu_Dressing.item_Slot_Currency_Objs"] = 10;
+        t.lengths["UI_Menu_Dressing.item_Slot_Lock_Objs"] = 10;
+        t.lengths["UI_Menu_Dressing.item_Slot_Price_Labels"] = 10;
         t.lengths["UI_Menu_Dressing.item__Button__Page__Objs"] = 2;
         t.lengths["UI_Menu_Dressing.item__Button__Page__Roots"] = 2;
         t.lengths["UI_Menu_Dressing.type__Button__Page__Objs"] = 2;
