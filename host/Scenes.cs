@@ -109,6 +109,20 @@ public static partial class Scene_Tables
         t.lengths["Network__Account__Input_Field__Prefab.input_Field__Text__Bitmap__Objs"] = 1;
         t.lengths["Network__Account__Input_Field__Prefab.input_Field__Text__Dynamic__Labels"] = 1;
         t.lengths["Network__Account__Input_Field__Prefab.input_Field__Text__Dynamic__Objs"] = 1;
+        // The portrait editor: type._page.number (2) pages of 3 shape and 7 colour types; the dressing menu's 10 items a page.
+        t.lengths["Network__Account__Portrait__Edit__Prefab.type__Page__Roots"] = 2;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.type__Slot__Page__Bg__Sprites"] = 2;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.type__Slot__Page__Shape__Roots"] = 3;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.type__Slot__Page__Color__Roots"] = 7;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.button__Ok__Text__Objs"] = 2;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.button__Ok__Text__Labels"] = 2;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.item__Slot__Roots"] = 10;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.item__Slot__Border__Sprites"] = 10;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.item__Slot__Bg__Sprites"] = 10;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.item__Slot__Objs"] = 10;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.item__Slot__Currency__Objs"] = 10;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.item__Slot__Lock__Objs"] = 10;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.item__Slot__Price__Labels"] = 10;
         t.lengths["Network__Account__Portrait__Edit__Prefab.item__Button__Page__Objs"] = 2;
         t.lengths["Network__Account__Portrait__Edit__Prefab.item__Button__Page__Roots"] = 2;
         t.lengths["Network__Account__Portrait__Edit__Prefab.type__Button__Page__Objs"] = 2;
