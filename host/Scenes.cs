@@ -545,7 +545,9 @@ public static partial class Scene_Tables
         t.lengths["UI_Dressing_Slot_Body.body_Middle_Sprites"] = 3;
         t.lengths["UI_Dressing_Slot_Body.body_Lower_Sprites"] = 3;
         t.lengths["UI_Dressing_Slot_Handheld.sprites"] = 2;
-        t.lengths["_Dressing.altas_Hair"] = 41;
+        // The hair and hat atlases (_Dressing._hair.altas, _Dressing._hat.altas).
+        t.lengths["Init__Database.altas_Hair"] = 7;
+        t.lengths["Init__Database.altas_Hat"] = 6;
         t.lengths["_Dressing.body_Slot_Types"] = 3;
         t.lengths["_Dressing.handheld_Slot_Types"] = 5;
         t.lengths["_Sound._audio"] = 79;

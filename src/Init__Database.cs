@@ -21,6 +21,13 @@ public class Init__Database : MyBehaviour {
 	public Init__Db__Dressing__Color		_color;
 
 	/// <summary>
+	/// The hair and hat atlases, in the order of _Dressing._hair.altas and _Dressing._hat.altas,
+	/// handed on to _Dressing (as Init__Db__Tile hands its atlases to _Tile).
+	/// </summary>
+	public UIAtlas[]						altas_Hair;
+	public UIAtlas[]						altas_Hat;
+
+	/// <summary>
 	/// Rows of the table being read, db[row][column]. Each reader's Init replaces it.
 	/// </summary>
 	[NonSerialized] public string[][]		db;
@@ -461,6 +468,9 @@ public class Init__Database : MyBehaviour {
 		Order(ref order, ref _Dressing._hat.altas.animal.home);
 		Order(ref order, ref _Dressing._hat.altas.animal.wild);
 		Order(ref order, ref _Dressing._hat.altas.animal.large);
+
+		_Dressing.altas_Hair = altas_Hair;
+		_Dressing.altas_Hat = altas_Hat;
 
 		order = -1;
 
