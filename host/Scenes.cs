@@ -205,6 +205,17 @@ public static partial class Scene_Tables
         t.lengths["Objects__Main.objs"] = 16;
         t.lengths["Objects__Main.sprites"] = 16;
         t.lengths["Physics.margin"] = 4;
+        // The handheld's item and light sprites (Character__Sprite__Handheld.sprite_Item, sprite_Light); the face's right/left pairs.
+        t.lengths["Player__Image.handheld_Sprites"] = 2;
+        t.lengths["Player__Image__Head.eyes_Parts_Pivots"] = 2;
+        t.lengths["Player__Image__Head.eyes_Parts_Objs"] = 2;
+        t.lengths["Player__Image__Head.eyes_Parts_Sprites"] = 2;
+        t.lengths["Player__Image__Head.brow_Roots"] = 2;
+        t.lengths["Player__Image__Head.brow_Objs"] = 2;
+        t.lengths["Player__Image__Head.brow_Sprites"] = 2;
+        t.lengths["Player__Image__Head.face_Plus_Roots"] = 2;
+        t.lengths["Player__Image__Head.face_Plus_Objs"] = 2;
+        t.lengths["Player__Image__Head.face_Plus_Sprites"] = 2;
         t.lengths["Player__Image__Head.hair_Back_Sprites"] = 2;
         t.lengths["Player__Image__Head.hair_Lower_Back_Sprites"] = 2;
         t.lengths["Player__Image__Head.hair_Lower_Front_Sprites"] = 2;
