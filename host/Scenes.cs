@@ -537,6 +537,8 @@ public static partial class Scene_Tables
         // A dressing slot: a root per dressing type and one for the portrait background (_Dressing._type.number + 1);
         // pairs indexed by _Image._depth (front, back) or right/left; the handheld's item and light sprites.
         t.lengths["UI_Dressing_Slot.roots"] = 13;
+        // The tutorial's text and its outline (Tutorial.Instantiate).
+        t.lengths["Tutorial__Prefab.text_Labels"] = 2;
         t.lengths["UI_Dressing_Slot_Head.hair_Upper_Back_Sprites"] = 2;
         t.lengths["UI_Dressing_Slot_Head.hair_Upper_Front_Sprites"] = 2;
         t.lengths["UI_Dressing_Slot_Head.hair_Lower_Back_Sprites"] = 2;
