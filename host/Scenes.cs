@@ -21,6 +21,7 @@ public static partial class Scene_Tables
         Scene_Table main = new Scene_Table { root = "Manager", tap_Camera = "camera.cameras[0]" };
         Lengths(main);
         Carries(main);
+        Parents(main);
         scenes["main"] = main;
     }
 
@@ -79,6 +80,16 @@ public static partial class Scene_Tables
         t.carries["UI_Menu_Unlock.menu_Prefab"] = "UI_Menu_Unlock_Menu_Prefab";
         t.carries["UI_Menu_Unlock.tile_Prefab"] = "UI_Menu_Unlock_Tile_Prefab";
         t.carries["UI__Gameplay__Penguin_Trap__Prefab.ice_Cube__Prefab"] = "UI__Gameplay__Penguin_Trap__Ice_Cube__Prefab";
+    }
+
+    static void Parents(Scene_Table t)
+    {
+        // The loading panels: root holds them all (Out ends with root off), count_Root the circle,
+        // the percentage and the flowers, text_Root the text (UI_Loading.In, Style, Out).
+        foreach (string f in new[] { "bg_Root", "shadow_Root", "wood_Top_Pivot", "wood_Bottom_Pivot", "wood_Left_Objs", "wood_Right_Objs", "text_Root", "count_Root" })
+            t.parents["UI_Loading." + f] = "root";
+        foreach (string f in new[] { "circle_Obj", "percentage_Obj", "flower_Objs" }) t.parents["UI_Loading." + f] = "count_Root";
+        t.parents["UI_Loading.text_Objs"] = "text_Root";
     }
 
     static void Lengths(Scene_Table t)
