@@ -90,6 +90,10 @@ public static partial class Scene_Tables
             t.parents["UI_Loading." + f] = "root";
         foreach (string f in new[] { "circle_Obj", "percentage_Obj", "flower_Objs" }) t.parents["UI_Loading." + f] = "count_Root";
         t.parents["UI_Loading.text_Objs"] = "text_Root";
+        // The message panel: root holds its parts (Disable turns root off).
+        foreach (string f in new[] { "button_Close_Root", "objs", "title_Root", "content_Root", "button_Root", "check_Box__No__Root", "check_Box__Yes__Root",
+            "bg_Middle_Sprite", "unlock_Item_Root", "unlock_Panel_Root", "unlock_Text_Objs", "unlock_Message_Root" })
+            t.parents["UI_Message." + f] = "root";
     }
 
     static void Lengths(Scene_Table t)
