@@ -94,6 +94,22 @@ public static partial class Scene_Tables
         foreach (string f in new[] { "button_Close_Root", "objs", "title_Root", "content_Root", "button_Root", "check_Box__No__Root", "check_Box__Yes__Root",
             "bg_Middle_Sprite", "unlock_Item_Root", "unlock_Panel_Root", "unlock_Text_Objs", "unlock_Message_Root" })
             t.parents["UI_Message." + f] = "root";
+        // The gameplay screen: its parts sit under main_Root, second_Root and third__Root in the order the
+        // fields are declared (Enable and Hide turn main_Root and second_Root off).
+        foreach (string f in new[] {
+            "top_Anchor_Left", "top_Anchor_Right", "top_Right_Pivot", "top_Left_Root", "build_Record_Root", "button_Backward_Root",
+            "button_Forward_Root", "chat_Root", "button_Chat_Obj", "button_Voice_Root", "voice_Text_Root", "coord_Obj", "button_Zoom_Root",
+            "control_Pivot", "button_Up_Pivot", "button_Down_Pivot", "button_Left_Pivot", "button_Right_Pivot", "button_Action", "button_Jump",
+            "bottom_Anchor_Left", "bottom_Anchor_Right", "button_Menu_Obj", "clock_Root", "battery_Obj", "button_Toolbar_Root", "button_Shovel_Root",
+            "button_Network_Obj", "network_Prompt_Pivot", "network_Text_Obj", "button_Skip_Root", "color_Root", "arrow_Key_Sprite",
+            "battery_Bg_Sprite" })
+            t.parents["UI_Gameplay." + f] = "main_Root";
+        foreach (string f in new[] { "button_Hide", "button_Take_Photo", "button_Zoom_Playback_Obj", "button_Zoom_Edit_Mode_Obj" })
+            t.parents["UI_Gameplay." + f] = "second_Root";
+        foreach (string f in new[] {
+            "third__Top__Anchor__Left", "third__Top__Left__Pivot", "third__Button__Voice__Root", "third__Button__Voice__Obj",
+            "third__Voice__Text__Root", "third__Voice__Text__Objs" })
+            t.parents["UI_Gameplay." + f] = "third__Root";
     }
 
     static void Lengths(Scene_Table t)
