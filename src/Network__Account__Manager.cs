@@ -318,6 +318,7 @@ public class Network__Account__Manager : MyBehaviour
 	/// The on-screen keyboard that an account screen opened, and who takes its text.
 	/// </summary>
 	Action<string> keyboard__Done;
+	int keyboard__State;
 
 	// ================================================================================
 	// Init
@@ -329,6 +330,7 @@ public class Network__Account__Manager : MyBehaviour
 		Init__Message_State();
 		Init__User_Detail();
 
+		_Portrait.Init();
 		portrait_Edit.Init();
 		offline.Init();
 		sign_Up.Init();
@@ -1077,6 +1079,7 @@ public class Network__Account__Manager : MyBehaviour
 		if (Term_Platform_Mobile())
 		{
 			keyboard__Done = Done;
+			Set(ref keyboard__State, mag.main.state);
 			mag.ui.keyboard = TouchScreenKeyboard.Open(Text, Type, false, false, false, false);
 		}
 		mag.sound.Tap();
@@ -1088,7 +1091,11 @@ public class Network__Account__Manager : MyBehaviour
 		{
 			Action<string> done = keyboard__Done;
 			keyboard__Done = null;
-			done(mag.ui.keyboard.text == null ? string.Empty : mag.ui.keyboard.text);
+			// The text goes to the screen that opened the keyboard, if it is still there.
+			if (mag.main.state == keyboard__State)
+			{
+				done(mag.ui.keyboard.text == null ? string.Empty : mag.ui.keyboard.text);
+			}
 		}
 	}
 

@@ -218,6 +218,74 @@ public class _Portrait : MyBehaviour {
 		}
 	}
 
+//初始化
+	/// <summary>
+	/// Numbers the slots and the background colours (each named after its _Palette colour), and
+	/// reads the player's portrait (Global.account.portrait) into id; a slot the text lacks takes
+	/// its default.
+	/// </summary>
+	public static void Init() {
+		int n=-1;
+		Order(ref n,ref _type.face);
+		Order(ref n,ref _type.head);
+		Order(ref n,ref _type.hat);
+		Order(ref n,ref _type._color.head);
+		Order(ref n,ref _type._color.hair);
+		Order(ref n,ref _type._color.eyeball);
+		Order(ref n,ref _type._color.eyelid);
+		Order(ref n,ref _type._color.nose);
+		Order(ref n,ref _type._color.mouth);
+		Order(ref n,ref _type._color.background);
+		Order(ref n,ref _type.number);
+
+		System.Collections.Generic.List<Types._Color.Backgrounds> list=new System.Collections.Generic.List<Types._Color.Backgrounds>();
+		_Id._Color.Background b=_id._color.background;
+		Init__Background(list,ref b.white,"White",_Palette.white);
+		Init__Background(list,ref b.grey._85,"Grey_85",_Palette._grey._85);
+		Init__Background(list,ref b.grey._70,"Grey_70",_Palette._grey._70);
+		Init__Background(list,ref b.grey._50,"Grey_50",_Palette._grey._50);
+		Init__Background(list,ref b.grey._30,"Grey_30",_Palette._grey._30);
+		Init__Background__Shades(list,ref b.red._5,ref b.red._4,ref b.red._3,ref b.red._2,ref b.red._1,"Red",_Palette._red);
+		Init__Background__Shades(list,ref b.orange.a._5,ref b.orange.a._4,ref b.orange.a._3,ref b.orange.a._2,ref b.orange.a._1,"Orange_A",_Palette._orange.a);
+		Init__Background__Shades(list,ref b.orange.b._5,ref b.orange.b._4,ref b.orange.b._3,ref b.orange.b._2,ref b.orange.b._1,"Orange_B",_Palette._orange.b);
+		Init__Background__Shades(list,ref b.yellow._5,ref b.yellow._4,ref b.yellow._3,ref b.yellow._2,ref b.yellow._1,"Yellow",_Palette._yellow);
+		Init__Background__Shades(list,ref b.green.a._5,ref b.green.a._4,ref b.green.a._3,ref b.green.a._2,ref b.green.a._1,"Green_A",_Palette._green.a);
+		Init__Background__Shades(list,ref b.green.b._5,ref b.green.b._4,ref b.green.b._3,ref b.green.b._2,ref b.green.b._1,"Green_B",_Palette._green.b);
+		Init__Background__Shades(list,ref b.greenblue._5,ref b.greenblue._4,ref b.greenblue._3,ref b.greenblue._2,ref b.greenblue._1,"Greenblue",_Palette._greenblue);
+		Init__Background__Shades(list,ref b.blue.a._5,ref b.blue.a._4,ref b.blue.a._3,ref b.blue.a._2,ref b.blue.a._1,"Blue_A",_Palette._blue.a);
+		Init__Background__Shades(list,ref b.blue.b._5,ref b.blue.b._4,ref b.blue.b._3,ref b.blue.b._2,ref b.blue.b._1,"Blue_B",_Palette._blue.b);
+		Init__Background__Shades(list,ref b.purple.a._5,ref b.purple.a._4,ref b.purple.a._3,ref b.purple.a._2,ref b.purple.a._1,"Purple_A",_Palette._purple.a);
+		Init__Background__Shades(list,ref b.purple.b._5,ref b.purple.b._4,ref b.purple.b._3,ref b.purple.b._2,ref b.purple.b._1,"Purple_B",_Palette._purple.b);
+		Init__Background__Shades(list,ref b.pink.a._5,ref b.pink.a._4,ref b.pink.a._3,ref b.pink.a._2,ref b.pink.a._1,"Pink_A",_Palette._pink.a);
+		Init__Background__Shades(list,ref b.pink.b._5,ref b.pink.b._4,ref b.pink.b._3,ref b.pink.b._2,ref b.pink.b._1,"Pink_B",_Palette._pink.b);
+		Init__Background__Shades(list,ref b.brown.a._5,ref b.brown.a._4,ref b.brown.a._3,ref b.brown.a._2,ref b.brown.a._1,"Brown_A",_Palette._brown.a);
+		Init__Background__Shades(list,ref b.brown.b._5,ref b.brown.b._4,ref b.brown.b._3,ref b.brown.b._2,ref b.brown.b._1,"Brown_B",_Palette._brown.b);
+		Set(ref b.number,list.Count);
+		types._color.backgrounds=list.ToArray();
+		_color_Backgrounds=types._color.backgrounds;
+
+		_id._defaults=new int[_type.number];
+		Set(ref _id._defaults[_type._color.background],b.white);
+
+		string portrait=Global.account.portrait;
+		Term__Check__String(ref portrait);
+		id=String_To_Id(portrait);
+	}
+	private static void Init__Background(System.Collections.Generic.List<Types._Color.Backgrounds> List,ref int Id,string Data_Name,Color Color_) {
+		Set(ref Id,List.Count);
+		Types._Color.Backgrounds background=new Types._Color.Backgrounds();
+		background.data_Name=Data_Name;
+		background.color=Color_;
+		List.Add(background);
+	}
+	private static void Init__Background__Shades(System.Collections.Generic.List<Types._Color.Backgrounds> List,ref int _5,ref int _4,ref int _3,ref int _2,ref int _1,string Data_Name,_Palette.Shades Shades) {
+		Init__Background(List,ref _5,Data_Name+"_5",Shades._5);
+		Init__Background(List,ref _4,Data_Name+"_4",Shades._4);
+		Init__Background(List,ref _3,Data_Name+"_3",Shades._3);
+		Init__Background(List,ref _2,Data_Name+"_2",Shades._2);
+		Init__Background(List,ref _1,Data_Name+"_1",Shades._1);
+	}
+
 //函数-条款
 	public static bool Term__Check__String(ref string String) {//将字符串转换为Id，检查项1
 		bool flag=false;
