@@ -21,6 +21,7 @@ public static partial class Scene_Tables
         Scene_Table main = new Scene_Table { root = "Manager", tap_Camera = "camera.cameras[0]" };
         Lengths(main);
         Carries(main);
+        Account(main);
         scenes["main"] = main;
     }
 
