@@ -56,7 +56,7 @@ public class Network__Account__Offline : MyBehaviour
 		mag.ui.message.Disable(_State.network.account.offline, true);
 		mag.ui.gameplay.Enable(false);
 		mag.ui.menu.Enable(mag.ui.menu._id.button_2);
-		mag.ui.menu.Button_Close(mag.ui.menu._close.back);
+		mag.ui.menu.Button_Close(mag.ui.menu._close.close);
 		mag.ui.menu.Title(_menu.title);
 		mag.ui.menu.Page_Disable();
 		mag.ui.menu.Bottom_Disable();
@@ -67,12 +67,9 @@ public class Network__Account__Offline : MyBehaviour
 		mag.sound.Tap();
 	}
 
-	/// <summary>
-	/// Back to the network menu.
-	/// </summary>
 	public void Close()
 	{
-		mag.network.single.Menu();
+		account.Close();
 	}
 }
 
