@@ -7,7 +7,8 @@
 //         picks a free port). It prints the URL it listens on; point the game's SERVER_URL at it.
 //
 // Each area of the server is one file that adds its paths to the routing table (Router):
-// Account_Area (user/...), Version_Area (version/...). Another area registers the same way.
+// Account_Area (user/...), Version_Area (version/...), World_Cloud_Area (creation/world_cloud/...).
+// The Photon cloud's stand-in (Photon_Server) runs beside it on its own port (PHOTON_PORT, default 5055).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,12 +38,15 @@ public static class Program
         Router router = new Router(settings);
         Account_Area.Register(router, new Account_Store(settings));
         Version_Area.Register(router, settings);
+        World_Cloud_Area.Register(router, settings);
 
         app.Run(router.Handle);
         app.Start();
 
         string url = app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
         Console.WriteLine("Server (stand-in) listening on " + url + "/");
+        Photon_Server photon = Photon_Server.Start_From_Environment();
+        Console.WriteLine("photon: listening on 127.0.0.1:" + photon.port);
         Console.Out.Flush();
         app.WaitForShutdown();
     }
