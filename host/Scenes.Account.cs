@@ -59,7 +59,17 @@ public static partial class Scene_Tables
         Lengths(t, "Network__Account__Message_Chat__Prefab", 2, "name__Text__Objs", "name__Text__Labels", "network_State__Text__Objs",
             "network_State__Text__Labels", "input_Field__Text__Objs", "input_Field__Text__Labels");
 
+        Lengths(t, "Network__Account__Portrait__Edit__Prefab", 2, "type__Page__Roots", "type__Slot__Page__Bg__Sprites", "button__Ok__Text__Objs",
+            "button__Ok__Text__Labels");
+        Lengths(t, "Network__Account__Portrait__Edit__Prefab", 3, "type__Slot__Page__Shape__Roots");
+        Lengths(t, "Network__Account__Portrait__Edit__Prefab", 7, "type__Slot__Page__Color__Roots");
+        Lengths(t, "Network__Account__Portrait__Edit__Prefab", 10, "item__Slot__Roots", "item__Slot__Border__Sprites", "item__Slot__Bg__Sprites",
+            "item__Slot__Currency__Objs", "item__Slot__Lock__Objs", "item__Slot__Price__Labels");
+
         foreach (string f in new[] {
+            "Network__Account__Portrait__Edit__Prefab.button__Ok__Root", "Network__Account__Portrait__Edit__Prefab.type__Button__Page__Roots",
+            "Network__Account__Portrait__Edit__Prefab.item__Button__Page__Roots", "Network__Account__Portrait__Edit__Prefab.type__Slot__Page__Shape__Roots",
+            "Network__Account__Portrait__Edit__Prefab.type__Slot__Page__Color__Roots", "Network__Account__Portrait__Edit__Prefab.item__Slot__Roots",
             "Network__Account__Input_Field__Prefab.input_Field__Roots", "Network__Account__Input_Field__Prefab.button__Forget_Password__Root",
             "Network__Account__User_List__Prefab.user__Roots", "Network__Account__User_List__Prefab.user__Close__Roots",
             "Network__Account__User_List__Prefab.button__Page__Roots", "Network__Account__User_Detail__Prefab.button__Page__Roots",

@@ -331,7 +331,6 @@ public class Network__Account__Manager : MyBehaviour
 		Init__User_Detail();
 
 		_Portrait.Init();
-		portrait_Edit.Init();
 		offline.Init();
 		sign_Up.Init();
 		change_Password.Init();
@@ -344,6 +343,7 @@ public class Network__Account__Manager : MyBehaviour
 		blacklist.Init();
 		message_List.Init();
 		message_Chat.Init();
+		portrait_Edit.Init();
 
 		Local__Load();
 	}
@@ -893,7 +893,7 @@ public class Network__Account__Manager : MyBehaviour
 		Set(ref User.custom_Name, Data(Datas, i.custom_Name));
 		if (User.custom_Name.Length == 0)
 		{
-			Set(ref User.custom_Name, User.user_Name);
+			Set(ref User.custom_Name, User.user_Name.Length > 0 ? User.user_Name : User.boku_Id);
 		}
 		User.date_Update = DateTime__MySql_To_Array(Data(Datas, i.date_Update));
 		Set(ref User.is_Reject, Data(Datas, i.reject) == Bool__To__String(true));
