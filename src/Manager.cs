@@ -83,6 +83,9 @@ public class Manager : MonoBehaviour
 
         Network__Update();
 
+        data.delete._Update();
+        data.snapshot._Update();
+        data.copy._Update();
         data.write._Update();
         sound._Update();
     }
