@@ -82,6 +82,7 @@ public class Manager : MonoBehaviour
         ui._Update();
 
         Network__Update();
+        account._Update();
 
         data.delete._Update();
         data.snapshot._Update();
