@@ -28,6 +28,7 @@ public static partial class Scene_Tables
     static void Carries(Scene_Table t)
     {
         t.carries["Character__Sprite.prefab"] = "Player__Image";
+        t.carries["Effect__Manager.prefab"] = "Effect__Prefab";
         t.carries["Grid__Manager.prefab"] = "UISprite";
         t.carries["Guest__Manager.prefab"] = "Guest__Main";
         t.carries["Network__Multiplayer.setting_Prefab"] = "Network__Multiplayer__Setting__Prefab";
@@ -109,6 +110,20 @@ public static partial class Scene_Tables
         t.lengths["Network__Account__Input_Field__Prefab.input_Field__Text__Bitmap__Objs"] = 1;
         t.lengths["Network__Account__Input_Field__Prefab.input_Field__Text__Dynamic__Labels"] = 1;
         t.lengths["Network__Account__Input_Field__Prefab.input_Field__Text__Dynamic__Objs"] = 1;
+        // The portrait editor: type._page.number (2) pages of 3 shape and 7 colour types; the dressing menu's 10 items a page.
+        t.lengths["Network__Account__Portrait__Edit__Prefab.type__Page__Roots"] = 2;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.type__Slot__Page__Bg__Sprites"] = 2;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.type__Slot__Page__Shape__Roots"] = 3;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.type__Slot__Page__Color__Roots"] = 7;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.button__Ok__Text__Objs"] = 2;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.button__Ok__Text__Labels"] = 2;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.item__Slot__Roots"] = 10;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.item__Slot__Border__Sprites"] = 10;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.item__Slot__Bg__Sprites"] = 10;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.item__Slot__Objs"] = 10;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.item__Slot__Currency__Objs"] = 10;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.item__Slot__Lock__Objs"] = 10;
+        t.lengths["Network__Account__Portrait__Edit__Prefab.item__Slot__Price__Labels"] = 10;
         t.lengths["Network__Account__Portrait__Edit__Prefab.item__Button__Page__Objs"] = 2;
         t.lengths["Network__Account__Portrait__Edit__Prefab.item__Button__Page__Roots"] = 2;
         t.lengths["Network__Account__Portrait__Edit__Prefab.type__Button__Page__Objs"] = 2;
@@ -191,6 +206,17 @@ public static partial class Scene_Tables
         t.lengths["Objects__Main.objs"] = 16;
         t.lengths["Objects__Main.sprites"] = 16;
         t.lengths["Physics.margin"] = 4;
+        // The handheld's item and light sprites (Character__Sprite__Handheld.sprite_Item, sprite_Light); the face's right/left pairs.
+        t.lengths["Player__Image.handheld_Sprites"] = 2;
+        t.lengths["Player__Image__Head.eyes_Parts_Pivots"] = 2;
+        t.lengths["Player__Image__Head.eyes_Parts_Objs"] = 2;
+        t.lengths["Player__Image__Head.eyes_Parts_Sprites"] = 2;
+        t.lengths["Player__Image__Head.brow_Roots"] = 2;
+        t.lengths["Player__Image__Head.brow_Objs"] = 2;
+        t.lengths["Player__Image__Head.brow_Sprites"] = 2;
+        t.lengths["Player__Image__Head.face_Plus_Roots"] = 2;
+        t.lengths["Player__Image__Head.face_Plus_Objs"] = 2;
+        t.lengths["Player__Image__Head.face_Plus_Sprites"] = 2;
         t.lengths["Player__Image__Head.hair_Back_Sprites"] = 2;
         t.lengths["Player__Image__Head.hair_Lower_Back_Sprites"] = 2;
         t.lengths["Player__Image__Head.hair_Lower_Front_Sprites"] = 2;
@@ -200,7 +226,19 @@ public static partial class Scene_Tables
         t.lengths["Temp._objects"] = 4;
         t.lengths["Temp.sprites"] = 16;
         t.lengths["Tile_Sprite__Animation.types"] = 79;
-        t.lengths["Tile__Prefab.text_Objs"] = 2;
+        // A tile layer draws up to 4 sprites (Tile_Sprite__Manager.Tile_Reset_Multi's Number, Sprite_Multi_Depth).
+        t.lengths["Tile__Prefab.back_Objs"] = 4;
+        t.lengths["Tile__Prefab.back_Sprites"] = 4;
+        t.lengths["Tile__Prefab.front_Objs"] = 4;
+        t.lengths["Tile__Prefab.front_Sprites"] = 4;
+        t.lengths["Tile__Prefab.middle_Objs"] = 4;
+        t.lengths["Tile__Prefab.middle_Sprites"] = 4;
+        t.lengths["Tile__Prefab.text_Objs"] = 4;
+        t.lengths["Tile__Prefab.text_Sprites"] = 4;
+        t.lengths["Tile__Prefab.wire_1_Objs"] = 4;
+        t.lengths["Tile__Prefab.wire_1_Sprites"] = 4;
+        t.lengths["Tile__Prefab.wire_2_Objs"] = 4;
+        t.lengths["Tile__Prefab.wire_2_Sprites"] = 4;
         t.lengths["Title.cameras"] = 2;
         t.lengths["Title.loading_Bg_Sprites"] = 2;
         t.lengths["Title.loading_Left_Objs"] = 2;
@@ -336,10 +374,19 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu_Download_Prefab.app_Icon_Text_Objs"] = 2;
         t.lengths["UI_Menu_Download_Prefab.app_Store_Text_Labels"] = 2;
         t.lengths["UI_Menu_Download_Prefab.app_Store_Text_Objs"] = 2;
-        t.lengths["UI_Menu_Dressing.item_Slot_Bg_Sprites"] = 44;
-        t.lengths["UI_Menu_Dressing.item_Slot_Border_Sprites"] = 44;
-        t.lengths["UI_Menu_Dressing.item_Slot_Lock_Objs"] = 44;
-        t.lengths["UI_Menu_Dressing.item_Slot_Objs"] = 44;
+        // The dressing menu: type._page.number (3) pages of 6 shape, 5 handheld and 7 colour types; item.slot_Number (10) items a page.
+        t.lengths["UI_Menu_Dressing.type_Page_Objs"] = 3;
+        t.lengths["UI_Menu_Dressing.type_Slot_Page_Bg_Sprites"] = 3;
+        t.lengths["UI_Menu_Dressing.type_Slot_Page_Shape_Objs"] = 6;
+        t.lengths["UI_Menu_Dressing.type_Slot_Page_Handheld_Objs"] = 5;
+        t.lengths["UI_Menu_Dressing.type_Slot_Page_Color_Objs"] = 7;
+        t.lengths["UI_Menu_Dressing.item_Slot_Roots"] = 10;
+        t.lengths["UI_Menu_Dressing.item_Slot_Border_Sprites"] = 10;
+        t.lengths["UI_Menu_Dressing.item_Slot_Bg_Sprites"] = 10;
+        t.lengths["UI_Menu_Dressing.item_Slot_Objs"] = 10;
+        t.lengths["UI_Menu_Dressing.item_Slot_Currency_Objs"] = 10;
+        t.lengths["UI_Menu_Dressing.item_Slot_Lock_Objs"] = 10;
+        t.lengths["UI_Menu_Dressing.item_Slot_Price_Labels"] = 10;
         t.lengths["UI_Menu_Dressing.item__Button__Page__Objs"] = 2;
         t.lengths["UI_Menu_Dressing.item__Button__Page__Roots"] = 2;
         t.lengths["UI_Menu_Dressing.type__Button__Page__Objs"] = 2;
@@ -389,19 +436,20 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu_Task_Prefab.status_Text_Bitmap_Objs"] = 16;
         t.lengths["UI_Menu_Task_Prefab.status_Text_Dynamic_Labels"] = 16;
         t.lengths["UI_Menu_Task_Prefab.status_Text_Dynamic_Objs"] = 16;
-        t.lengths["UI_Menu_Tile.item_Slot_Bg_Sprites"] = 44;
-        t.lengths["UI_Menu_Tile.item_Slot_Border_Sprites"] = 44;
-        t.lengths["UI_Menu_Tile.item_Slot_Lock_Objs"] = 44;
-        t.lengths["UI_Menu_Tile.item_Slot_Objs"] = 44;
-        t.lengths["UI_Menu_Tile.item_Slot_Sprite_Roots"] = 44;
-        t.lengths["UI_Menu_Tile.item_Slot_Sprites"] = 44;
+        // The tile menu shows type.slot_Number (7) types and item.slot_Number (18) items a page.
+        t.lengths["UI_Menu_Tile.item_Slot_Bg_Sprites"] = 18;
+        t.lengths["UI_Menu_Tile.item_Slot_Border_Sprites"] = 18;
+        t.lengths["UI_Menu_Tile.item_Slot_Lock_Objs"] = 18;
+        t.lengths["UI_Menu_Tile.item_Slot_Objs"] = 18;
+        t.lengths["UI_Menu_Tile.item_Slot_Sprite_Roots"] = 18;
+        t.lengths["UI_Menu_Tile.item_Slot_Sprites"] = 18;
         t.lengths["UI_Menu_Tile.item__Button__Page__Objs"] = 2;
         t.lengths["UI_Menu_Tile.item__Button__Page__Roots"] = 2;
-        t.lengths["UI_Menu_Tile.type_Slot_Bg_Sprites"] = 44;
-        t.lengths["UI_Menu_Tile.type_Slot_Border_Sprites"] = 44;
-        t.lengths["UI_Menu_Tile.type_Slot_Class"] = 44;
-        t.lengths["UI_Menu_Tile.type_Slot_Objs"] = 44;
-        t.lengths["UI_Menu_Tile.type_Slot_Sprite_Roots"] = 44;
+        t.lengths["UI_Menu_Tile.type_Slot_Bg_Sprites"] = 7;
+        t.lengths["UI_Menu_Tile.type_Slot_Border_Sprites"] = 7;
+        t.lengths["UI_Menu_Tile.type_Slot_Class"] = 7;
+        t.lengths["UI_Menu_Tile.type_Slot_Objs"] = 7;
+        t.lengths["UI_Menu_Tile.type_Slot_Sprite_Roots"] = 7;
         t.lengths["UI_Menu_Tile.type__Button__Page__Objs"] = 2;
         t.lengths["UI_Menu_Tile.type__Button__Page__Roots"] = 2;
         t.lengths["UI_Menu_Unlock_Dressing_Prefab.button__Page__Objs"] = 2;
@@ -487,7 +535,33 @@ public static partial class Scene_Tables
         t.lengths["_Body.middles"] = 6;
         t.lengths["_Body.uppers"] = 3;
         t.lengths["_Column.states"] = 20;
-        t.lengths["_Dressing.altas_Hair"] = 41;
+        // A dressing slot: a root per dressing type and one for the portrait background (_Dressing._type.number + 1);
+        // pairs indexed by _Image._depth (front, back) or right/left; the handheld's item and light sprites.
+        t.lengths["UI_Dressing_Slot.roots"] = 13;
+        // The tutorial's text and its outline (Tutorial.Instantiate).
+        t.lengths["Tutorial__Prefab.text_Labels"] = 2;
+        t.lengths["UI_Dressing_Slot_Head.hair_Upper_Back_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Head.hair_Upper_Front_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Head.hair_Lower_Back_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Head.hair_Lower_Front_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Head.hair_Back_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Color_Hair.hair_Front_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.eyes_Parts_Pivots"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.eyes_Parts_Objs"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.eyes_Parts_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.brow_Roots"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.brow_Objs"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.brow_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.face_Plus_Roots"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.face_Plus_Objs"] = 2;
+        t.lengths["UI_Dressing_Slot_Face.face_Plus_Sprites"] = 2;
+        t.lengths["UI_Dressing_Slot_Body.body_Upper_Sprites"] = 3;
+        t.lengths["UI_Dressing_Slot_Body.body_Middle_Sprites"] = 3;
+        t.lengths["UI_Dressing_Slot_Body.body_Lower_Sprites"] = 3;
+        t.lengths["UI_Dressing_Slot_Handheld.sprites"] = 2;
+        // The hair and hat atlases (_Dressing._hair.altas, _Dressing._hat.altas).
+        t.lengths["Init__Database.altas_Hair"] = 7;
+        t.lengths["Init__Database.altas_Hat"] = 6;
         t.lengths["_Dressing.body_Slot_Types"] = 3;
         t.lengths["_Dressing.handheld_Slot_Types"] = 5;
         t.lengths["_Sound._audio"] = 79;
