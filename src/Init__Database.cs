@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -152,7 +151,6 @@ public class Init__Database : MyBehaviour {
 		Init__Reader();
 		Init__Step();
 		Init__Dressing();
-		Init__Portrait();
 
 		Zero(ref step);
 		Set(ref step_Init, -1);
@@ -343,84 +341,6 @@ public class Init__Database : MyBehaviour {
 		for (int i = 0; i < _Dressing.handheld_Slot_Types.Length; i++)	_Dressing.handheld_Slot_Types[i] = new _Dressing.Slot_Types();
 
 		Init__Dressing__Name();
-	}
-
-	/// <summary>
-	/// Numbers the portrait's slots (the dressing ones first, then the background, which
-	/// Term__Type_Dressing leaves out) and its background colours, in the order _Portrait names
-	/// them: white, the greys, then each hue from light (_5) to dark (_1). The default background
-	/// is white.
-	/// </summary>
-	private void Init__Portrait () {
-
-		int	order = -1;
-
-		Order(ref order, ref _Portrait._type.face);
-		Order(ref order, ref _Portrait._type.head);
-		Order(ref order, ref _Portrait._type.hat);
-		Order(ref order, ref _Portrait._type._color.head);
-		Order(ref order, ref _Portrait._type._color.hair);
-		Order(ref order, ref _Portrait._type._color.eyeball);
-		Order(ref order, ref _Portrait._type._color.eyelid);
-		Order(ref order, ref _Portrait._type._color.nose);
-		Order(ref order, ref _Portrait._type._color.mouth);
-		Order(ref order, ref _Portrait._type._color.background);
-		Order(ref order, ref _Portrait._type.number);
-
-		_Portrait._Id._Color.Background	bg = _Portrait._id._color.background;
-		List<_Portrait.Types._Color.Backgrounds>	list = new List<_Portrait.Types._Color.Backgrounds>();
-
-		order = -1;
-		Portrait__Background(ref order, ref bg.white, list, "White", Color.white);
-		Portrait__Background(ref order, ref bg.grey._85, list, "Grey_85", new Color(0.85f, 0.85f, 0.85f));
-		Portrait__Background(ref order, ref bg.grey._70, list, "Grey_70", new Color(0.7f, 0.7f, 0.7f));
-		Portrait__Background(ref order, ref bg.grey._50, list, "Grey_50", new Color(0.5f, 0.5f, 0.5f));
-		Portrait__Background(ref order, ref bg.grey._30, list, "Grey_30", new Color(0.3f, 0.3f, 0.3f));
-		Portrait__Backgrounds(ref order, list, "Red", new Color(0.9f, 0.1f, 0.1f), ref bg.red._5, ref bg.red._4, ref bg.red._3, ref bg.red._2, ref bg.red._1);
-		Portrait__Backgrounds(ref order, list, "Orange_A", new Color(1f, 0.5f, 0f), ref bg.orange.a._5, ref bg.orange.a._4, ref bg.orange.a._3, ref bg.orange.a._2, ref bg.orange.a._1);
-		Portrait__Backgrounds(ref order, list, "Orange_B", new Color(1f, 0.65f, 0.2f), ref bg.orange.b._5, ref bg.orange.b._4, ref bg.orange.b._3, ref bg.orange.b._2, ref bg.orange.b._1);
-		Portrait__Backgrounds(ref order, list, "Yellow", new Color(1f, 0.9f, 0f), ref bg.yellow._5, ref bg.yellow._4, ref bg.yellow._3, ref bg.yellow._2, ref bg.yellow._1);
-		Portrait__Backgrounds(ref order, list, "Green_A", new Color(0.5f, 0.8f, 0f), ref bg.green.a._5, ref bg.green.a._4, ref bg.green.a._3, ref bg.green.a._2, ref bg.green.a._1);
-		Portrait__Backgrounds(ref order, list, "Green_B", new Color(0f, 0.7f, 0.2f), ref bg.green.b._5, ref bg.green.b._4, ref bg.green.b._3, ref bg.green.b._2, ref bg.green.b._1);
-		Portrait__Backgrounds(ref order, list, "Greenblue", new Color(0f, 0.7f, 0.7f), ref bg.greenblue._5, ref bg.greenblue._4, ref bg.greenblue._3, ref bg.greenblue._2, ref bg.greenblue._1);
-		Portrait__Backgrounds(ref order, list, "Blue_A", new Color(0.2f, 0.5f, 1f), ref bg.blue.a._5, ref bg.blue.a._4, ref bg.blue.a._3, ref bg.blue.a._2, ref bg.blue.a._1);
-		Portrait__Backgrounds(ref order, list, "Blue_B", new Color(0.1f, 0.2f, 0.9f), ref bg.blue.b._5, ref bg.blue.b._4, ref bg.blue.b._3, ref bg.blue.b._2, ref bg.blue.b._1);
-		Portrait__Backgrounds(ref order, list, "Purple_A", new Color(0.6f, 0.3f, 0.9f), ref bg.purple.a._5, ref bg.purple.a._4, ref bg.purple.a._3, ref bg.purple.a._2, ref bg.purple.a._1);
-		Portrait__Backgrounds(ref order, list, "Purple_B", new Color(0.5f, 0.1f, 0.6f), ref bg.purple.b._5, ref bg.purple.b._4, ref bg.purple.b._3, ref bg.purple.b._2, ref bg.purple.b._1);
-		Portrait__Backgrounds(ref order, list, "Pink_A", new Color(1f, 0.4f, 0.7f), ref bg.pink.a._5, ref bg.pink.a._4, ref bg.pink.a._3, ref bg.pink.a._2, ref bg.pink.a._1);
-		Portrait__Backgrounds(ref order, list, "Pink_B", new Color(0.9f, 0.2f, 0.5f), ref bg.pink.b._5, ref bg.pink.b._4, ref bg.pink.b._3, ref bg.pink.b._2, ref bg.pink.b._1);
-		Portrait__Backgrounds(ref order, list, "Brown_A", new Color(0.6f, 0.4f, 0.2f), ref bg.brown.a._5, ref bg.brown.a._4, ref bg.brown.a._3, ref bg.brown.a._2, ref bg.brown.a._1);
-		Portrait__Backgrounds(ref order, list, "Brown_B", new Color(0.4f, 0.25f, 0.1f), ref bg.brown.b._5, ref bg.brown.b._4, ref bg.brown.b._3, ref bg.brown.b._2, ref bg.brown.b._1);
-		Order(ref order, ref bg.number);
-
-		_Portrait._color_Backgrounds = list.ToArray();
-		_Portrait.types._color.backgrounds = _Portrait._color_Backgrounds;
-
-		_Portrait._id._defaults = new int[_Portrait._type.number];
-		Set(ref _Portrait._id._defaults[_Portrait._type._color.background], bg.white);
-	}
-
-	private void Portrait__Background (ref int Order_, ref int Id, List<_Portrait.Types._Color.Backgrounds> List, string Data_Name, Color Color_) {
-
-		Order(ref Order_, ref Id);
-		List.Add(new _Portrait.Types._Color.Backgrounds { data_Name = Data_Name, color = Color_ });
-	}
-
-	/// <summary>
-	/// A hue's five shades: _5 is the lightest (near white), _1 the hue itself.
-	/// </summary>
-	private void Portrait__Backgrounds (ref int Order_, List<_Portrait.Types._Color.Backgrounds> List, string Data_Name, Color Color_, ref int _5, ref int _4, ref int _3, ref int _2, ref int _1) {
-
-		Portrait__Background(ref Order_, ref _5, List, Data_Name + "_5", Portrait__Shade(Color_, 0.2f));
-		Portrait__Background(ref Order_, ref _4, List, Data_Name + "_4", Portrait__Shade(Color_, 0.4f));
-		Portrait__Background(ref Order_, ref _3, List, Data_Name + "_3", Portrait__Shade(Color_, 0.6f));
-		Portrait__Background(ref Order_, ref _2, List, Data_Name + "_2", Portrait__Shade(Color_, 0.8f));
-		Portrait__Background(ref Order_, ref _1, List, Data_Name + "_1", Color_);
-	}
-
-	private Color Portrait__Shade (Color Color_, float Rate) {
-
-		return new Color(1f + (Color_.r - 1f) * Rate, 1f + (Color_.g - 1f) * Rate, 1f + (Color_.b - 1f) * Rate);
 	}
 
 	/// <summary>
