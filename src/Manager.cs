@@ -82,7 +82,11 @@ public class Manager : MonoBehaviour
         ui._Update();
 
         Network__Update();
+        account._Update();
 
+        data.delete._Update();
+        data.snapshot._Update();
+        data.copy._Update();
         data.write._Update();
         sound._Update();
     }

@@ -318,6 +318,7 @@ public class Network__Account__Manager : MyBehaviour
 	/// The on-screen keyboard that an account screen opened, and who takes its text.
 	/// </summary>
 	Action<string> keyboard__Done;
+	int keyboard__State;
 
 	// ================================================================================
 	// Init
@@ -329,7 +330,7 @@ public class Network__Account__Manager : MyBehaviour
 		Init__Message_State();
 		Init__User_Detail();
 
-		portrait_Edit.Init();
+		_Portrait.Init();
 		offline.Init();
 		sign_Up.Init();
 		change_Password.Init();
@@ -342,6 +343,7 @@ public class Network__Account__Manager : MyBehaviour
 		blacklist.Init();
 		message_List.Init();
 		message_Chat.Init();
+		portrait_Edit.Init();
 
 		Local__Load();
 	}
@@ -891,7 +893,7 @@ public class Network__Account__Manager : MyBehaviour
 		Set(ref User.custom_Name, Data(Datas, i.custom_Name));
 		if (User.custom_Name.Length == 0)
 		{
-			Set(ref User.custom_Name, User.user_Name);
+			Set(ref User.custom_Name, User.user_Name.Length > 0 ? User.user_Name : User.boku_Id);
 		}
 		User.date_Update = DateTime__MySql_To_Array(Data(Datas, i.date_Update));
 		Set(ref User.is_Reject, Data(Datas, i.reject) == Bool__To__String(true));
@@ -1077,6 +1079,7 @@ public class Network__Account__Manager : MyBehaviour
 		if (Term_Platform_Mobile())
 		{
 			keyboard__Done = Done;
+			Set(ref keyboard__State, mag.main.state);
 			mag.ui.keyboard = TouchScreenKeyboard.Open(Text, Type, false, false, false, false);
 		}
 		mag.sound.Tap();
@@ -1088,7 +1091,11 @@ public class Network__Account__Manager : MyBehaviour
 		{
 			Action<string> done = keyboard__Done;
 			keyboard__Done = null;
-			done(mag.ui.keyboard.text == null ? string.Empty : mag.ui.keyboard.text);
+			// The text goes to the screen that opened the keyboard, if it is still there.
+			if (mag.main.state == keyboard__State)
+			{
+				done(mag.ui.keyboard.text == null ? string.Empty : mag.ui.keyboard.text);
+			}
 		}
 	}
 
