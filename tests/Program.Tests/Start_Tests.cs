@@ -1,0 +1,47 @@
+// Issue 3's jobs as a person plays them: the start (title, loading, the world made and then loaded
+// again) and the Android back key.
+using System;
+using System.Linq;
+using Xunit;
+
+public class Start_Tests
+{
+    const string hud = "sprite UI_Gameplay_Network_Single";
+    // Into the main scene from the title, then the tutorial skipped (a tap on its skip button, then YES).
+    const string start = "frames 200; tap text_Obj; ";
+    const string skip = "tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 300; ";
+
+    // The loading as it is seen: the screen every 20 frames.
+    static string Watch(int times) { return string.Concat(Enumerable.Repeat("frames 20; screen; ", times)); }
+
+    [Fact]
+    public void Start_Makes_The_World_And_The_Next_Start_Loads_It()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            string first = run.Run(start + Watch(40) + skip + "screen");
+            Assert.Contains("label CREATING A NEW WORLD", first);
+            Assert.Contains(hud, Host_Run.Last_Screen(first));
+            Assert.NotNull(run.File_Text("Save", "Creation", "World", "0", "Common___World_Size.txt"));
+
+            string second = run.Run(start + Watch(40) + "tap ui.message.button_Ok; frames 30; screen");
+            Assert.DoesNotContain("CREATING A NEW WORLD", second);
+            Assert.Contains(hud, Host_Run.Last_Screen(second));
+        }
+    }
+
+    [Fact]
+    public void Back_Key_Hides_The_Gameplay_Screen_And_Closes_The_Menu()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            string[] screens = run.Run(start + "frames 800; " + skip + "back; screen; back; screen; tap ui.gameplay.button_Menu_Obj; frames 30; screen; back; frames 30; screen")
+                .Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.DoesNotContain(hud, screens[1]);
+            Assert.Contains(hud, screens[2]);
+            Assert.Contains("label MAIN MENU", screens[3]);
+            Assert.DoesNotContain("MAIN MENU", screens[4]);
+            Assert.Contains(hud, screens[4]);
+        }
+    }
+}
