@@ -1,0 +1,44 @@
+// Starts the stand-in server (stubs/Server: the web server and the Photon cloud) on free ports of this
+// machine for one test, and points a host run at it.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text.RegularExpressions;
+
+public class Server_Run : IDisposable
+{
+    readonly Process process;
+    public readonly string url, photon;
+
+    public Server_Run()
+    {
+        ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, UseShellExecute = false };
+        start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Server.dll"));
+        start.Environment["SERVER_PORT"] = "0";
+        start.Environment["PHOTON_PORT"] = "0";
+        process = Process.Start(start);
+        while (url == null || photon == null)
+        {
+            string line = process.StandardOutput.ReadLine();
+            if (line == null) throw new Exception("the server stopped");
+            Match web = Regex.Match(line, @"listening on (http://\S+?)/?$"), cloud = Regex.Match(line, @"photon: listening on (\S+)");
+            if (cloud.Success) photon = "tcp://" + cloud.Groups[1].Value;
+            else if (web.Success) url = web.Groups[1].Value + "/";
+        }
+        process.StandardOutput.ReadToEndAsync();
+    }
+
+    /// <summary>Points a host run at this server.</summary>
+    public Host_Run Host(Host_Run run)
+    {
+        run.environment["SERVER_URL"] = url;
+        run.environment["PHOTON_URL"] = photon;
+        return run;
+    }
+
+    public void Dispose()
+    {
+        try { process.Kill(true); } catch (InvalidOperationException) { }
+        process.Dispose();
+    }
+}
