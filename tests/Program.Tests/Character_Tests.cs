@@ -1,0 +1,33 @@
+// Issue 6's jobs as a person plays them: the player driven by the on-screen buttons (the coordinate
+// label shows the player's tile; the legs' sprites show the pose).
+using System;
+using System.Text.RegularExpressions;
+using Xunit;
+
+public class Character_Tests
+{
+    const string start = "frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 100; ";
+
+    static int[] Coord(string screen)
+    {
+        Match m = Regex.Match(screen, @"label (\d+),(\d+)");
+        return new[] { int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value) };
+    }
+
+    [Fact]
+    public void Run_Left_And_Right_Jump_And_Land()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            string[] s = run.Run(start + "screen; hold ui.gameplay.button_Left_Objs[0] 30; screen; hold ui.gameplay.button_Right_Objs[0] 15; screen; "
+                + "hold ui.gameplay.button_Jump 10; screen; frames 70; screen").Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("sprite Player_Leg_Full_Upper_Idle_Standard_Standard", s[1]);
+            Assert.True(Coord(s[2])[0] < Coord(s[1])[0]);
+            Assert.True(Coord(s[3])[0] > Coord(s[2])[0]);
+            Assert.Contains("sprite Player_Leg_Full_Upper_Jump_Standard", s[4]);
+            Assert.True(Coord(s[4])[1] > Coord(s[3])[1]);
+            Assert.Equal(Coord(s[3])[1], Coord(s[5])[1]);
+            Assert.Contains("sprite Player_Leg_Full_Upper_Idle_Standard_Standard", s[5]);
+        }
+    }
+}
