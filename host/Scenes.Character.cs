@@ -1,9 +1,12 @@
 // The character's part of the main scene's table: the on-screen movement buttons the player is
-// driven by (UI_Gameplay's arrows; Input__Manager.Term__Inputs tests each object of the array).
+// driven by (UI_Gameplay's arrows; Input__Manager.Term__Inputs tests each object of the array), and the dressing menu's taps.
 public static partial class Scene_Tables
 {
     static void Character(Scene_Table t)
     {
         Lengths(t, "UI_Gameplay", 1, "button_Up_Objs", "button_Down_Objs", "button_Left_Objs", "button_Right_Objs");
+        // The dressing menu's slots and the menu's close (Input__Began__Gameplay tests them).
+        foreach (string f in new[] { "UI_Menu_Dressing.item_Slot_Roots", "UI_Menu_Dressing.type_Slot_Page_Shape_Objs", "UI_Menu_Dressing.type_Slot_Page_Color_Objs", "UI_Menu.close_Obj" })
+            t.colliders.Add(f);
     }
 }

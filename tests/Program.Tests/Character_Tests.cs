@@ -30,4 +30,17 @@ public class Character_Tests
             Assert.Contains("sprite Player_Leg_Full_Upper_Idle_Standard_Standard", s[5]);
         }
     }
+
+    [Fact]
+    public void Dressing_Is_Worn_After_Closing_And_Saved()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            string[] s = run.Run(start + "screen; tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; tap ui.menu.dressing.item_Slot_Roots[2]; frames 10; "
+                + "tap ui.menu.close_Obj; frames 30; screen").Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.DoesNotContain("sprite Player_Hat_Light", s[1]);
+            Assert.Contains("sprite Player_Hat_Light", s[2]);
+            Assert.Contains("Hat:Miner_Orange", run.File_Text("Save", "Creation", "World", "0", "Common___Dressing.txt"));
+        }
+    }
 }
