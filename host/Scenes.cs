@@ -22,6 +22,7 @@ public static partial class Scene_Tables
         Lengths(main);
         Carries(main);
         Account(main);
+        Tools(main);
         scenes["main"] = main;
     }
 

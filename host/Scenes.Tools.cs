@@ -1,0 +1,59 @@
+// The gameplay tools' part of the main scene's table (tile edit, photo, calculator, clock and the three
+// table games): the components their prefab fields carry, the lengths of their arrays (read off the
+// code: ids numbered by Order, row counts, label pairs bitmap/dynamic) and the objects that take taps
+// (Input__Began__Gameplay and Input__Manager test them) whose names don't say "button".
+using System.Collections.Generic;
+
+public static partial class Scene_Tables
+{
+    static void Tools(Scene_Table t)
+    {
+        t.carries["UI_Gameplay_Tile_Edit.prefab"] = "UI_Gameplay_Tile_Edit_Prefab";
+        t.carries["UI_Gameplay_Photo.menu_Prefab"] = "UI_Menu_Photo_Prefab";
+        t.carries["UI_Gameplay_Calculator.prefab"] = "UI_Gameplay_Calculator_Prefab";
+        t.carries["UI__Gameplay__Crocodile_Dentist.prefab"] = "UI__Gameplay__Crocodile_Dentist__Prefab";
+        t.carries["UI__Gameplay__Penguin_Trap.prefab"] = "UI__Gameplay__Penguin_Trap__Prefab";
+        t.carries["UI__Gameplay__Connect_Four.prefab"] = "UI__Gameplay__Connect_Four__Prefab";
+        t.carries["UI__Gameplay__Connect_Four__Prefab.piece__Prefab"] = "UISprite";
+
+        // Tile edit: the buttons by _button.id (select, move, copy, cut); the rectangles' lines top, bottom, left, right.
+        Lengths(t, "UI_Gameplay_Tile_Edit_Prefab", 4, "button_Objs", "button_Sprites", "dash_Line_Objs", "dash_Line_Sprites", "action_Line_Objs", "action_Line_Sprites");
+        Lengths(t, "UI_Gameplay_Tile_Edit_Prefab", 1, "anchor_Top_Objs", "anchor_Bottom_Objs", "anchor_Left_Objs", "anchor_Right_Objs",
+            "layout_Anchor_Left_Objs", "layout_Anchor_Right_Objs", "layout_Pivot_Left_Objs", "layout_Pivot_Right_Objs");
+
+        // Photo menu: label pairs; four share buttons a page, two page buttons.
+        Lengths(t, "UI_Menu_Photo_Prefab", 2, "button_Album_Text_Objs", "button_Album_Text_Labels", "share_Text_Objs", "share_Text_Labels",
+            "share_Button_Large__Text__Objs", "share_Button_Large__Text__Labels", "share__Page__Roots", "share__Page__Objs");
+        Lengths(t, "UI_Menu_Photo_Prefab", 4, "share_Button_Objs", "share_Button_Sprites", "share_Button_Text_Bitmap_Objs", "share_Button_Text_Bitmap_Labels",
+            "share_Button_Text_Dynamic_Objs", "share_Button_Text_Dynamic_Labels");
+
+        // Calculator: the keys by UI_Gameplay_Calculator._key._id (0-9, point, add, subtract, multiply, divide, equal, clear).
+        Lengths(t, "UI_Gameplay_Calculator_Prefab", 17, "key_Objs", "key_Sprites");
+        Lengths(t, "UI_Gameplay_Calculator_Prefab", 1, "body_Sprites");
+
+        // Clock: one face for each _type (circle, square).
+        t.lengths["UI_Gameplay_Clock_Prefab.objs"] = 2;
+
+        // Table games.
+        Lengths(t, "UI__Gameplay__Crocodile_Dentist__Prefab", 12, "crocodile__Tooth__Roots", "crocodile__Tooth__Pivots", "crocodile__Tooth__Sprites");
+        Lengths(t, "UI__Gameplay__Penguin_Trap__Prefab", 11, "ice_Cube__Pivots");
+        Lengths(t, "UI__Gameplay__Penguin_Trap__Prefab", 1, "wheel__Hand__Pivots");
+        Lengths(t, "UI__Gameplay__Penguin_Trap__Ice_Cube__Prefab", 1, "colliders");
+        Lengths(t, "UI__Gameplay__Connect_Four__Prefab", 2, "pieces__Roots");
+        Lengths(t, "UI__Gameplay__Connect_Four__Prefab", 1, "board__Sprites");
+
+        foreach (string f in new[] {
+            "UI_Gameplay.third__Button__Voice__Root",
+            "UI_Gameplay_Tile_Edit_Prefab.button_Quit_Root", "UI_Gameplay_Tile_Edit_Prefab.button_Return_Root",
+            "UI_Menu_Photo_Prefab.screenshot__Zoom__Root", "UI_Menu_Photo_Prefab.share_Button_Large__Root", "UI_Menu_Photo_Prefab.share__Page__Roots",
+            "UI_Menu_Photo_Prefab.share_Button_Objs",
+            "UI_Gameplay_Calculator_Prefab.key_Objs",
+            "UI__Gameplay__Crocodile_Dentist__Prefab.button__Close__Root", "UI__Gameplay__Crocodile_Dentist__Prefab.crocodile__Root",
+            "UI__Gameplay__Crocodile_Dentist__Prefab.crocodile__Tooth__Roots",
+            "UI__Gameplay__Penguin_Trap__Prefab.button__Close__Root", "UI__Gameplay__Penguin_Trap__Prefab.button__Reset__Root",
+            "UI__Gameplay__Penguin_Trap__Prefab.wheel__Root", "UI__Gameplay__Penguin_Trap__Ice_Cube__Prefab.colliders",
+            "UI__Gameplay__Connect_Four__Prefab.button__Close__Root", "UI__Gameplay__Connect_Four__Prefab.button__Reset__Root",
+            "UI__Gameplay__Connect_Four__Prefab.pieces__Roots" })
+            t.colliders.Add(f);
+    }
+}
