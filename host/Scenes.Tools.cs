@@ -44,6 +44,8 @@ public static partial class Scene_Tables
 
         foreach (string f in new[] {
             "UI_Gameplay.third__Button__Voice__Root",
+            "UI_Gameplay_Storage.button_Root",
+            "UI_Menu.close_Obj",
             "UI_Gameplay_Tile_Edit_Prefab.button_Quit_Root", "UI_Gameplay_Tile_Edit_Prefab.button_Return_Root",
             "UI_Menu_Photo_Prefab.screenshot__Zoom__Root", "UI_Menu_Photo_Prefab.share_Button_Large__Root", "UI_Menu_Photo_Prefab.share__Page__Roots",
             "UI_Menu_Photo_Prefab.share_Button_Objs",
