@@ -39,6 +39,10 @@ public static partial class Scene_Tables
         Lengths(t, "UI__Gameplay__Penguin_Trap__Prefab", 11, "ice_Cube__Pivots");
         Lengths(t, "UI__Gameplay__Penguin_Trap__Prefab", 1, "wheel__Hand__Pivots");
         Lengths(t, "UI__Gameplay__Penguin_Trap__Ice_Cube__Prefab", 1, "colliders");
+        // An ice cube's parts sit under its root, which the trap parents to its row; the sprite is the pivot's.
+        t.parents["UI__Gameplay__Penguin_Trap__Ice_Cube__Prefab.colliders"] = "root";
+        t.parents["UI__Gameplay__Penguin_Trap__Ice_Cube__Prefab.pivot"] = "root";
+        t.same_Object["UI__Gameplay__Penguin_Trap__Ice_Cube__Prefab.sprite"] = "pivot";
         Lengths(t, "UI__Gameplay__Connect_Four__Prefab", 2, "pieces__Roots");
         Lengths(t, "UI__Gameplay__Connect_Four__Prefab", 1, "board__Sprites");
 
