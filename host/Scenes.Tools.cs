@@ -1,5 +1,5 @@
-// The gameplay tools' part of the main scene's table (tile edit, photo, calculator, clock and the three
-// table games): the components their prefab fields carry, the lengths of their arrays (read off the
+// The gameplay tools' part of the main scene's table (tile edit, photo, calculator, clock, calendar, compass,
+// eye test and the three table games): the components their prefab fields carry, the lengths of their arrays (read off the
 // code: ids numbered by Order, row counts, label pairs bitmap/dynamic) and the objects that take taps
 // (Input__Began__Gameplay and Input__Manager test them) whose names don't say "button".
 using System.Collections.Generic;
@@ -31,8 +31,35 @@ public static partial class Scene_Tables
         Lengths(t, "UI_Gameplay_Calculator_Prefab", 17, "key_Objs", "key_Sprites");
         Lengths(t, "UI_Gameplay_Calculator_Prefab", 1, "body_Sprites");
 
-        // Clock: one face for each _type (circle, square).
+        // Clock: one face for each _type (circle, square), its sprites by _sprite (border back, middle, front, board),
+        // each hour's button on both faces, and the twelve hours' voices.
         t.lengths["UI_Gameplay_Clock_Prefab.objs"] = 2;
+        Lengths(t, "UI_Gameplay_Clock_Prefab", 4, "board_Circle_Sprites", "board_Square_Sprites");
+        Lengths(t, "UI_Gameplay_Clock_Prefab", 2, "button_O_Clock_One_Objs", "button_O_Clock_Two_Objs", "button_O_Clock_Three_Objs", "button_O_Clock_Four_Objs",
+            "button_O_Clock_Five_Objs", "button_O_Clock_Six_Objs", "button_O_Clock_Seven_Objs", "button_O_Clock_Eight_Objs", "button_O_Clock_Nine_Objs",
+            "button_O_Clock_Ten_Objs", "button_O_Clock_Eleven_Objs", "button_O_Clock_Twelve_Objs");
+        Lengths(t, "UI_Gameplay_Clock_Prefab", 12, "voice_O_Clocks_Chinese", "voice_O_Clocks_English", "voice_O_Clocks_Japanese");
+
+        // Calendar: seven days a week (head and each of the six rows), the weekday and month voices.
+        Lengths(t, "UI_Gameplay_Calendar_Prefab", 7, "head_Objs", "head_Text_Bitmap_Objs", "head_Text_Bitmap_Labels", "head_Text_Dynamic_Objs",
+            "head_Text_Dynamic_Labels", "day_Line_1_Objs", "day_Line_1_Labels", "day_Line_1_Sprites", "day_Line_2_Objs", "day_Line_2_Labels",
+            "day_Line_2_Sprites", "day_Line_3_Objs", "day_Line_3_Labels", "day_Line_3_Sprites", "day_Line_4_Objs", "day_Line_4_Labels",
+            "day_Line_4_Sprites", "day_Line_5_Objs", "day_Line_5_Labels", "day_Line_5_Sprites", "day_Line_6_Objs", "day_Line_6_Labels",
+            "day_Line_6_Sprites", "voice_Chinese_Days", "voice_English_Days", "voice_Japanese_Days");
+        Lengths(t, "UI_Gameplay_Calendar_Prefab", 12, "voice_Chinese_Months", "voice_English_Months", "voice_Japanese_Months");
+        Lengths(t, "UI_Gameplay_Calendar_Prefab", 2, "button__Page__Objs");
+        Lengths(t, "UI_Gameplay_Calendar_Prefab", 1, "side_Sprites");
+
+        // Compass: the eight directions (__sound._id), their buttons and voices.
+        Lengths(t, "UI_Gameplay_Compass_Prefab", 8, "button_Direction_Objs", "voice_Chinese", "voice_English", "voice_Japanese");
+        Lengths(t, "UI_Gameplay_Compass_Prefab", 1, "surface_Color_1_Sprites", "surface_Color_2_Sprites", "surface_Color_2_Labels", "angle_Sprites", "angle_Labels");
+
+        // Eye test: line N holds N letters.
+        t.lengths["UI_Gameplay_Eye_Test_Paper_Prefab.text_Line_2_Objs"] = 2;
+        t.lengths["UI_Gameplay_Eye_Test_Paper_Prefab.text_Line_3_Objs"] = 3;
+        t.lengths["UI_Gameplay_Eye_Test_Paper_Prefab.text_Line_4_Objs"] = 4;
+        t.lengths["UI_Gameplay_Eye_Test_Paper_Prefab.text_Line_5_Objs"] = 5;
+        t.lengths["UI_Gameplay_Eye_Test_Paper_Prefab.text_Line_6_Objs"] = 6;
 
         // Table games.
         Lengths(t, "UI__Gameplay__Crocodile_Dentist__Prefab", 12, "crocodile__Tooth__Roots", "crocodile__Tooth__Pivots", "crocodile__Tooth__Sprites");
@@ -54,6 +81,10 @@ public static partial class Scene_Tables
             "UI_Menu_Photo_Prefab.screenshot__Zoom__Root", "UI_Menu_Photo_Prefab.share_Button_Large__Root", "UI_Menu_Photo_Prefab.share__Page__Roots",
             "UI_Menu_Photo_Prefab.share_Button_Objs",
             "UI_Gameplay_Calculator_Prefab.key_Objs",
+            "UI_Gameplay_Calendar_Prefab.button__Page__Roots", "UI_Gameplay_Calendar_Prefab.month_Number_Obj", "UI_Gameplay_Calendar_Prefab.month_Text_Obj",
+            "UI_Gameplay_Calendar_Prefab.head_Objs", "UI_Gameplay_Calendar_Prefab.day_Line_1_Objs", "UI_Gameplay_Calendar_Prefab.day_Line_2_Objs",
+            "UI_Gameplay_Calendar_Prefab.day_Line_3_Objs", "UI_Gameplay_Calendar_Prefab.day_Line_4_Objs", "UI_Gameplay_Calendar_Prefab.day_Line_5_Objs",
+            "UI_Gameplay_Calendar_Prefab.day_Line_6_Objs",
             "UI__Gameplay__Crocodile_Dentist__Prefab.button__Close__Root", "UI__Gameplay__Crocodile_Dentist__Prefab.crocodile__Root",
             "UI__Gameplay__Crocodile_Dentist__Prefab.crocodile__Tooth__Roots",
             "UI__Gameplay__Penguin_Trap__Prefab.button__Close__Root", "UI__Gameplay__Penguin_Trap__Prefab.button__Reset__Root",
