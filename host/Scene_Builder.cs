@@ -133,7 +133,7 @@ public class Scene_Builder
         // Then the children under their Pivot or Root, as the names tell.
         foreach (FieldInfo f in fields)
         {
-            GameObject parent = Parent(f, objects);
+            GameObject parent = Parent(f, objects, arrays);
             if (parent == null) continue;
             if (objects.ContainsKey(f.Name) && objects[f.Name] != parent && !assets.Contains(objects[f.Name])) objects[f.Name].transform.parent = parent.transform;
             if (arrays.ContainsKey(f.Name)) foreach (GameObject o in arrays[f.Name]) if (!assets.Contains(o)) o.transform.parent = parent.transform;
@@ -142,7 +142,7 @@ public class Scene_Builder
         {
             if (!typeof(Component).IsAssignableFrom(f.FieldType) || f.FieldType.Assembly == game) continue;
             Component c = f.GetValue(target) as Component;
-            GameObject parent = Parent(f, objects);
+            GameObject parent = Parent(f, objects, arrays);
             if (c != null && parent != null && c.gameObject.transform.parent == holder.transform && !objects.ContainsValue(c.gameObject) && !assets.Contains(c.gameObject))
                 c.gameObject.transform.parent = parent.transform;
         }
@@ -258,10 +258,18 @@ public class Scene_Builder
 
     // The GameObject field whose object this field's object sits under: x_y_Obj under x_y_Pivot,
     // x_y_Root, x_Pivot, x_Root; a Pivot under the Root of its own stem; a Root only under shorter ones.
-    GameObject Parent(FieldInfo f, Dictionary<string, GameObject> objects)
+    GameObject Parent(FieldInfo f, Dictionary<string, GameObject> objects, Dictionary<string, GameObject[]> arrays)
     {
         string p;
-        if (table.parents.TryGetValue(Key(f), out p)) return objects.ContainsKey(p) ? objects[p] : null;
+        if (table.parents.TryGetValue(Key(f), out p))
+        {
+            // "x[i]": an element of the GameObject[] field x.
+            int open = p.IndexOf('[');
+            if (open < 0) return objects.ContainsKey(p) ? objects[p] : null;
+            string name = p.Substring(0, open);
+            int i = int.Parse(p.Substring(open + 1, p.Length - open - 2));
+            return arrays.ContainsKey(name) && i < arrays[name].Length ? arrays[name][i] : null;
+        }
         string stem = Stem(f.Name);
         bool is_Root = f.Name.EndsWith("_Root") || f.Name.EndsWith("_Roots"), is_Pivot = f.Name.EndsWith("_Pivot") || f.Name.EndsWith("_Pivots");
         for (string s = stem; s.Length > 0; s = Shorter(s))

@@ -111,21 +111,35 @@ public static partial class Scene_Tables
             "third__Top__Anchor__Left", "third__Top__Left__Pivot", "third__Button__Voice__Root", "third__Button__Voice__Obj",
             "third__Voice__Text__Root", "third__Voice__Text__Objs" })
             t.parents["UI_Gameplay." + f] = "third__Root";
-        // The menu: root holds its parts (Close turns root off).
+        // The menu: root holds its parts (Close turns root off); the button, toggle, choice and slider
+        // sets sit in their pages, objs[_id.button_1 ...] (UI_Menu.Init_Array_Id: 2 to 9), of which Enable shows one.
         foreach (string f in new[] {
             "common", "objs", "close_Obj", "close_Sprite_Obj", "close_Bg_Obj", "title_Root", "menu_Page_Root", "top_Slot", "button_Bottom",
-            "button_Bottom_Text_Objs", "bottom_Bg", "item_Page_Root", "item__Page__Button__Double__Roots", "item__Page__Button__Double__Objs",
-            "button_1__Button__Page__Roots", "button_1__Button__Page__Objs", "button_1_Button_Objs", "button_1_Button_Icon_Objs",
-            "button_1_Button_Text_Roots", "button_1_Button_Text_Bitmap_Objs", "button_1_Button_Text_Dynamic_Objs", "button_1_Button_Bg_Sprite_Objs",
-            "button_1_Prompt_Objs", "button_2_Button_Objs", "button_2_Button_Icon_Objs", "button_2_Button_Text_Roots",
-            "button_2_Button_Text_Bitmap_Objs", "button_2_Button_Text_Dynamic_Objs", "button_2_Button_Bg_Objs", "button_3__Button__Page__Roots",
-            "button_3__Button__Page__Objs", "button_3_Button_Objs", "button_3_Button_Icon_Objs", "button_3_Button_Text_Roots",
-            "button_3_Button_Text_Bitmap_Objs", "button_3_Button_Text_Dynamic_Objs", "button_3_Button_Bg_Objs", "button_3_Prompt_Objs",
-            "button_4__Button__Page__Roots", "button_4__Button__Page__Objs", "button_4_Cursor", "toggle_1_Button_Roots", "toggle_1_Message_Root",
-            "toggle_2_Button_Roots", "toggle_2_Message_Root", "choice_Objs", "choice_Text_Bitmap_Objs", "choice_Text_Dynamic_Objs",
-            "choice_Slot_1_Objs", "choice_Slot_1_Text_Bitmap_Objs", "choice_Slot_1_Text_Dynamic_Objs", "choice_Slot_2_Objs",
-            "choice_Slot_2_Text_Bitmap_Objs", "choice_Slot_2_Text_Dynamic_Objs", "slider_Bar_Objs" })
+            "button_Bottom_Text_Objs", "bottom_Bg", "item_Page_Root", "item__Page__Button__Double__Roots", "item__Page__Button__Double__Objs" })
             t.parents["UI_Menu." + f] = "root";
+        foreach (string f in ("button_1__Button__Page__Roots button_1__Button__Page__Objs button_1_Button_Objs button_1_Button_Icon_Objs "
+            + "button_1_Button_Text_Roots button_1_Button_Text_Bitmap_Objs button_1_Button_Text_Dynamic_Objs button_1_Button_Bg_Sprite_Objs "
+            + "button_1_Prompt_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[2]";
+        foreach (string f in ("button_2_Button_Objs button_2_Button_Icon_Objs button_2_Button_Text_Roots button_2_Button_Text_Bitmap_Objs "
+            + "button_2_Button_Text_Dynamic_Objs button_2_Button_Bg_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[3]";
+        foreach (string f in ("button_3__Button__Page__Roots button_3__Button__Page__Objs button_3_Button_Objs button_3_Button_Icon_Objs "
+            + "button_3_Button_Text_Roots button_3_Button_Text_Bitmap_Objs button_3_Button_Text_Dynamic_Objs button_3_Button_Bg_Objs "
+            + "button_3_Prompt_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[4]";
+        foreach (string f in ("button_4__Button__Page__Roots button_4__Button__Page__Objs button_4_Cursor").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[5]";
+        foreach (string f in ("toggle_1_Button_Roots toggle_1_Message_Root").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[6]";
+        foreach (string f in ("toggle_2_Button_Roots toggle_2_Message_Root").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[7]";
+        foreach (string f in ("choice_Objs choice_Text_Bitmap_Objs choice_Text_Dynamic_Objs choice_Slot_1_Objs "
+            + "choice_Slot_1_Text_Bitmap_Objs choice_Slot_1_Text_Dynamic_Objs choice_Slot_2_Objs choice_Slot_2_Text_Bitmap_Objs "
+            + "choice_Slot_2_Text_Dynamic_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[8]";
+        foreach (string f in ("slider_Bar_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[9]";
     }
 
     static void Lengths(Scene_Table t)
@@ -394,7 +408,7 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu.choice_Text_Dynamic_Objs"] = 3;
         t.lengths["UI_Menu.item__Page__Button__Double__Objs"] = 2;
         t.lengths["UI_Menu.item__Page__Button__Double__Roots"] = 2;
-        t.lengths["UI_Menu.objs"] = 16;
+        t.lengths["UI_Menu.objs"] = 49;
         t.lengths["UI_Menu.slider_Bar_Objs"] = 3;
         t.lengths["UI_Menu.slider_Line_Left_Sprites"] = 3;
         t.lengths["UI_Menu.slider_Line_Right_Sprites"] = 3;
