@@ -35,13 +35,17 @@ public class Start_Tests
     {
         using (Host_Run run = new Host_Run())
         {
-            string[] screens = run.Run(start + "frames 800; " + skip + "back; screen; back; screen; tap ui.gameplay.button_Menu_Obj; frames 30; screen; back; frames 30; screen")
+            // The gameplay screen hides and comes back; the main menu's WORLD page goes back to the main menu, which closes.
+            string[] screens = run.Run(start + "frames 800; " + skip + "back; screen; back; screen; tap ui.gameplay.button_Menu_Obj; frames 30; "
+                + "tap ui.menu.button_1_Button_Objs[0]; frames 30; screen; back; frames 30; screen; back; frames 30; screen")
                 .Split(new[] { "> screen" }, StringSplitOptions.None);
             Assert.DoesNotContain(hud, screens[1]);
             Assert.Contains(hud, screens[2]);
-            Assert.Contains("label MAIN MENU", screens[3]);
-            Assert.DoesNotContain("MAIN MENU", screens[4]);
-            Assert.Contains(hud, screens[4]);
+            Assert.Contains("label SAVE", screens[3]);
+            Assert.Contains("label MAIN MENU", screens[4]);
+            Assert.DoesNotContain("label SAVE", screens[4]);
+            Assert.DoesNotContain("MAIN MENU", screens[5]);
+            Assert.Contains(hud, screens[5]);
         }
     }
 }
