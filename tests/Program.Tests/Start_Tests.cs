@@ -7,7 +7,7 @@ using Xunit;
 public class Start_Tests
 {
     const string hud = "sprite UI_Gameplay_Network_Single";
-    // Into the main scene from the title, then the tutorial skipped (a tap on its skip button, then YES).
+    // Into the main scene with a tap on the title; the first start's tutorial skipped (its skip button, then YES).
     const string start = "frames 200; tap text_Obj; ";
     const string skip = "tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 300; ";
 
@@ -19,7 +19,8 @@ public class Start_Tests
     {
         using (Host_Run run = new Host_Run())
         {
-            string first = run.Run(start + Watch(40) + skip + "screen");
+            string first = run.Run("frames 200; screen; tap text_Obj; " + Watch(40) + skip + "screen");
+            Assert.Contains("sprite Title_Logo_English", first);
             Assert.Contains("label CREATING A NEW WORLD", first);
             Assert.Contains(hud, Host_Run.Last_Screen(first));
             Assert.NotNull(run.File_Text("Save", "Creation", "World", "0", "Common___World_Size.txt"));
