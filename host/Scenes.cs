@@ -362,6 +362,7 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu.button_1_Button_Text_Dynamic_Objs"] = 6;
         t.lengths["UI_Menu.button_1_Button_Text_Roots"] = 6;
         t.lengths["UI_Menu.button_1_Prompt_Objs"] = 6;
+        t.lengths["UI_Menu.button_1_Prompt_Labels"] = 6;
         t.lengths["UI_Menu.button_1__Button__Page__Objs"] = 2;
         t.lengths["UI_Menu.button_1__Button__Page__Roots"] = 2;
         t.lengths["UI_Menu.button_2_Button_Bg_Objs"] = 4;
@@ -382,6 +383,9 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu.button_3_Button_Text_Dynamic_Objs"] = 3;
         t.lengths["UI_Menu.button_3_Button_Text_Roots"] = 3;
         t.lengths["UI_Menu.button_3_Prompt_Objs"] = 3;
+        t.lengths["UI_Menu.button_3_Prompt_Labels"] = 3;
+        t.lengths["UI_Menu.button_3_Button_Icon_Sprites"] = 3;
+        t.lengths["UI_Menu.button_3_Button_Bg_Sprites"] = 3;
         t.lengths["UI_Menu.button_3__Button__Page__Objs"] = 2;
         t.lengths["UI_Menu.button_3__Button__Page__Roots"] = 2;
         t.lengths["UI_Menu.button_4__Button__Page__Objs"] = 2;
@@ -465,6 +469,7 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu_Profile_Prefab.birthday_Year_Text_Labels"] = 2;
         t.lengths["UI_Menu_Profile_Prefab.birthday_Year_Text_Objs"] = 2;
         t.lengths["UI_Menu_Profile_Prefab.gender_Button_Objs"] = 3;
+        t.lengths["UI_Menu_Profile_Prefab.gender_Button_Sprites"] = 3;
         t.lengths["UI_Menu_Profile_Prefab.gender_Text_Labels"] = 2;
         t.lengths["UI_Menu_Profile_Prefab.gender_Text_Objs"] = 2;
         t.lengths["UI_Menu_Profile_Prefab.name_Text_Labels"] = 2;
@@ -492,6 +497,15 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu_Task_Prefab.reward_Text_Dynamic_Labels"] = 16;
         t.lengths["UI_Menu_Task_Prefab.reward_Text_Dynamic_Objs"] = 16;
         t.lengths["UI_Menu_Task_Prefab.reward_Text_Roots"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Button_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Candy_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Candy_Sprite_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Candy_Label_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Candy_Labels"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Bg_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.icon_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.content_Text_Roots"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.status_Text_Roots"] = 16;
         t.lengths["UI_Menu_Task_Prefab.status_Text_Bitmap_Labels"] = 16;
         t.lengths["UI_Menu_Task_Prefab.status_Text_Bitmap_Objs"] = 16;
         t.lengths["UI_Menu_Task_Prefab.status_Text_Dynamic_Labels"] = 16;
