@@ -21,6 +21,7 @@ public static partial class Scene_Tables
         Scene_Table main = new Scene_Table { root = "Manager", tap_Camera = "camera.cameras[0]" };
         Lengths(main);
         Carries(main);
+        Parents(main);
         Account(main);
         Tools(main);
         scenes["main"] = main;
@@ -81,6 +82,65 @@ public static partial class Scene_Tables
         t.carries["UI_Menu_Unlock.menu_Prefab"] = "UI_Menu_Unlock_Menu_Prefab";
         t.carries["UI_Menu_Unlock.tile_Prefab"] = "UI_Menu_Unlock_Tile_Prefab";
         t.carries["UI__Gameplay__Penguin_Trap__Prefab.ice_Cube__Prefab"] = "UI__Gameplay__Penguin_Trap__Ice_Cube__Prefab";
+    }
+
+    static void Parents(Scene_Table t)
+    {
+        // The loading panels: root holds them all (Out ends with root off), count_Root the circle,
+        // the percentage and the flowers, text_Root the text (UI_Loading.In, Style, Out).
+        foreach (string f in new[] { "bg_Root", "shadow_Root", "wood_Top_Pivot", "wood_Bottom_Pivot", "wood_Left_Objs", "wood_Right_Objs", "text_Root", "count_Root" })
+            t.parents["UI_Loading." + f] = "root";
+        foreach (string f in new[] { "circle_Obj", "percentage_Obj", "flower_Objs" }) t.parents["UI_Loading." + f] = "count_Root";
+        t.parents["UI_Loading.text_Objs"] = "text_Root";
+        // The message panel: root holds its parts (Disable turns root off).
+        foreach (string f in new[] { "button_Close_Root", "objs", "title_Root", "content_Root", "button_Root", "check_Box__No__Root", "check_Box__Yes__Root",
+            "bg_Middle_Sprite", "unlock_Item_Root", "unlock_Panel_Root", "unlock_Text_Objs", "unlock_Message_Root" })
+            t.parents["UI_Message." + f] = "root";
+        // The gameplay screen: its parts sit under main_Root, second_Root and third__Root in the order the
+        // fields are declared (Enable and Hide turn main_Root and second_Root off).
+        foreach (string f in new[] {
+            "top_Anchor_Left", "top_Anchor_Right", "top_Right_Pivot", "top_Left_Root", "build_Record_Root", "button_Backward_Root",
+            "button_Forward_Root", "chat_Root", "button_Chat_Obj", "button_Voice_Root", "voice_Text_Root", "coord_Obj", "button_Zoom_Root",
+            "control_Pivot", "button_Up_Pivot", "button_Down_Pivot", "button_Left_Pivot", "button_Right_Pivot", "button_Action", "button_Jump",
+            "bottom_Anchor_Left", "bottom_Anchor_Right", "button_Menu_Obj", "clock_Root", "battery_Obj", "button_Toolbar_Root", "button_Shovel_Root",
+            "button_Network_Obj", "network_Prompt_Pivot", "network_Text_Obj", "button_Skip_Root", "color_Root", "arrow_Key_Sprite",
+            "battery_Bg_Sprite" })
+            t.parents["UI_Gameplay." + f] = "main_Root";
+        foreach (string f in new[] { "button_Hide", "button_Take_Photo", "button_Zoom_Playback_Obj", "button_Zoom_Edit_Mode_Obj" })
+            t.parents["UI_Gameplay." + f] = "second_Root";
+        foreach (string f in new[] {
+            "third__Top__Anchor__Left", "third__Top__Left__Pivot", "third__Button__Voice__Root", "third__Button__Voice__Obj",
+            "third__Voice__Text__Root", "third__Voice__Text__Objs" })
+            t.parents["UI_Gameplay." + f] = "third__Root";
+        // The menu: root holds its parts (Close turns root off); the button, toggle, choice and slider
+        // sets sit in their pages, objs[_id.button_1 ...] (UI_Menu.Init_Array_Id: 2 to 9), of which Enable shows one.
+        foreach (string f in new[] {
+            "common", "objs", "close_Obj", "close_Sprite_Obj", "close_Bg_Obj", "title_Root", "menu_Page_Root", "top_Slot", "button_Bottom",
+            "button_Bottom_Text_Objs", "bottom_Bg", "item_Page_Root", "item__Page__Button__Double__Roots", "item__Page__Button__Double__Objs" })
+            t.parents["UI_Menu." + f] = "root";
+        foreach (string f in ("button_1__Button__Page__Roots button_1__Button__Page__Objs button_1_Button_Objs button_1_Button_Icon_Objs "
+            + "button_1_Button_Text_Roots button_1_Button_Text_Bitmap_Objs button_1_Button_Text_Dynamic_Objs button_1_Button_Bg_Sprite_Objs "
+            + "button_1_Prompt_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[2]";
+        foreach (string f in ("button_2_Button_Objs button_2_Button_Icon_Objs button_2_Button_Text_Roots button_2_Button_Text_Bitmap_Objs "
+            + "button_2_Button_Text_Dynamic_Objs button_2_Button_Bg_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[3]";
+        foreach (string f in ("button_3__Button__Page__Roots button_3__Button__Page__Objs button_3_Button_Objs button_3_Button_Icon_Objs "
+            + "button_3_Button_Text_Roots button_3_Button_Text_Bitmap_Objs button_3_Button_Text_Dynamic_Objs button_3_Button_Bg_Objs "
+            + "button_3_Prompt_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[4]";
+        foreach (string f in ("button_4__Button__Page__Roots button_4__Button__Page__Objs button_4_Cursor").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[5]";
+        foreach (string f in ("toggle_1_Button_Roots toggle_1_Message_Root").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[6]";
+        foreach (string f in ("toggle_2_Button_Roots toggle_2_Message_Root").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[7]";
+        foreach (string f in ("choice_Objs choice_Text_Bitmap_Objs choice_Text_Dynamic_Objs choice_Slot_1_Objs "
+            + "choice_Slot_1_Text_Bitmap_Objs choice_Slot_1_Text_Dynamic_Objs choice_Slot_2_Objs choice_Slot_2_Text_Bitmap_Objs "
+            + "choice_Slot_2_Text_Dynamic_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[8]";
+        foreach (string f in ("slider_Bar_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[9]";
     }
 
     static void Lengths(Scene_Table t)
@@ -303,6 +363,7 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu.button_1_Button_Text_Dynamic_Objs"] = 6;
         t.lengths["UI_Menu.button_1_Button_Text_Roots"] = 6;
         t.lengths["UI_Menu.button_1_Prompt_Objs"] = 6;
+        t.lengths["UI_Menu.button_1_Prompt_Labels"] = 6;
         t.lengths["UI_Menu.button_1__Button__Page__Objs"] = 2;
         t.lengths["UI_Menu.button_1__Button__Page__Roots"] = 2;
         t.lengths["UI_Menu.button_2_Button_Bg_Objs"] = 4;
@@ -323,6 +384,9 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu.button_3_Button_Text_Dynamic_Objs"] = 3;
         t.lengths["UI_Menu.button_3_Button_Text_Roots"] = 3;
         t.lengths["UI_Menu.button_3_Prompt_Objs"] = 3;
+        t.lengths["UI_Menu.button_3_Prompt_Labels"] = 3;
+        t.lengths["UI_Menu.button_3_Button_Icon_Sprites"] = 3;
+        t.lengths["UI_Menu.button_3_Button_Bg_Sprites"] = 3;
         t.lengths["UI_Menu.button_3__Button__Page__Objs"] = 2;
         t.lengths["UI_Menu.button_3__Button__Page__Roots"] = 2;
         t.lengths["UI_Menu.button_4__Button__Page__Objs"] = 2;
@@ -349,7 +413,7 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu.choice_Text_Dynamic_Objs"] = 3;
         t.lengths["UI_Menu.item__Page__Button__Double__Objs"] = 2;
         t.lengths["UI_Menu.item__Page__Button__Double__Roots"] = 2;
-        t.lengths["UI_Menu.objs"] = 16;
+        t.lengths["UI_Menu.objs"] = 49;
         t.lengths["UI_Menu.slider_Bar_Objs"] = 3;
         t.lengths["UI_Menu.slider_Line_Left_Sprites"] = 3;
         t.lengths["UI_Menu.slider_Line_Right_Sprites"] = 3;
@@ -406,6 +470,7 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu_Profile_Prefab.birthday_Year_Text_Labels"] = 2;
         t.lengths["UI_Menu_Profile_Prefab.birthday_Year_Text_Objs"] = 2;
         t.lengths["UI_Menu_Profile_Prefab.gender_Button_Objs"] = 3;
+        t.lengths["UI_Menu_Profile_Prefab.gender_Button_Sprites"] = 3;
         t.lengths["UI_Menu_Profile_Prefab.gender_Text_Labels"] = 2;
         t.lengths["UI_Menu_Profile_Prefab.gender_Text_Objs"] = 2;
         t.lengths["UI_Menu_Profile_Prefab.name_Text_Labels"] = 2;
@@ -433,6 +498,15 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu_Task_Prefab.reward_Text_Dynamic_Labels"] = 16;
         t.lengths["UI_Menu_Task_Prefab.reward_Text_Dynamic_Objs"] = 16;
         t.lengths["UI_Menu_Task_Prefab.reward_Text_Roots"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Button_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Candy_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Candy_Sprite_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Candy_Label_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Candy_Labels"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Bg_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.icon_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.content_Text_Roots"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.status_Text_Roots"] = 16;
         t.lengths["UI_Menu_Task_Prefab.status_Text_Bitmap_Labels"] = 16;
         t.lengths["UI_Menu_Task_Prefab.status_Text_Bitmap_Objs"] = 16;
         t.lengths["UI_Menu_Task_Prefab.status_Text_Dynamic_Labels"] = 16;
