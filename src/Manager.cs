@@ -103,10 +103,16 @@ public class Manager : MonoBehaviour
             if (ui.gameplay.drum_Kit.active) ui.gameplay.drum_Kit._Update();
             if (ui.gameplay.temple_Block.active) ui.gameplay.temple_Block._Update();
             if (ui.gameplay.vibraphone.active) ui.gameplay.vibraphone._Update();
+            if (ui.gameplay.taiko.active) ui.gameplay.taiko._Update();
             ui.gameplay.trumpet._Update();
         }
         else if (main.Term__State(_State.gameplay.clock)) ui.gameplay.clock._Update();
         else if (main.Term__State(_State.gameplay.compass)) ui.gameplay.compass._Update();
+        else if (main.Term__State(_State.gameplay.penguin_Trap)) ui.gameplay.penguin_Trap._Update();
+        else if (main.Term__State(_State.gameplay.connect_Four)) ui.gameplay.connect_Four._Update();
+
+        if (main.Term__State__Table_Game()) ui.gameplay.table_Game.voice._Update();
+        ui.gameplay.photo._Update();
 
         ui.gameplay.Network__Prompt__Update();
         ui.gameplay.Network__Joining__Update();
