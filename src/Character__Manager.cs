@@ -208,10 +208,11 @@ public class Character__Manager : MyBehaviour
 	[System.Serializable]
 	public class Collider_
 	{
-		public Box standard = new Box(new Vector2(0f, 12f), 10f, 24f);
-		public Box bicycle = new Box(new Vector2(0f, 14f), 24f, 28f);
-		public Box car = new Box(new Vector2(0f, 14f), 40f, 28f);
-		public Box motorcycle = new Box(new Vector2(0f, 14f), 32f, 28f);
+		// The bodies stand on their position: their boxes grow up from it (the bottom pivot that Physics__Manager._New leaves).
+		public Box standard = new Box(new Vector2(0f, 0f), 10f, 24f);
+		public Box bicycle = new Box(new Vector2(0f, 0f), 24f, 28f);
+		public Box car = new Box(new Vector2(0f, 0f), 40f, 28f);
+		public Box motorcycle = new Box(new Vector2(0f, 0f), 32f, 28f);
 		[System.Serializable]
 		public class Box
 		{
