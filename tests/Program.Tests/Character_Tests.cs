@@ -43,4 +43,22 @@ public class Character_Tests
             Assert.Contains("Hat:Miner_Orange", run.File_Text("Save", "Creation", "World", "0", "Common___Dressing.txt"));
         }
     }
+
+    // Placing from the toolbar is not in this branch yet: the bench is written into the world's files where the player stands,
+    // as the game writes a placed tile (Area___<tile>.txt, "x,y,w,h"), then the world is loaded again.
+    [Fact]
+    public void Sit_On_A_Bench()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            run.Run(start);
+            string world = System.IO.Path.Combine(run.save, "Save", "Creation", "World", "0");
+            string position = run.File_Text("Save", "Creation", "World", "0", "Common___Player_Position.txt").Trim('\uFEFF');
+            System.IO.File.WriteAllText(System.IO.Path.Combine(world, "Area___Park_Bench_Standard_A_Brown_B_Dark.txt"), position + ",1,1");
+            string[] s = run.Run("frames 200; tap text_Obj; frames 630; screen; hold ui.gameplay.button_Up_Objs[0] 5; frames 30; screen").Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("sprite Tile_Bench_Standard_A_Front_Single", s[1]);
+            Assert.Contains("sprite Player_Leg_Full_Upper_Idle_Standard_Standard", s[1]);
+            Assert.Contains("sprite Player_Leg_Full_Upper_Sit_Side_Standard", s[2]);
+        }
+    }
 }
