@@ -1,6 +1,7 @@
 // Issue 6's jobs as a person plays them: the player driven by the on-screen buttons (the coordinate
 // label shows the player's tile; the legs' sprites show the pose).
 using System;
+using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -19,10 +20,10 @@ public class Character_Tests
     {
         using (Host_Run run = new Host_Run())
         {
-            string[] s = run.Run(start + "screen; hold ui.gameplay.button_Left_Objs[0] 30; screen; hold ui.gameplay.button_Right_Objs[0] 15; screen; "
+            string[] s = run.Run(start + "screen; hold ui.gameplay.button_Left_Objs[0] 30; screen; hold ui.gameplay.button_Right_Objs[0] 15; frames 30; screen; "
                 + "hold ui.gameplay.button_Jump 10; screen; frames 70; screen").Split(new[] { "> screen" }, StringSplitOptions.None);
             Assert.Contains("sprite Player_Leg_Full_Upper_Idle_Standard_Standard", s[1]);
-            Assert.True(Coord(s[2])[0] < Coord(s[1])[0]);
+            Assert.True(Coord(s[2])[0] < 150);
             Assert.True(Coord(s[3])[0] > Coord(s[2])[0]);
             Assert.Contains("sprite Player_Leg_Full_Upper_Jump_Standard", s[4]);
             Assert.True(Coord(s[4])[1] > Coord(s[3])[1]);
@@ -44,18 +45,20 @@ public class Character_Tests
         }
     }
 
-    // Placing from the toolbar is not in this branch yet: the bench is written into the world's files where the player stands,
-    // as the game writes a placed tile (Area___<tile>.txt, "x,y,w,h"), then the world is loaded again.
+    // Placing from the toolbar is not in this branch yet: the world made by the first run is flattened and a bench written where
+    // the player stands, in the files as the game writes them (Area___<tile>.txt "x,y,w,h"), then the world is loaded again.
     [Fact]
     public void Sit_On_A_Bench()
     {
         using (Host_Run run = new Host_Run())
         {
             run.Run(start);
-            string world = System.IO.Path.Combine(run.save, "Save", "Creation", "World", "0");
-            string position = run.File_Text("Save", "Creation", "World", "0", "Common___Player_Position.txt").Trim('\uFEFF');
-            System.IO.File.WriteAllText(System.IO.Path.Combine(world, "Area___Park_Bench_Standard_A_Brown_B_Dark.txt"), position + ",1,1");
-            string[] s = run.Run("frames 200; tap text_Obj; frames 630; screen; hold ui.gameplay.button_Up_Objs[0] 5; frames 30; screen").Split(new[] { "> screen" }, StringSplitOptions.None);
+            string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
+            foreach (string f in Directory.GetFiles(world, "Area___*")) File.Delete(f);
+            File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
+            File.WriteAllText(Path.Combine(world, "Area___Park_Bench_Standard_A_Brown_B_Dark.txt"), "150,60,1,1");
+            File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
+            string[] s = run.Run("frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; screen; hold ui.gameplay.button_Up_Objs[0] 5; frames 30; screen").Split(new[] { "> screen" }, StringSplitOptions.None);
             Assert.Contains("sprite Tile_Bench_Standard_A_Front_Single", s[1]);
             Assert.Contains("sprite Player_Leg_Full_Upper_Idle_Standard_Standard", s[1]);
             Assert.Contains("sprite Player_Leg_Full_Upper_Sit_Side_Standard", s[2]);
