@@ -140,7 +140,7 @@ public class Scene_Builder
         }
         foreach (FieldInfo f in fields)
         {
-            if (!typeof(Component).IsAssignableFrom(f.FieldType) || f.FieldType.Assembly == game) continue;
+            if (!typeof(Component).IsAssignableFrom(f.FieldType) || (f.FieldType.Assembly == game && !table.parents.ContainsKey(Key(f)))) continue;
             Component c = f.GetValue(target) as Component;
             GameObject parent = Parent(f, objects, arrays);
             if (c != null && parent != null && c.gameObject.transform.parent == holder.transform && !objects.ContainsValue(c.gameObject) && !assets.Contains(c.gameObject))

@@ -20,7 +20,13 @@ public static partial class Scene_Tables
         // What the menus' taps hit (Input__Began__Gameplay: the page buttons' roots, the type and item slots).
         foreach (string f in new[] { "type__Button__Page__Roots", "item__Button__Page__Roots", "type_Slot_Objs", "item_Slot_Objs" })
             t.colliders.Add("UI_Menu_Tile." + f);
-        foreach (string f in new[] { "type__Button__Page__Roots", "item__Button__Page__Roots" })
+        foreach (string f in new[] { "type__Button__Page__Roots", "item__Button__Page__Roots", "type_Slot_Page_Shape_Objs", "type_Slot_Page_Handheld_Objs",
+            "type_Slot_Page_Color_Objs", "item_Slot_Roots" })
             t.colliders.Add("UI_Menu_Dressing." + f);
+        // A dressing slot's parts, each under its type's root (roots[_Dressing._type.x], in Init__Database's
+        // order), so that UI_Item_Slot.Dressing_Set shows the part of the slot's type alone.
+        string[] parts = { "face", "head", "hat", "body", "handheld", "color_Head", "color_Body", "color_Hair", "color_Eyeball", "color_Eyelid",
+            "color_Nose", "color_Mouth", "color_Background" };
+        for (int i = 0; i < parts.Length; i++) t.parents["UI_Dressing_Slot." + parts[i]] = "roots[" + i + "]";
     }
 }
