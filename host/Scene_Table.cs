@@ -24,6 +24,9 @@ public class Scene_Table
     public HashSet<string> world = new HashSet<string>();
     /// <summary>Field path (from the root) of the camera that taps aim through; default: the first camera.</summary>
     public string tap_Camera;
+    /// <summary>The screen point of a world position in the scene's own units (a tap target "@x,y"), from
+    /// the scene's root; the game keeps its world camera's mapping in its code, not in the camera.</summary>
+    public System.Func<UnityEngine.Component, UnityEngine.Vector2, UnityEngine.Vector2> world_Point;
 }
 
 // The scenes, by the name that Global.Application_Load_Level passes to UnityEngine.Host.Load_Level.

@@ -73,6 +73,16 @@ public class Input__Began : MyBehaviour
 
                 mag.ui.gameplay.toolbar.Input_Dropper(position_World, position_Input);
             }
+            // With the shovel out, a touch on the world builds with the chosen slot or the eraser
+            // there, and starts the stroke that Stationary paints on (Tile__Paint).
+            else if (mag.main.state == _State.gameplay.active && mag.ui.gameplay._shovel.is_Active && mag.player.is_Tile_Change)
+            {
+                Vector2 position_Input = input._touch._default[Touch_Id].position;
+                Vector2 position_Tile_World = Vector2.zero, position_Tile_Display = Vector2.zero;
+                mag.converter.Position__Input__To__Tile_World__Tile_Display(ref position_Tile_World, ref position_Tile_Display, position_Input);
+
+                mag.tile.change.Change(mag.converter.Position__Input__To__World(position_Input), position_Tile_World, position_Tile_Display, false);
+            }
         }
     }
 
