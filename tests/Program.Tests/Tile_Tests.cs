@@ -1,0 +1,97 @@
+// Issue 5's jobs as a person builds: a tile chosen in the toolbar (its empty slot opens the tile menu)
+// and set on the world beside the player, painted by dragging, erased, undone and redone, and loaded by
+// the next start. One world is made for the class; each test starts from a copy of it.
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+public class Tile_Tests
+{
+    static readonly Lazy<string> world = new Lazy<string>(() =>
+    {
+        Host_Run run = new Host_Run();
+        run.Run("frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 60");
+        return run.save;
+    });
+
+    // The made world loaded, then the village's first tile (a brick) chosen into the toolbar's first slot.
+    const string load = "frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; ";
+    const string choose = "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap ui.menu.tile.type_Slot_Objs[3]; frames 10; tap ui.menu.tile.item_Slot_Objs[0]; frames 30; ";
+
+    static Host_Run Copy(out int x, out int y)
+    {
+        Host_Run run = new Host_Run();
+        foreach (string f in Directory.GetFiles(world.Value, "*", SearchOption.AllDirectories))
+        {
+            string to = Path.Combine(run.save, Path.GetRelativePath(world.Value, f));
+            Directory.CreateDirectory(Path.GetDirectoryName(to));
+            File.Copy(f, to);
+        }
+        string[] p = run.File_Text("Save", "Creation", "World", "0", "Common___Player_Position.txt").Trim('\uFEFF', ' ', '\n').Split(',');
+        x = int.Parse(p[0]);
+        y = int.Parse(p[1]) + 4;   // a row in the air above the player
+        return run;
+    }
+    static string Bricks(Host_Run run) { return run.File_Text("Save", "Creation", "World", "0", "Area___Village_Brick_Standard_Brown_B_Platform_Light.txt"); }
+    static string[] Screens(string output) { return output.Split(new[] { "--- screen ---" }, StringSplitOptions.None).Skip(1).ToArray(); }
+
+    [Fact]
+    public void Place_Sets_Draws_And_Joins_A_Like_Tile()
+    {
+        int x, y;
+        using (Host_Run run = Copy(out x, out y))
+        {
+            string[] s = Screens(run.Run(load + choose + $"tap @{x + 2},{y}; frames 5; screen; tap @{x + 3},{y}; frames 5; screen"));
+            Assert.Contains("sprite Tile_Brick_Single", s[0]);
+            Assert.DoesNotContain("sprite Tile_Brick_Single", s[1]);
+            Assert.Contains("sprite Tile_Brick_Left", s[1]);
+            Assert.Contains("sprite Tile_Brick_Right", s[1]);
+            Assert.Contains($"{x + 2},{y},2,1", Bricks(run));
+        }
+    }
+
+    [Fact]
+    public void Drag_Paints_And_The_Eraser_Removes()
+    {
+        int x, y;
+        using (Host_Run run = Copy(out x, out y))
+        {
+            string[] s = Screens(run.Run(load + choose + $"drag @{x + 2},{y} @{x + 5},{y} 12; frames 5; screen; " +
+                $"tap ui.gameplay.toolbar.button_Eraser_Obj; frames 5; tap @{x + 5},{y}; frames 5; screen; frames 60"));
+            Assert.Equal(2, s[0].Split('\n').Count(l => l == "sprite Tile_Brick_Middle"));
+            Assert.Equal(1, s[1].Split('\n').Count(l => l == "sprite Tile_Brick_Middle"));
+            Assert.Contains($"{x + 2},{y},3,1", Bricks(run));
+        }
+    }
+
+    [Fact]
+    public void Undo_And_Redo_And_Holding_Undo_Repeats()
+    {
+        int x, y;
+        using (Host_Run run = Copy(out x, out y))
+        {
+            string[] s = Screens(run.Run(load + choose + $"tap @{x + 2},{y}; frames 5; tap @{x + 3},{y}; frames 5; " +
+                "tap ui.gameplay.button_Backward_Root; frames 5; screen; tap ui.gameplay.button_Forward_Root; frames 5; screen; " +
+                "hold ui.gameplay.button_Backward_Root 120; frames 60; screen"));
+            Assert.Contains("sprite Tile_Brick_Single", s[0]);
+            Assert.Contains("sprite Tile_Brick_Left", s[1]);
+            Assert.DoesNotContain("sprite Tile_Brick", s[2]);
+            Assert.Null(Bricks(run));
+        }
+    }
+
+    [Fact]
+    public void Tiles_Are_Saved_And_Come_Back_On_The_Next_Start()
+    {
+        int x, y;
+        using (Host_Run run = Copy(out x, out y))
+        {
+            run.Run(load + choose + $"tap @{x + 2},{y}; frames 5; tap @{x + 3},{y}; frames 60");
+            Assert.Contains($"{x + 2},{y},2,1", Bricks(run));
+            string next = Host_Run.Last_Screen(run.Run(load + "screen"));
+            Assert.Contains("sprite Tile_Brick_Left", next);
+            Assert.Contains("sprite Tile_Brick_Right", next);
+        }
+    }
+}
