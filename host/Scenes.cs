@@ -24,6 +24,7 @@ public static partial class Scene_Tables
         Parents(main);
         Account(main);
         Tile(main);
+        Character(main);
         Tools(main);
         Catalogues(main);
         scenes["main"] = main;
