@@ -321,7 +321,7 @@ public class _Sound : MyBehaviour
 
 		if (_audio[Id].clip == null)
 		{
-			_audio[Id].clip = AudioClip.Create(Id.ToString(), _clip.samples, _clip.channels, _clip.frequency, false);
+			_audio[Id].clip = AudioClip.Create(Name(_id, "", Id), _clip.samples, _clip.channels, _clip.frequency, false);
 		}
 
 		GameObject obj = new GameObject(Id.ToString());
@@ -335,6 +335,28 @@ public class _Sound : MyBehaviour
 		_audio[Id].audios.Add(a);
 
 		return a;
+	}
+
+	/// <summary>
+	/// The path of Id under Node, e.g. "bgm.title" or "se.clappings.1": the placeholder clip's name.
+	/// </summary>
+	static string Name(object Node, string Path, int Id)
+	{
+		foreach (System.Reflection.FieldInfo f in Node.GetType().GetFields())
+		{
+			object v = f.GetValue(Node);
+			string path = Path + f.Name;
+
+			if (v is int && (int)v == Id && f.Name != "number") return path;
+			if (v is int[] && System.Array.IndexOf((int[])v, Id) >= 0) return path + "." + System.Array.IndexOf((int[])v, Id);
+			if (v != null && v.GetType().IsNested && !(v is int[]))
+			{
+				string name = Name(v, path + ".", Id);
+				if (name != null) return name;
+			}
+		}
+
+		return Path.Length == 0 ? Id.ToString() : null;
 	}
 
 	public static void Stop(int Id)
