@@ -13,5 +13,23 @@ public static partial class Scene_Tables
             "slider_Text_Dynamic_Objs", "slider_Text_Bitmap_Labels", "slider_Text_Dynamic_Labels", "slider_Button_Objs", "slider_Line_Left_Objs",
             "slider_Line_Right_Objs" })
             t.lengths["UI_Menu." + f] = 3;
+        // The zoom button (Input__Began__Gameplay tests its root).
+        t.colliders.Add("UI_Gameplay.button_Zoom_Root");
+        // The window's four tabs (background, period, weather, camera) and their buttons, one a
+        // background, period and weather id, in two columns (four for the weather); four backgrounds.
+        t.lengths["UI_Gameplay_Window.windows"] = 4;
+        t.lengths["UI_Gameplay_Window.button_Background_Objs"] = 4;
+        t.lengths["UI_Gameplay_Window.button_Background_Left_Objs"] = 2;
+        t.lengths["UI_Gameplay_Window.button_Background_Right_Objs"] = 2;
+        t.lengths["UI_Gameplay_Window.button_Period_Objs"] = 3;
+        t.lengths["UI_Gameplay_Window.button_Period_Left_Objs"] = 2;
+        t.lengths["UI_Gameplay_Window.button_Period_Right_Objs"] = 1;
+        t.lengths["UI_Gameplay_Window.button_Weather_Objs"] = 7;
+        t.lengths["UI_Gameplay_Window.button_Weather_Left_2_Objs"] = 2;
+        t.lengths["UI_Gameplay_Window.button_Weather_Left_1_Objs"] = 2;
+        t.lengths["UI_Gameplay_Window.button_Weather_Right_1_Objs"] = 2;
+        t.lengths["UI_Gameplay_Window.button_Weather_Right_2_Objs"] = 1;
+        t.lengths["UI_Gameplay_Window.button_Camera_Choice_Objs"] = 2;
+        t.lengths["UI_Gameplay_Window.button_Camera_Choice_Sprites"] = 2;
     }
 }

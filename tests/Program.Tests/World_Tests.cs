@@ -1,0 +1,47 @@
+// Issue 8's jobs as a person plays them: the window (background, period, weather) and the zoom,
+// read off the printed screen, the sounds and the save files.
+using System;
+using System.Linq;
+using Xunit;
+
+public class World_Tests
+{
+    const string start = "frames 200; tap text_Obj; frames 800; ";
+    const string skip = "tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 30; ";
+
+    [Fact]
+    public void Window_Changes_Background_Period_And_Weather_Saved_And_Loaded_Back()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            // The storage drawer opened, then each tab of the window: the second background, night, rain.
+            string first = run.Run(start + skip + "tap ui.gameplay.storage.button_Toggle_Obj; frames 20; " +
+                "tap ui.gameplay.storage.button_Background_Obj; frames 20; tap ui.gameplay.window.button_Background_Objs[1]; frames 20; " +
+                "tap ui.gameplay.storage.button_Period_Obj; frames 20; tap ui.gameplay.window.button_Period_Objs[2]; frames 60; " +
+                "tap ui.gameplay.storage.button_Weather_Obj; frames 20; tap ui.gameplay.window.button_Weather_Objs[1]; frames 20; screen; sounds");
+            Assert.Contains("sprite Background_2_Night", Host_Run.Last_Screen(first));
+            Assert.Contains("sound noise.rain", first);
+            Assert.Equal("1", run.File_Text("Save", "Creation", "World", "0", "Common___Background.txt"));
+            Assert.Equal("2", run.File_Text("Save", "Creation", "World", "0", "Common___Period.txt"));
+            Assert.Equal("1", run.File_Text("Save", "Creation", "World", "0", "Common___Weather.txt"));
+
+            string second = run.Run(start + "tap ui.message.button_Ok; frames 30; screen; sounds");
+            Assert.Contains("sprite Background_2_Night", Host_Run.Last_Screen(second));
+            Assert.Contains("sound noise.rain", second);
+        }
+    }
+
+    [Fact]
+    public void Zoom_Out_Shows_More_Of_The_World()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            string[] screens = run.Run(start + skip + "screen; tap ui.gameplay.button_Zoom_Root; frames 40; screen; tap ui.gameplay.button_Zoom_Root; frames 40; screen")
+                .Split(new[] { "--- screen ---" }, StringSplitOptions.None);
+            Func<string, int> tiles = s => s.Split('\n').Count(l => l.StartsWith("sprite Tile_"));
+            Assert.Contains("label 3", screens[2]);
+            Assert.Contains("label 4", screens[3]);
+            Assert.True(tiles(screens[1]) < tiles(screens[2]) && tiles(screens[2]) < tiles(screens[3]));
+        }
+    }
+}
