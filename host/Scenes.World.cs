@@ -31,5 +31,9 @@ public static partial class Scene_Tables
         t.lengths["UI_Gameplay_Window.button_Weather_Right_2_Objs"] = 1;
         t.lengths["UI_Gameplay_Window.button_Camera_Choice_Objs"] = 2;
         t.lengths["UI_Gameplay_Window.button_Camera_Choice_Sprites"] = 2;
+        // The world menu's slots: twelve a page in three rows (UI_Menu_World.Data_Layout), taken by a tap.
+        foreach (string f in new[] { "data_Slot_Objs", "data_Slot_Label_Objs", "data_Slot_Labels", "data_Slot_Sprites" })
+            t.lengths["UI_Menu_World." + f] = 12;
+        t.colliders.Add("UI_Menu_World.data_Slot_Objs");
     }
 }

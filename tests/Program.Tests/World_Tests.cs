@@ -39,9 +39,23 @@ public class World_Tests
             string[] screens = run.Run(start + skip + "screen; tap ui.gameplay.button_Zoom_Root; frames 40; screen; tap ui.gameplay.button_Zoom_Root; frames 40; screen")
                 .Split(new[] { "--- screen ---" }, StringSplitOptions.None);
             Func<string, int> tiles = s => s.Split('\n').Count(l => l.StartsWith("sprite Tile_"));
-            Assert.Contains("label 3", screens[2]);
-            Assert.Contains("label 4", screens[3]);
+            Assert.Contains("\nlabel 3\n", screens[2]);
+            Assert.Contains("\nlabel 4\n", screens[3]);
             Assert.True(tiles(screens[1]) < tiles(screens[2]) && tiles(screens[2]) < tiles(screens[3]));
+        }
+    }
+
+    [Fact]
+    public void World_Menu_Saves_To_A_Slot_With_A_Snapshot()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            // Menu, world, save; the first slot, then OK.
+            string output = run.Run(start + skip + "tap ui.gameplay.button_Menu_Obj; frames 20; tap ui.menu.button_1_Button_Objs[0]; frames 20; " +
+                "tap ui.menu.button_2_Button_Objs[1]; frames 20; tap ui.menu.world.data_Slot_Objs[0]; frames 10; tap ui.menu.button_Bottom; frames 100; screen");
+            Assert.Contains("label 300 * 200", Host_Run.Last_Screen(output));
+            Assert.Equal(run.File_Text("Save", "Creation", "World", "0", "Common___World_Size.txt"), run.File_Text("Save", "Creation", "World", "1", "Common___World_Size.txt"));
+            Assert.NotNull(run.File_Text("Save", "Creation", "World", "1", "Common___Title.png"));
         }
     }
 }
