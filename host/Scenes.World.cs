@@ -35,5 +35,7 @@ public static partial class Scene_Tables
         foreach (string f in new[] { "data_Slot_Objs", "data_Slot_Label_Objs", "data_Slot_Labels", "data_Slot_Sprites" })
             t.lengths["UI_Menu_World." + f] = 12;
         t.colliders.Add("UI_Menu_World.data_Slot_Objs");
+        // The new world's geology buttons, one a geology id (grass light, grass dark, stone, desert, snow, volcano).
+        t.lengths["UI_Menu_World.new_Geology_Button_Objs"] = 6;
     }
 }

@@ -45,17 +45,46 @@ public class World_Tests
         }
     }
 
+    const string world = "tap ui.gameplay.button_Menu_Obj; frames 20; tap ui.menu.button_1_Button_Objs[0]; frames 20; ";
+    static string Slot(int button) { return "tap ui.menu.button_2_Button_Objs[" + button + "]; frames 20; tap ui.menu.world.data_Slot_Objs[0]; frames 10; tap ui.menu.button_Bottom; frames 20; "; }
+    string World_File(Host_Run run, string id, string name) { return run.File_Text("Save", "Creation", "World", id, name); }
+
     [Fact]
-    public void World_Menu_Saves_To_A_Slot_With_A_Snapshot()
+    public void World_Menu_Saves_Loads_And_Deletes_A_Slot()
     {
         using (Host_Run run = new Host_Run())
         {
-            // Menu, world, save; the first slot, then OK.
-            string output = run.Run(start + skip + "tap ui.gameplay.button_Menu_Obj; frames 20; tap ui.menu.button_1_Button_Objs[0]; frames 20; " +
-                "tap ui.menu.button_2_Button_Objs[1]; frames 20; tap ui.menu.world.data_Slot_Objs[0]; frames 10; tap ui.menu.button_Bottom; frames 100; screen");
-            Assert.Contains("label 300 * 200", Host_Run.Last_Screen(output));
-            Assert.Equal(run.File_Text("Save", "Creation", "World", "0", "Common___World_Size.txt"), run.File_Text("Save", "Creation", "World", "1", "Common___World_Size.txt"));
-            Assert.NotNull(run.File_Text("Save", "Creation", "World", "1", "Common___Title.png"));
+            // Saved to the first slot; then night through the window; then the slot loaded back (YES), then deleted (YES).
+            string[] screens = run.Run(start + skip + world + Slot(1) + "frames 80; screen; tap ui.menu.close_Obj; frames 20; tap ui.menu.close_Obj; frames 20; tap ui.menu.close_Obj; frames 20; " +
+                "tap ui.gameplay.storage.button_Toggle_Obj; frames 20; tap ui.gameplay.storage.button_Period_Obj; frames 20; tap ui.gameplay.window.button_Period_Objs[2]; frames 60; " +
+                "tap ui.gameplay.storage.button_Toggle_Obj; frames 20; screen; " + world + Slot(2) + "tap ui.message.button_Yes; frames 800; screen; " +
+                "tap ui.message.button_Ok; frames 30; " + world + Slot(3) + "tap ui.message.button_Yes; frames 100; screen")
+                .Split(new[] { "--- screen ---" }, StringSplitOptions.None);
+            Assert.Contains("label 300 * 200", screens[1]);
+            Assert.Contains("sprite Background_1_Night", screens[2]);
+            Assert.Contains("sprite Background_1_Morning", screens[3]);
+            Assert.Equal("0", World_File(run, "0", "Common___Period.txt"));
+            Assert.Contains("label DELETED", screens[4]);
+            Assert.Null(World_File(run, "1", "Common___World_Size.txt"));
+        }
+    }
+
+    [Fact]
+    public void World_Menu_Buys_A_Slot_And_Makes_A_New_World_Of_Chosen_Terrain_Geology_And_Size()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            // A fourth slot bought (the "add" slot, then BUY); then a new world: nature terrain, snow, width 200 (one decrease).
+            string output = run.Run(start + skip + world + "tap ui.menu.button_2_Button_Objs[1]; frames 20; tap ui.menu.world.data_Slot_Objs[3]; frames 20; " +
+                "tap ui.message.unlock_Button_Buy_Obj; frames 30; screen; tap ui.menu.close_Obj; frames 20; tap ui.menu.button_2_Button_Objs[0]; frames 20; " +
+                "tap ui.menu.world.new_Button_Objs[0]; frames 20; tap ui.menu.world.new_Terrain_Button_Objs[1]; frames 10; tap ui.menu.button_Bottom; frames 20; " +
+                "tap ui.menu.world.new_Button_Objs[1]; frames 20; tap ui.menu.world.new_Geology_Button_Objs[4]; frames 10; tap ui.menu.button_Bottom; frames 20; " +
+                "tap ui.menu.world.new_Button_Objs[2]; frames 20; tap ui.menu.world.world_Size_Button_Width_Decrease; frames 10; tap ui.menu.button_Bottom; frames 20; " +
+                "tap ui.menu.button_Bottom; frames 20; tap ui.message.button_Yes; frames 900");
+            Assert.Contains("\nlabel 4\n", Host_Run.Last_Screen(output));
+            Assert.Contains("\nlabel 99\n", Host_Run.Last_Screen(output));
+            Assert.Equal("200,200", World_File(run, "0", "Common___World_Size.txt"));
+            Assert.NotNull(World_File(run, "0", "Area___Nature_Element_Land_Plane_Snow.txt"));
         }
     }
 }
