@@ -27,6 +27,7 @@ public static partial class Scene_Tables
         Character(main);
         Tools(main);
         Catalogues(main);
+        World(main);
         scenes["main"] = main;
     }
 
