@@ -18,9 +18,16 @@ public static partial class Scene_Tables
             "UI_Menu_Profile_Prefab.name_Button_Random_Root", "UI_Menu_Profile_Prefab.name_Input_Root",
             "UI_Menu_Profile_Prefab.birthday_Objs", "UI_Menu.close_Obj", "UI_Menu.toggle_1_Button_Roots", "UI_Menu.toggle_2_Button_Roots",
             "UI_Menu.slider_Bar_Objs", "UI_Menu.choice_Slot_1_Objs", "UI_Menu.choice_Slot_2_Objs",
-            "UI_Menu_Dressing.item_Slot_Roots", "UI_Menu_Dressing.type_Slot_Objs", "UI_Menu_Tile.item_Slot_Objs",
+            "UI_Menu_Dressing.item_Slot_Roots", "UI_Menu_Dressing.type_Slot_Page_Shape_Objs", "UI_Menu_Dressing.type_Slot_Page_Handheld_Objs",
+            "UI_Menu_Dressing.type_Slot_Page_Color_Objs", "UI_Menu_Tile.item_Slot_Objs",
             "UI_Menu_Tile.type_Slot_Objs", "UI_Menu_Unlock_Tile_Prefab.slot_Objs", "UI_Menu_Unlock_Dressing_Prefab.slot_Objs" })
             t.colliders.Add(f);
+
+        // The dressing slot: each part sits under the root of its dressing type (roots[_Dressing._type.x],
+        // numbered as Init__Database orders them; the portrait background is roots[number]).
+        string[] parts = { "face", "head", "hat", "body", "handheld", "color_Head", "color_Body", "color_Hair", "color_Eyeball", "color_Eyelid",
+            "color_Nose", "color_Mouth", "color_Background" };
+        for (int i = 0; i < parts.Length; i++) t.parents["UI_Dressing_Slot." + parts[i]] = "roots[" + i + "]";
 
         // Lengths the code indexes without a table entry: the menu's slot rows (button_1: 6, button_3: 3,
         // toggle_1: 4, toggle_2: 3), the profile's three rows and genders, the task rows (16 as its objs).
