@@ -20,7 +20,7 @@ public static partial class Scene_Tables
             "UI_Menu.slider_Bar_Objs", "UI_Menu.choice_Slot_1_Objs", "UI_Menu.choice_Slot_2_Objs",
             "UI_Menu_Dressing.item_Slot_Roots", "UI_Menu_Dressing.type_Slot_Page_Shape_Objs", "UI_Menu_Dressing.type_Slot_Page_Handheld_Objs",
             "UI_Menu_Dressing.type_Slot_Page_Color_Objs", "UI_Menu_Tile.item_Slot_Objs",
-            "UI_Menu_Tile.type_Slot_Objs", "UI_Menu_Unlock_Tile_Prefab.slot_Objs", "UI_Menu_Unlock_Dressing_Prefab.slot_Objs" })
+            "UI_Menu_Tile.type_Slot_Objs", "UI_Menu_Get_Candy.button_Objs", "UI_Menu_Unlock_Tile_Prefab.slot_Objs", "UI_Menu_Unlock_Dressing_Prefab.slot_Objs" })
             t.colliders.Add(f);
 
         // The dressing slot: each part sits under the root of its dressing type (roots[_Dressing._type.x],
@@ -45,5 +45,7 @@ public static partial class Scene_Tables
             "reward_Candy_Sprite_Objs", "reward_Candy_Label_Objs", "reward_Candy_Labels", "reward_Bg_Objs");
         Lengths(t, "UI_Menu_Tile", 18, "item_Slot_Currency_Objs", "item_Slot_Price_Labels");
         Lengths(t, "UI_Menu_Contact_Prefab", 2, "button_Icon_Objs");
+        // The get-candy page: the free video button and the three packs.
+        Lengths(t, "UI_Menu_Get_Candy", 4, "button_Objs", "button_Labels");
     }
 }
