@@ -20,7 +20,7 @@ public static partial class Scene_Tables
             "UI_Menu.slider_Bar_Objs", "UI_Menu.choice_Slot_1_Objs", "UI_Menu.choice_Slot_2_Objs",
             "UI_Menu_Dressing.item_Slot_Roots", "UI_Menu_Dressing.type_Slot_Page_Shape_Objs", "UI_Menu_Dressing.type_Slot_Page_Handheld_Objs",
             "UI_Menu_Dressing.type_Slot_Page_Color_Objs", "UI_Menu_Tile.item_Slot_Objs",
-            "UI_Menu_Tile.type_Slot_Objs", "UI_Menu_Get_Candy.button_Objs", "UI_Menu_Unlock_Tile_Prefab.slot_Objs", "UI_Menu_Unlock_Dressing_Prefab.slot_Objs" })
+            "UI_Menu_Tile.type_Slot_Objs", "UI_Menu_Get_Candy.button_Objs", "UI_Menu_Setting_Language_Prefab.button_Objs", "UI_Menu_Unlock_Tile_Prefab.slot_Objs", "UI_Menu_Unlock_Dressing_Prefab.slot_Objs" })
             t.colliders.Add(f);
 
         // The dressing slot: each part sits under the root of its dressing type (roots[_Dressing._type.x],
@@ -40,11 +40,21 @@ public static partial class Scene_Tables
             "toggle_2_Text_Bitmap_Labels", "toggle_2_Text_Dynamic_Labels", "toggle_2_Button_Objs", "choice_Text_Roots", "slider_Objs", "slider_Icon_Objs",
             "slider_Icon_Sprites", "slider_Text_Roots", "slider_Text_Bitmap_Objs", "slider_Text_Dynamic_Objs", "slider_Text_Bitmap_Labels",
             "slider_Text_Dynamic_Labels", "slider_Button_Objs", "slider_Line_Left_Objs", "slider_Line_Right_Objs");
+        // Those of the menu's toggles, sliders and choices sit under its root (Close turns root off).
+        foreach (string f in new[] { "toggle_1_Objs", "toggle_1_Icon_Objs", "toggle_1_Text_Roots", "toggle_1_Text_Bitmap_Objs", "toggle_1_Text_Dynamic_Objs",
+            "toggle_1_Button_Objs", "toggle_1_Message_Text_Objs", "toggle_2_Objs", "toggle_2_Icon_Objs", "toggle_2_Text_Roots", "toggle_2_Text_Bitmap_Objs",
+            "toggle_2_Text_Dynamic_Objs", "toggle_2_Button_Objs", "choice_Text_Roots", "choice_Icon_Objs", "slider_Objs", "slider_Icon_Objs", "slider_Text_Roots",
+            "slider_Text_Bitmap_Objs", "slider_Text_Dynamic_Objs", "slider_Button_Objs", "slider_Line_Left_Objs", "slider_Line_Right_Objs" })
+            t.parents["UI_Menu." + f] = "root";
+        Lengths(t, "UI_Menu", 3, "toggle_2_Icon_Sprites", "choice_Icon_Objs", "choice_Icon_Sprites");
         Lengths(t, "UI_Menu_Profile_Prefab", 3, "text_Roots", "colon_Objs", "gender_Button_Sprites");
         Lengths(t, "UI_Menu_Task_Prefab", 16, "icon_Objs", "content_Text_Roots", "status_Text_Roots", "reward_Button_Objs", "reward_Candy_Objs",
             "reward_Candy_Sprite_Objs", "reward_Candy_Label_Objs", "reward_Candy_Labels", "reward_Bg_Objs");
         Lengths(t, "UI_Menu_Tile", 18, "item_Slot_Currency_Objs", "item_Slot_Price_Labels");
         Lengths(t, "UI_Menu_Contact_Prefab", 2, "button_Icon_Objs");
+        // The language page: four languages a page (UI_Menu_Setting_Language.button_Number).
+        Lengths(t, "UI_Menu_Setting_Language_Prefab", 4, "button_Objs", "button_Text_Bitmap_Objs", "button_Text_Bitmap_Labels", "button_Text_Dynamic_Objs",
+            "button_Text_Dynamic_Labels");
         // The get-candy page: the free video button and the three packs.
         Lengths(t, "UI_Menu_Get_Candy", 4, "button_Objs", "button_Labels");
     }
