@@ -28,6 +28,7 @@ public static partial class Scene_Tables
         Tools(main);
         Catalogues(main);
         World(main);
+        Menus(main);
         scenes["main"] = main;
     }
 
