@@ -74,6 +74,8 @@ public class Scene_Builder
             if (f.FieldType == typeof(GameObject))
             {
                 GameObject o = New_Object(f.Name, holder, field_Ui);
+                UnityEngine.Vector3 at;
+                if (table.positions.TryGetValue(Key(f), out at)) o.transform.localPosition = at;
                 objects[f.Name] = o;
                 f.SetValue(target, o);
                 Game_Object(f, o, scope, field_Ui);

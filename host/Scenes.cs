@@ -23,6 +23,7 @@ public static partial class Scene_Tables
         Carries(main);
         Parents(main);
         Account(main);
+        Tools(main);
         scenes["main"] = main;
     }
 
