@@ -107,6 +107,7 @@ public class Manager : MonoBehaviour
         }
         else if (main.Term__State(_State.gameplay.clock)) ui.gameplay.clock._Update();
         else if (main.Term__State(_State.gameplay.compass)) ui.gameplay.compass._Update();
+        ui.gameplay.photo._Update();
 
         ui.gameplay.Network__Prompt__Update();
         ui.gameplay.Network__Joining__Update();
