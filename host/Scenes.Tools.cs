@@ -13,6 +13,11 @@ public static partial class Scene_Tables
         // The storage drawer's opener and its toggle mode button are tested as roots.
         t.colliders.Add("UI_Gameplay_Storage.button_Root");
         t.colliders.Add("UI_Gameplay_Storage.button_Toggle_Mode_Root");
+        // Tile edit: its four mode buttons (select, move, copy, cut) and the rectangles' four lines.
+        t.carries["UI_Gameplay_Tile_Edit.prefab"] = "UI_Gameplay_Tile_Edit_Prefab";
+        Lengths(t, "UI_Gameplay_Tile_Edit_Prefab", 4, "button_Objs", "button_Sprites", "dash_Line_Objs", "dash_Line_Sprites", "action_Line_Objs", "action_Line_Sprites");
+        t.colliders.Add("UI_Gameplay_Tile_Edit_Prefab.button_Quit_Root");
+        t.colliders.Add("UI_Gameplay_Tile_Edit_Prefab.button_Return_Root");
         // The calculator: its keys in the order of its key ids (0 to 9, point, + - * /, =, clear).
         t.carries["UI_Gameplay_Calculator.prefab"] = "UI_Gameplay_Calculator_Prefab";
         Lengths(t, "UI_Gameplay_Calculator_Prefab", 17, "key_Objs", "key_Sprites");

@@ -8,6 +8,40 @@ public class Tools_Tests
     // Into the main scene from the title, with the tutorial skipped (a new world).
     const string start = "frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 300; ";
 
+    // A saved world (the game's own files): land up to row 59, the player standing on it at 150,59, and the given tiles.
+    static Host_Run World(params string[] area_Files)
+    {
+        Host_Run run = new Host_Run();
+        string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
+        Directory.CreateDirectory(world);
+        File.WriteAllText(Path.Combine(run.save, "playerprefs.txt"), "Tutorial_Is_Finished\ti\t1\n");
+        File.WriteAllText(Path.Combine(world, "Common___World_Size.txt"), "300,200");
+        File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,59");
+        File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
+        for (int i = 0; i < area_Files.Length; i += 2) File.WriteAllText(Path.Combine(world, "Area___" + area_Files[i] + ".txt"), area_Files[i + 1]);
+        return run;
+    }
+    // Into that world (its update gift's notice closed).
+    const string load = "frames 200; tap text_Obj; frames 600; tap ui.message.button_Ok; frames 20; ";
+    const string clock = "Home_Object_Clock_Standard_Size_1_Circle_White_Red";
+
+    [Fact]
+    public void Tile_Edit_Moves_Copies_And_Cuts_And_The_Save_Follows()
+    {
+        using (Host_Run run = World(clock, "152,60,1,1"))
+        {
+            // The player stands at the screen's centre; a pixel is half a world unit, a tile 16 units.
+            string edit = "ui.gameplay.tile_Edit.cls.";
+            run.Run(load + "tap ui.gameplay.storage.button_Root; tap ui.gameplay.storage.button_Edit_Mode_Obj; drag 712,424 728,440 2; " +
+                "tap " + edit + "button_Objs[1]; drag 640,360 704,360 2; tap " + edit + "button_Ok_Obj; " +
+                "tap " + edit + "button_Objs[2]; tap " + edit + "button_Ok_Obj; " +
+                "tap " + edit + "button_Objs[0]; drag 744,424 744,424 1; tap " + edit + "button_Objs[3]; tap " + edit + "button_Ok_Obj; " +
+                "tap " + edit + "button_Quit_Root; frames 30");
+            // Moved from 152 to 153, copied to 154, then cut at 153.
+            Assert.Equal("154,60,1,1", run.File_Text("Save", "Creation", "World", "0", "Area___" + clock + ".txt").TrimStart('\uFEFF'));
+        }
+    }
+
     [Fact]
     public void Photo_Is_Taken_Saved_To_The_Album_And_Paged()
     {
