@@ -85,7 +85,7 @@ public static partial class Scene_Tables
             "Network__Account__Message_Chat__Prefab.button__Back__Root", "Network__Account__Message_Chat__Prefab.portrait__Root",
             "Network__Account__Message_Chat__Prefab.button__More__Root", "Network__Account__Message_Chat__Prefab.input_Field__Root",
             "Network__Account__Message_Chat__Prefab.button__Send__Root", "Network__Account__Message_Chat__Prefab.message__Pivot__Root",
-            "Network__Account__Message__Prefab.content__Button__Retry__Root" })
+            "Network__Account__Message__Prefab.content__Button__Retry__Root", "UI_Menu.button_3__Button__Page__Roots" })
             t.colliders.Add(f);
     }
 
