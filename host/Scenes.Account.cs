@@ -85,7 +85,8 @@ public static partial class Scene_Tables
             "Network__Account__Message_Chat__Prefab.button__Back__Root", "Network__Account__Message_Chat__Prefab.portrait__Root",
             "Network__Account__Message_Chat__Prefab.button__More__Root", "Network__Account__Message_Chat__Prefab.input_Field__Root",
             "Network__Account__Message_Chat__Prefab.button__Send__Root", "Network__Account__Message_Chat__Prefab.message__Pivot__Root",
-            "Network__Account__Message__Prefab.content__Button__Retry__Root", "UI_Menu.button_3__Button__Page__Roots" })
+            "Network__Account__Message__Prefab.content__Button__Retry__Root", "UI_Menu.button_3__Button__Page__Roots",
+            "UI_Menu_Profile_Prefab.name_Input_Root" })
             t.colliders.Add(f);
     }
 
