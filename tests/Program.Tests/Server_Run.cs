@@ -9,6 +9,8 @@ public class Server_Run : IDisposable
 {
     readonly Process process;
     public readonly string url, photon;
+    /// <summary>The server's data folder (SERVER_DATA): its accounts.json and mail.txt are read back by tests.</summary>
+    public readonly string data = Path.Combine(Path.GetTempPath(), "program-tests-server-" + Guid.NewGuid().ToString("N"));
 
     public Server_Run()
     {
@@ -16,6 +18,7 @@ public class Server_Run : IDisposable
         start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Server.dll"));
         start.Environment["SERVER_PORT"] = "0";
         start.Environment["PHOTON_PORT"] = "0";
+        start.Environment["SERVER_DATA"] = data;
         process = Process.Start(start);
         while (url == null || photon == null)
         {
@@ -40,5 +43,6 @@ public class Server_Run : IDisposable
     {
         try { process.Kill(true); } catch (InvalidOperationException) { }
         process.Dispose();
+        try { Directory.Delete(data, true); } catch (DirectoryNotFoundException) { }
     }
 }
