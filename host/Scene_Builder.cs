@@ -133,6 +133,14 @@ public class Scene_Builder
         // Then the children under their Pivot or Root, as the names tell.
         foreach (FieldInfo f in fields)
         {
+            string each;
+            if (table.parents.TryGetValue(Key(f), out each) && each.EndsWith("[]") && arrays.ContainsKey(f.Name) && arrays.ContainsKey(each.Substring(0, each.Length - 2)))
+            {
+                // "x[]": element i sits under element i of x.
+                GameObject[] under = arrays[each.Substring(0, each.Length - 2)];
+                for (int i = 0; i < arrays[f.Name].Length && i < under.Length; i++) arrays[f.Name][i].transform.parent = under[i].transform;
+                continue;
+            }
             GameObject parent = Parent(f, objects, arrays);
             if (parent == null) continue;
             if (objects.ContainsKey(f.Name) && objects[f.Name] != parent && !assets.Contains(objects[f.Name])) objects[f.Name].transform.parent = parent.transform;

@@ -24,6 +24,7 @@ public static partial class Scene_Tables
         Parents(main);
         Account(main);
         Tools(main);
+        Multi(main);
         scenes["main"] = main;
     }
 
