@@ -29,6 +29,7 @@ public static partial class Scene_Tables
         Catalogues(main);
         World(main);
         Menus(main);
+        Multi(main);
         scenes["main"] = main;
     }
 
