@@ -16,14 +16,19 @@ public class Scene_Table
     /// where the names do not tell (x_Sprite goes on x_Obj, x_Sprite_Obj or x by itself).</summary>
     public Dictionary<string, string> same_Object = new Dictionary<string, string>();
     /// <summary>A field whose object sits under another GameObject field's object, where the names do not
-    /// tell (x_y_Obj goes under x_y_Pivot, x_y_Root, x_Pivot or x_Root by itself); "x[i]" names an element of x.</summary>
+    /// tell (x_y_Obj goes under x_y_Pivot, x_y_Root, x_Pivot or x_Root by itself); "x[i]" names an element of x, "x[]" puts element i under element i of x.</summary>
     public Dictionary<string, string> parents = new Dictionary<string, string>();
     /// <summary>GameObject fields that get a BoxCollider (fields named "button..." get one by themselves).</summary>
     public HashSet<string> colliders = new HashSet<string>();
     /// <summary>Fields whose objects are world objects, not UI: not tagged "UI" (everything else is).</summary>
     public HashSet<string> world = new HashSet<string>();
+    /// <summary>The local position a GameObject field's object is placed at in the scene file (others sit at 0,0,0).</summary>
+    public Dictionary<string, UnityEngine.Vector3> positions = new Dictionary<string, UnityEngine.Vector3>();
     /// <summary>Field path (from the root) of the camera that taps aim through; default: the first camera.</summary>
     public string tap_Camera;
+    /// <summary>The screen point of a world position in the scene's own units (a tap target "@x,y"), from
+    /// the scene's root; the game keeps its world camera's mapping in its code, not in the camera.</summary>
+    public System.Func<UnityEngine.Component, UnityEngine.Vector2, UnityEngine.Vector2> world_Point;
 }
 
 // The scenes, by the name that Global.Application_Load_Level passes to UnityEngine.Host.Load_Level.

@@ -23,8 +23,13 @@ public static partial class Scene_Tables
         Carries(main);
         Parents(main);
         Account(main);
+        Tile(main);
         Character(main);
         Tools(main);
+        Catalogues(main);
+        World(main);
+        Menus(main);
+        Multi(main);
         scenes["main"] = main;
     }
 
