@@ -619,6 +619,58 @@ public class _Objects : MonoBehaviour
         }
     };
 
+    /// <summary>
+    /// objects gives the first ids by hand; every later id up to id.number gets its entry here, from
+    /// the id lists in state and interact (a static constructor runs after every field initializer,
+    /// so they are filled by then). The kinds placed from tiles (1 to 137) are saved and stand on
+    /// their bottom; the lasers (other) are not saved and turn about their middle.
+    /// </summary>
+    static _Objects()
+    {
+        int start = objects.Length;
+        System.Array.Resize(ref objects, id.number);
+        for (int i = start; i < objects.Length; i++)
+        {
+            bool other = i >= id.other.laser.red;
+            objects[i] = new Objects
+            {
+                data = !other,
+                eraser = false,
+                position_Pivot_Type = other ? position_Pivot_Type.middle : position_Pivot_Type.bottom,
+                state = 
+                {
+                    pick = state.pick.Contains(i),
+                    _pick =
+                    {
+                        stand = state.pick.Contains(i),
+                        squat = state.pick.Contains(i)
+                    },
+                    ride =
+                    {
+                        up = state.ride.up.Contains(i),
+                        jump = state.ride.jump.Contains(i)
+                    },
+                    slash =
+                    {
+                        hit = state.slash.hit.Contains(i),
+                        destory = state.slash.destory.Contains(i),
+                        bounce = state.slash.bounce.Contains(i),
+                    },
+                    shoot = 
+                    {
+                        hit = state.shoot.hit.Contains(i),
+                        destory = state.shoot.destory.Contains(i),
+                        counteract = state.shoot.counteract.Contains(i),
+                    }
+                },
+                interact =
+                {
+                    action = interact.action.Contains(i)
+                }
+            };
+        }
+    }
+
     public static int sprite_Depth_Number = 20;
 
     /// <summary>
