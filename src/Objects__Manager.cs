@@ -205,11 +205,12 @@ public class Objects__Manager : MyBehaviour
 		removes_All.Clear();
 	}
 	/// <summary>
-	/// A free object that has left the screen is taken out of the world (its saved entry too).
+	/// A free object off the screen waits there (no physics) while the world saves it; one whose
+	/// kind is not saved (_Objects.objects[].data) is taken out.
 	/// </summary>
 	public void Display_Outside_Check_Remove(int Script_Id, int Object_Id)
 	{
-		if (Term_Script_Object_Id(Script_Id, Object_Id) && !scripts[Script_Id].objects[Object_Id].is_Display)
+		if (Term_Script_Object_Id(Script_Id, Object_Id) && !_Objects.objects[Script_Id].data)
 		{
 			Remove(Script_Id, Object_Id);
 		}
