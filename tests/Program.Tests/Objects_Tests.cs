@@ -1,0 +1,34 @@
+// Issue 6's objects as a person meets them: a duck and a ball written into the world's files (Area___<tile>.txt "x,y,direction",
+// as the game writes them), then the world is loaded again; the objects' saved positions show where they went.
+using System;
+using System.IO;
+using Xunit;
+
+public class Objects_Tests
+{
+    const string start = "frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 100; ";
+
+    [Fact]
+    public void Duck_Walks_And_A_Ball_Is_Picked_Up_And_Thrown()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            run.Run(start);
+            string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
+            foreach (string f in Directory.GetFiles(world, "Area___*")) File.Delete(f);
+            File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
+            File.WriteAllText(Path.Combine(world, "Area___Nature_Animal_Duck_White.txt"), "130,60,0;60,60,0");
+            File.WriteAllText(Path.Combine(world, "Area___Factory_Ball_Red.txt"), "150,60,0");
+            File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
+            string[] s = run.Run("frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; tap ui.gameplay.button_Action; frames 20; screen; "
+                + "tap ui.gameplay.button_Action; frames 20; screen; frames 130").Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("sprite Player_Leg_Full_Upper_Idle_Carry_Standard", s[1]);
+            Assert.Contains("sprite Player_Leg_Full_Upper_Throw_Action_Standard", s[2]);
+            string[] ducks = run.File_Text("Save", "Creation", "World", "0", "Area___Nature_Animal_Duck_White.txt").Trim('\uFEFF').Split(';');
+            Assert.NotEqual("130", ducks[0].Split(',')[0]);
+            Assert.Equal("60,60,0", ducks[1]);
+            int ball = int.Parse(run.File_Text("Save", "Creation", "World", "0", "Area___Factory_Ball_Red.txt").Trim('\uFEFF').Split(',')[0]);
+            Assert.True(Math.Abs(ball - 150) > 5);
+        }
+    }
+}
