@@ -209,7 +209,7 @@ public class Character__Manager : MyBehaviour
 	public class Collider_
 	{
 		// The bodies stand on their position: their boxes grow up from it (the bottom pivot that Physics__Manager._New leaves).
-		public Box standard = new Box(new Vector2(0f, 0f), 10f, 24f);
+		public Box standard = new Box(new Vector2(0f, 0f), 10f, 20f);
 		public Box bicycle = new Box(new Vector2(0f, 0f), 24f, 28f);
 		public Box car = new Box(new Vector2(0f, 0f), 40f, 28f);
 		public Box motorcycle = new Box(new Vector2(0f, 0f), 32f, 28f);
