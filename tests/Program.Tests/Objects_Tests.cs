@@ -31,4 +31,26 @@ public class Objects_Tests
             Assert.True(Math.Abs(ball - 150) > 5);
         }
     }
+
+    [Fact]
+    public void Ride_A_Bicycle_And_Get_Off()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            run.Run(start);
+            string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
+            foreach (string f in Directory.GetFiles(world, "Area___*")) File.Delete(f);
+            File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
+            File.WriteAllText(Path.Combine(world, "Area___Vehicle_Bicycle_Red.txt"), "150,60,1");
+            File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
+            string[] s = run.Run("frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; hold ui.gameplay.button_Up_Objs[0] 5; frames 10; screen; "
+                + "hold ui.gameplay.button_Right_Objs[0] 40; frames 120; hold ui.gameplay.button_Down_Objs[0] 5; frames 20; screen; hold ui.gameplay.button_Right_Objs[0] 30; frames 10").Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("sprite Player_Leg_Full_Upper_Bicycle_Side_Normal_0", s[1]);
+            Assert.Contains("sprite Player_Leg_Full_Upper_Idle_Standard_Standard", s[2]);
+            string[] bicycle = run.File_Text("Save", "Creation", "World", "0", "Area___Vehicle_Bicycle_Red.txt").Trim('\uFEFF').Split(',');
+            string[] player = run.File_Text("Save", "Creation", "World", "0", "Common___Player_Position.txt").Trim('\uFEFF').Split(',');
+            Assert.True(int.Parse(bicycle[0]) > 150);
+            Assert.True(int.Parse(player[0]) > int.Parse(bicycle[0]));
+        }
+    }
 }
