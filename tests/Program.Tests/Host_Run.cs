@@ -16,21 +16,34 @@ public class Host_Run : IDisposable
     /// returns what it printed.</summary>
     public string Run(string commands, string scene = null)
     {
+        return Output(Start(commands, scene));
+    }
+
+    /// <summary>Starts the host with the commands and leaves it running (two hosts play together).</summary>
+    public Process Start(string commands, string scene = null)
+    {
         string host = Path.Combine(AppContext.BaseDirectory, "Host.dll");
         ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true, UseShellExecute = false, WorkingDirectory = save };
         start.ArgumentList.Add(host);
         if (scene != null) { start.ArgumentList.Add("--scene"); start.ArgumentList.Add(scene); }
         start.Environment["SAVE_DIR"] = save;
         foreach (KeyValuePair<string, string> e in environment) start.Environment[e.Key] = e.Value;
-        using (Process p = Process.Start(start))
+        Process p = Process.Start(start);
+        p.StandardInput.Write(commands.Replace("; ", "\n") + "\nquit\n");
+        p.StandardInput.Close();
+        return p;
+    }
+
+    /// <summary>Waits for a started host to end and returns what it printed.</summary>
+    public static string Output(Process p)
+    {
+        using (p)
         {
             var error = p.StandardError.ReadToEndAsync();
-            p.StandardInput.Write(commands.Replace("; ", "\n") + "\nquit\n");
-            p.StandardInput.Close();
-            string output = p.StandardOutput.ReadToEnd();
-            if (!p.WaitForExit(300000)) { p.Kill(true); throw new TimeoutException(output); }
-            if (p.ExitCode != 0) throw new Exception("host exited " + p.ExitCode + "\n" + output + error.Result);
-            return output;
+            var output = p.StandardOutput.ReadToEndAsync();
+            if (!p.WaitForExit(300000)) { p.Kill(true); throw new TimeoutException(output.Result); }
+            if (p.ExitCode != 0) throw new Exception("host exited " + p.ExitCode + "\n" + output.Result + error.Result);
+            return output.Result;
         }
     }
 

@@ -1,0 +1,58 @@
+// Issue 12's jobs as two people play them: two hosts at once, through the stand-in server's Photon
+// part. One makes a room with quick create; the other finds it in its room list and joins.
+using System.Diagnostics;
+using Xunit;
+
+public class Multi_Tests
+{
+    // Into the world, then the network menu's MULTIPLAYER, WORLD.
+    const string world = "frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 300; "
+        + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[1]; frames 10; tap ui.menu.button_2_Button_Objs[0]; frames 10; ";
+    // CREATE, Quick Create; then the host waits for an invite (the network button's count).
+    const string create = world + "tap ui.menu.button_2_Button_Objs[0]; frames 10; tap ui.menu.button_3_Button_Objs[0]; until 1 5000; ";
+    // JOIN, Quick Join, the room list; then JOIN on the first room.
+    const string list = world + "tap ui.menu.button_2_Button_Objs[1]; frames 10; tap ui.menu.button_3_Button_Objs[0]; until 300*200 5000; screen; ";
+    const string join = list + "tap network.single.multiplayer.world.join.select_Room.cls.column_Button_Join_Objs[0]; ";
+    // The host lets the invite in: the network menu's INVITE VERIFY, YES; both then show the other (an unnamed guest: PLAYER).
+    const string let_In = create + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[2]; frames 10; tap ui.message.button_Yes; until PLAYER 5000; ";
+
+    static string[] Together(string host, string joiner)
+    {
+        using (Server_Run server = new Server_Run())
+        using (Host_Run a = server.Host(new Host_Run()))
+        using (Host_Run b = server.Host(new Host_Run()))
+        {
+            Process first = a.Start(host);
+            Process second = b.Start(joiner);
+            return new[] { Host_Run.Output(first), Host_Run.Output(second) };
+        }
+    }
+
+    [Fact]
+    public void A_Quick_Created_Room_Is_In_The_Others_Room_List()
+    {
+        string[] o = Together(create + "screen", join + "frames 60");
+        Assert.Contains("sprite UI_Gameplay_Network_Server", Host_Run.Last_Screen(o[0]));
+        string rooms = Host_Run.Last_Screen(o[1]);
+        Assert.Contains("label 's World", rooms);
+        Assert.Contains("label 300*200", rooms);
+    }
+
+    [Fact]
+    public void The_Joiner_Gets_The_World_And_Both_See_Each_Other()
+    {
+        string[] o = Together(let_In + "screen", join + "until PLAYER 5000; screen; frames 200");
+        Assert.Contains("label PLAYER", Host_Run.Last_Screen(o[0]));
+        string joiner = Host_Run.Last_Screen(o[1]);
+        Assert.Contains("sprite UI_Gameplay_Network_Client", joiner);
+        Assert.Contains("label PLAYER", joiner);
+    }
+
+    [Fact]
+    public void A_Chat_Message_Reaches_The_Other()
+    {
+        string[] o = Together(let_In + "until hello there 3000; screen",
+            join + "until PLAYER 5000; tap ui.gameplay.button_Chat_Obj; frames 10; tap multi.chat.cls.input_Field__Root; type hello there; tap multi.chat.cls.button__Send__Root; frames 200");
+        Assert.Contains("hello there", Host_Run.Last_Screen(o[0]));
+    }
+}
