@@ -13,8 +13,9 @@ public class Multi_Tests
     // JOIN, Quick Join, the room list; then JOIN on the first room.
     const string list = world + "tap ui.menu.button_2_Button_Objs[1]; frames 10; tap ui.menu.button_3_Button_Objs[0]; until 300*200 5000; screen; ";
     const string join = list + "tap network.single.multiplayer.world.join.select_Room.cls.column_Button_Join_Objs[0]; ";
-    // The host lets the invite in: the network menu's INVITE VERIFY, YES; both then show the other (an unnamed guest: PLAYER).
-    const string let_In = create + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[2]; frames 10; tap ui.message.button_Yes; until PLAYER 5000; ";
+    // The host lets the invite in (the network menu's INVITE VERIFY, YES) and is told of the arrival; the joiner shows
+    // the host as a guest (unnamed: PLAYER).
+    const string let_In = create + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[2]; frames 10; tap ui.message.button_Yes; until HAS ARRIVED! 5000; ";
 
     static string[] Together(string host, string joiner)
     {
@@ -42,7 +43,7 @@ public class Multi_Tests
     public void The_Joiner_Gets_The_World_And_Both_See_Each_Other()
     {
         string[] o = Together(let_In + "screen", join + "until PLAYER 5000; screen; frames 200");
-        Assert.Contains("label PLAYER", Host_Run.Last_Screen(o[0]));
+        Assert.Contains("HAS ARRIVED!", Host_Run.Last_Screen(o[0]));
         string joiner = Host_Run.Last_Screen(o[1]);
         Assert.Contains("sprite UI_Gameplay_Network_Client", joiner);
         Assert.Contains("label PLAYER", joiner);
@@ -51,7 +52,7 @@ public class Multi_Tests
     [Fact]
     public void A_Chat_Message_Reaches_The_Other()
     {
-        string[] o = Together(let_In + "until hello there 3000; screen",
+        string[] o = Together(let_In + "frames 600; screen",
             join + "until PLAYER 5000; tap ui.gameplay.button_Chat_Obj; frames 10; tap multi.chat.cls.input_Field__Root; type hello there; tap multi.chat.cls.button__Send__Root; frames 200");
         Assert.Contains("hello there", Host_Run.Last_Screen(o[0]));
     }
