@@ -1,5 +1,5 @@
 // The multiplayer's part of the main scene's table: the room list's columns (four a page,
-// Join__Select_Room._column_Number) and the objects that take taps (Input__Began__Network tests them).
+// Join__Select_Room._column_Number), a guest profile's buttons, and the objects that take taps (the room list's, the chat's) (Input__Began__Network tests them).
 using System.Collections.Generic;
 
 public static partial class Scene_Tables
@@ -15,8 +15,14 @@ public static partial class Scene_Tables
             t.parents["Network__Single__Multiplayer__World__Join__Prefab." + f] = "column_Objs[]";
         foreach (string f in new[] { "column_Button_Text_Bitmap_Objs", "column_Button_Text_Dynamic_Objs" })
             t.parents["Network__Single__Multiplayer__World__Join__Prefab." + f] = "column_Button_Join_Objs[]";
+        // A guest's profile: the kick and give-candy buttons' parts sit under the buttons (world mode hides give candy).
+        foreach (string b in new[] { "button_Kick", "button_Give_Candy" })
+            foreach (string part in new[] { "_Icon_Obj", "_Text_Root", "_Bg_Obj" })
+                t.parents["Network__Multiplayer__Guest__Profile__Prefab." + b + part] = b + "_Obj";
         foreach (string f in new[] { "Network__Single__Multiplayer__World__Join__Prefab.column_Button_Join_Objs",
-            "Network__Single__Multiplayer__World__Join__Prefab.keyword_Close_Obj" })
+            "Network__Single__Multiplayer__World__Join__Prefab.keyword_Close_Obj", "Network__Multiplayer__Chat__Prefab.button__Close__Root",
+            "Network__Multiplayer__Chat__Prefab.button__Voice__Root", "Network__Multiplayer__Chat__Prefab.input_Field__Root",
+            "Network__Multiplayer__Chat__Prefab.button__Send__Root", "Network__Multiplayer__Chat__Prefab.message__Pivot__Root" })
             t.colliders.Add(f);
     }
 }
