@@ -1,5 +1,5 @@
 // The multiplayer's part of the main scene's table: the room list's columns (four a page,
-// Join__Select_Room._column_Number), a guest profile's buttons, and the objects that take taps (the room list's, the chat's) (Input__Began__Network tests them).
+// Join__Select_Room._column_Number), a guest profile's buttons, and the objects that take taps (the room list's, the chat's, the host's and joiner's menu pages) (Input__Began__Network tests them).
 using System.Collections.Generic;
 
 public static partial class Scene_Tables
@@ -22,7 +22,8 @@ public static partial class Scene_Tables
         foreach (string f in new[] { "Network__Single__Multiplayer__World__Join__Prefab.column_Button_Join_Objs",
             "Network__Single__Multiplayer__World__Join__Prefab.keyword_Close_Obj", "Network__Multiplayer__Chat__Prefab.button__Close__Root",
             "Network__Multiplayer__Chat__Prefab.button__Voice__Root", "Network__Multiplayer__Chat__Prefab.input_Field__Root",
-            "Network__Multiplayer__Chat__Prefab.button__Send__Root", "Network__Multiplayer__Chat__Prefab.message__Pivot__Root" })
+            "Network__Multiplayer__Chat__Prefab.button__Send__Root", "Network__Multiplayer__Chat__Prefab.message__Pivot__Root",
+            "UI_Menu.button_3__Button__Page__Roots" })
             t.colliders.Add(f);
     }
 }
