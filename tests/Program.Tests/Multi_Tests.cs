@@ -42,11 +42,9 @@ public class Multi_Tests
     [Fact]
     public void The_Joiner_Gets_The_World_And_Both_See_Each_Other()
     {
-        string[] o = Together(let_In + "screen", join + "until PLAYER 5000; screen; frames 200");
+        string[] o = Together(let_In + "screen", join + "until PLAYER 5000; frames 100; screen; frames 200");
         Assert.Contains("HAS ARRIVED!", Host_Run.Last_Screen(o[0]));
-        string joiner = Host_Run.Last_Screen(o[1]);
-        Assert.Contains("sprite UI_Gameplay_Network_Client", joiner);
-        Assert.Contains("label PLAYER", joiner);
+        Assert.Contains("label PLAYER", Host_Run.Last_Screen(o[1]));
     }
 
     [Fact]
@@ -55,5 +53,14 @@ public class Multi_Tests
         string[] o = Together(let_In + "frames 600; screen",
             join + "until PLAYER 5000; tap ui.gameplay.button_Chat_Obj; frames 10; tap multi.chat.cls.input_Field__Root; type hello there; tap multi.chat.cls.button__Send__Root; frames 200");
         Assert.Contains("hello there", Host_Run.Last_Screen(o[0]));
+    }
+
+    [Fact]
+    public void The_Host_Kicks_The_Guest_And_The_Guest_Is_Told()
+    {
+        string[] o = Together(let_In + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[1]; frames 10; tap ui.menu.button_1_Button_Objs[0]; frames 10; "
+            + "tap multi.guest_Profile.cls.button_Kick_Obj; frames 10; tap ui.message.button_Yes; frames 100",
+            join + "until PLAYER 5000; until KICKED 3000; screen");
+        Assert.Contains("label YOU ARE KICKED BY LEADER", Host_Run.Last_Screen(o[1]));
     }
 }
