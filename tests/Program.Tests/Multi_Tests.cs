@@ -42,7 +42,7 @@ public class Multi_Tests
     [Fact]
     public void The_Joiner_Gets_The_World_And_Both_See_Each_Other()
     {
-        string[] o = Together(let_In + "screen", join + "until PLAYER 5000; frames 100; screen; frames 200");
+        string[] o = Together(let_In + "screen; frames 300", join + "until PLAYER 5000; screen; frames 200");
         Assert.Contains("HAS ARRIVED!", Host_Run.Last_Screen(o[0]));
         Assert.Contains("label PLAYER", Host_Run.Last_Screen(o[1]));
     }
