@@ -86,8 +86,9 @@ public static partial class Scene_Tables
             "Network__Account__Message_Chat__Prefab.button__More__Root", "Network__Account__Message_Chat__Prefab.input_Field__Root",
             "Network__Account__Message_Chat__Prefab.button__Send__Root", "Network__Account__Message_Chat__Prefab.message__Pivot__Root",
             "Network__Account__Message__Prefab.content__Button__Retry__Root", "UI_Menu.button_3__Button__Page__Roots",
-            "UI_Menu_Profile_Prefab.name_Input_Root" })
+            "UI_Menu_Profile_Prefab.name_Input_Root", "UI_Message.check_Box__Yes__Root" })
             t.colliders.Add(f);
+        t.parents["Network__Account__User_List__Prefab.message__Text__Objs"] = "message__Root";
     }
 
     static void Lengths(Scene_Table t, string type, int length, params string[] fields)

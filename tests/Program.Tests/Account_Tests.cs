@@ -1,6 +1,7 @@
 // Issue 11's jobs as a person plays them, against the stand-in server (stubs/Server): sign up, log in
 // and the passwords; my account; friends; messages; the version check.
 using System.IO;
+using System.Text.Json;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -56,6 +57,43 @@ public class Account_Tests
             string password = Regex.Match(File.ReadAllText(Path.Combine(server.data, "mail.txt")), "alice_1: (\\S+)").Groups[1].Value;
             string menu = run.Run(again + communication + Login("alice_1", password) + "screen");
             Assert.Contains("label COMMUNICATION", Host_Run.Last_Screen(menu));
+        }
+    }
+
+    [Fact]
+    public void Friends_Request_Accept_Remove_And_Blacklist()
+    {
+        using (Server_Run server = new Server_Run())
+        using (Host_Run alice = server.Host(new Host_Run()))
+        using (Host_Run bob = server.Host(new Host_Run()))
+        {
+            bob.Run(start + Sign_Up("bob_1", "pass1"));
+            // ADD FRIEND (page 2): search bob_1, add, send the request.
+            string sent = alice.Run(start + Sign_Up("alice_1", "pass1") + page_Next + "tap ui.menu.button_3_Button_Objs[0]; frames 10; "
+                + "tap account.add_Friend.search_Cls.input_Field__Root; frames 2; type bob_1; frames 5; tap account.add_Friend.search_Cls.button__Search__Root; frames 60; "
+                + "tap account.add_Friend.search_Cls.button__Add_Friend__Root; frames 10; tap account.add_Friend.submit_Cls.button__Submit__Root; frames 60; screen");
+            Assert.Contains("label Your request was sent.", Host_Run.Last_Screen(sent));
+
+            // Bob: FRIEND REQUESTS, the request, ADD; then FRIENDS and alice's profile.
+            string[] screens = bob.Run(again + communication + "tap ui.menu.button_3_Button_Objs[2]; frames 30; screen; tap account._user_List.cls.user__Roots[0]; frames 10; "
+                + "tap account.friend_Verify.verify_Cls.button__Add__Root; frames 60; screen; tap ui.menu.close_Obj; frames 10; tap ui.menu.close_Obj; frames 10; "
+                + "tap ui.menu.button_3_Button_Objs[1]; frames 60; tap account._user_List.cls.user__Roots[0]; frames 10; screen").Split("> screen");
+            Assert.Contains("label alice_1", screens[1]);
+            Assert.Contains("label You are friends now.", screens[2]);
+            Assert.Contains("label BOKU ID: alice_1", screens[3]);
+
+            // Alice: FRIENDS shows bob; his profile's MORE, REMOVE with the blacklist box ticked; then BLACKLIST (page 2).
+            screens = alice.Run(again + communication + "tap ui.menu.button_3_Button_Objs[1]; frames 60; tap account._user_List.cls.user__Roots[0]; frames 10; screen; "
+                + "tap account.friend_Profile.cls.button__Roots[2]; frames 10; tap account.friend_Profile.cls.button__Roots[2]; frames 10; "
+                + "tap ui.message.check_Box__Yes__Root; frames 5; tap ui.message.button_Yes; frames 60; tap ui.menu.close_Obj; frames 10; "
+                + page_Next + "tap ui.menu.button_3_Button_Objs[1]; frames 60; screen").Split("> screen");
+            Assert.Contains("label BOKU ID: bob_1", screens[1]);
+            Assert.Contains("label bob_1", screens[2]);
+            using (JsonDocument data = JsonDocument.Parse(File.ReadAllText(Path.Combine(server.data, "accounts.json"))))
+            {
+                Assert.True(data.RootElement.GetProperty("Blacklists").GetProperty("alice_1").TryGetProperty("bob_1", out _));
+                Assert.False(data.RootElement.GetProperty("Friends").GetProperty("alice_1").TryGetProperty("bob_1", out _));
+            }
         }
     }
 }
