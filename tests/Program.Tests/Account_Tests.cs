@@ -61,6 +61,30 @@ public class Account_Tests
     }
 
     [Fact]
+    public void My_Account_Edits_Reach_The_Server()
+    {
+        using (Server_Run server = new Server_Run())
+        using (Host_Run run = server.Host(new Host_Run()))
+        {
+            // MY ACCOUNT: the name (the profile screen), the portrait's head, the email (page 2) and the introduction (page 3).
+            run.Run(start + Sign_Up("alice_1", "pass1") + page_Next + "tap ui.menu.button_3_Button_Objs[2]; frames 10; "
+                + "tap account._user_Detail.cls.button__Edit__Roots[1]; frames 10; tap ui.menu.profile.cls.name_Input_Root; frames 2; type Alice; frames 5; tap ui.menu.close_Obj; frames 60; "
+                + "tap account._user_Detail.cls.button__Portrait__Edit__Root; frames 10; tap account.portrait_Edit.cls.type__Slot__Roots[0][1]; frames 5; "
+                + "tap account.portrait_Edit.cls.item__Slot__Roots[1]; frames 5; tap account.portrait_Edit.cls.button__Ok__Root; frames 30; "
+                + "tap account._user_Detail.cls.button__Page__Roots[1]; frames 5; tap account._user_Detail.cls.button__Edit__Roots[1]; frames 5; " + Field(0, "a@b.org") + next
+                + "tap account._user_Detail.cls.button__Page__Roots[1]; frames 5; tap account._user_Detail.cls.button__Edit__Roots[0]; frames 2; type Hello there; frames 60");
+            using (JsonDocument data = JsonDocument.Parse(File.ReadAllText(Path.Combine(server.data, "accounts.json"))))
+            {
+                JsonElement user = data.RootElement.GetProperty("Users").GetProperty("alice_1");
+                Assert.Equal("Alice", user.GetProperty("Name").GetString());
+                Assert.Equal("a@b.org", user.GetProperty("Email").GetString());
+                Assert.Equal("Hello there", user.GetProperty("Introduce").GetString());
+                Assert.DoesNotContain("Head:Standard", user.GetProperty("Portrait").GetString());
+            }
+        }
+    }
+
+    [Fact]
     public void Friends_Request_Accept_Remove_And_Blacklist()
     {
         using (Server_Run server = new Server_Run())
