@@ -230,10 +230,11 @@ public class Global
     }
 
     /// <summary>
-    /// The version last seen by this player (saved), and the version of this build.
+    /// The version of this build, and the version last seen by this player (saved). A fresh install
+    /// has saved none and is this build: only a later build's first start is an update.
     /// </summary>
-    public static string version = string.Empty;
     public static _Version _version = new _Version();
+    public static string version = _version.binary;
     public class _Version
     {
         public string binary = "1.0.0";

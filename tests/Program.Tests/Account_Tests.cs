@@ -9,8 +9,8 @@ public class Account_Tests
 {
     // The first start (tutorial skipped), then the gameplay screen's network button and COMMUNICATION.
     const string start = "frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 300; ";
-    // A later start: the loaded world's message closed.
-    const string again = "frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; ";
+    // A later start.
+    const string again = "frames 200; tap text_Obj; frames 800; ";
     const string communication = "tap ui.gameplay.button_Network_Obj; frames 30; tap ui.menu.button_3_Button_Objs[0]; frames 30; ";
     const string next = "tap ui.menu.button_Bottom; frames 60; ";
     const string page_Next = "tap ui.menu.button_3__Button__Page__Roots[1]; frames 5; ";
@@ -118,6 +118,50 @@ public class Account_Tests
                 Assert.True(data.RootElement.GetProperty("Blacklists").GetProperty("alice_1").TryGetProperty("bob_1", out _));
                 Assert.False(data.RootElement.GetProperty("Friends").GetProperty("alice_1").TryGetProperty("bob_1", out _));
             }
+        }
+    }
+
+    [Fact]
+    public void A_Message_Reaches_The_Friend()
+    {
+        using (Server_Run server = new Server_Run())
+        using (Host_Run alice = server.Host(new Host_Run()))
+        using (Host_Run bob = server.Host(new Host_Run()))
+        {
+            bob.Run(start + Sign_Up("bob_1", "pass1"));
+            alice.Run(start + Sign_Up("alice_1", "pass1") + page_Next + "tap ui.menu.button_3_Button_Objs[0]; frames 10; "
+                + "tap account.add_Friend.search_Cls.input_Field__Root; frames 2; type bob_1; frames 5; tap account.add_Friend.search_Cls.button__Search__Root; frames 60; "
+                + "tap account.add_Friend.search_Cls.button__Add_Friend__Root; frames 10; tap account.add_Friend.submit_Cls.button__Submit__Root; frames 60");
+            // Bob takes the request and writes from its SEND MESSAGE.
+            bob.Run(again + communication + "tap ui.menu.button_3_Button_Objs[2]; frames 30; tap account._user_List.cls.user__Roots[0]; frames 10; "
+                + "tap account.friend_Verify.verify_Cls.button__Add__Root; frames 60; tap account.friend_Verify.success_Cls.button__Send_Message__Root; frames 30; "
+                + "tap account.message_Chat.cls.input_Field__Root; frames 2; type Hello Alice; frames 5; tap account.message_Chat.cls.button__Send__Root; frames 60");
+            // Alice on the gameplay screen: the poll's count on the network button; then MESSAGE and the chat.
+            string[] screens = alice.Run(again + "frames 700; screen; " + communication
+                + "tap ui.menu.button_3_Button_Objs[0]; frames 60; screen; tap account._user_List.cls.user__Roots[0]; frames 30; screen").Split("> screen");
+            Assert.Matches("sprite UI_Gameplay_Network_Single\nlabel 1\n", screens[1]);
+            Assert.Contains("label bob_1", screens[2]);
+            Assert.Contains("label Hello Alice", screens[2]);
+            Assert.Contains("label Hello Alice", screens[3]);
+        }
+    }
+
+    [Fact]
+    public void A_Newer_Version_On_The_Server_Opens_The_Update_Dialog()
+    {
+        using (Server_Run server = new Server_Run())
+        using (Host_Run run = server.Host(new Host_Run()))
+        {
+            // The first start (the tutorial's) checks nothing; the next ones ask the server (this build is 1.0.0).
+            run.Run(start);
+            string same = Host_Run.Last_Screen(run.Run(again + "screen"));
+            Directory.CreateDirectory(Path.Combine(server.data, "version"));
+            File.WriteAllText(Path.Combine(server.data, "version", "Version_Android.txt"), "1.0.1");
+            string newer = Host_Run.Last_Screen(run.Run(again + "screen"));
+            Assert.Contains("sprite UI_Gameplay_Network_Single", same);
+            Assert.DoesNotContain("label UPDATE NOW!", same);
+            Assert.DoesNotContain("THANKS FOR UPDATE", same);
+            Assert.Contains("label UPDATE NOW!", newer);
         }
     }
 }
