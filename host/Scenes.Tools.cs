@@ -2,9 +2,6 @@
 // eye test and the three table games): the components their prefab fields carry, the lengths of their arrays (read off the
 // code: ids numbered by Order, row counts, label pairs bitmap/dynamic) and the objects that take taps
 // (Input__Began__Gameplay and Input__Manager test them) whose names don't say "button".
-// The gameplay tools' part of the main scene's table (the HUD's shovel, the gadgets, instruments and
-// table games): the components their prefab fields carry, their arrays' lengths and the objects that
-// take taps (Input__Began__Gameplay tests them).
 using System.Collections.Generic;
 
 public static partial class Scene_Tables
@@ -95,21 +92,8 @@ public static partial class Scene_Tables
             "UI__Gameplay__Connect_Four__Prefab.button__Close__Root", "UI__Gameplay__Connect_Four__Prefab.button__Reset__Root",
             "UI__Gameplay__Connect_Four__Prefab.pieces__Roots" })
             t.colliders.Add(f);
-        // The shovel button is tested as button_Shovel_Root; its collider field sits there.
-        t.colliders.Add("UI_Gameplay.button_Shovel_Root");
-        t.same_Object["UI_Gameplay.button_Shovel_Collider"] = "button_Shovel_Root";
-        // The storage drawer's opener and its toggle mode button are tested as roots.
-        t.colliders.Add("UI_Gameplay_Storage.button_Root");
+        // The storage drawer's toggle mode button is tested as its root.
         t.colliders.Add("UI_Gameplay_Storage.button_Toggle_Mode_Root");
-        // Tile edit: its four mode buttons (select, move, copy, cut) and the rectangles' four lines.
-        t.colliders.Add("UI_Gameplay_Tile_Edit_Prefab.button_Quit_Root");
-        t.colliders.Add("UI_Gameplay_Tile_Edit_Prefab.button_Return_Root");
-        // The calculator: its keys in the order of its key ids (0 to 9, point, + - * /, =, clear).
-        // The photo menu: four share buttons a page (two pages of the eight), label pairs bitmap/dynamic.
-        Lengths(t, "UI_Menu_Photo_Prefab", 4, "share_Button_Objs", "share_Button_Sprites", "share_Button_Text_Bitmap_Objs",
-            "share_Button_Text_Bitmap_Labels", "share_Button_Text_Dynamic_Objs", "share_Button_Text_Dynamic_Labels");
-        foreach (string f in new[] { "screenshot__Zoom__Root", "share_Button_Large__Root", "share__Page__Roots" })
-            t.colliders.Add("UI_Menu_Photo_Prefab." + f);
         // The tiles' display (80 x 48 tiles of 16 pixels on the 1280 x 720 screen) is drawn from its
         // bottom left corner, half a display off the centre, where the player stands.
         t.positions["Graphic__Manager.root"] = new UnityEngine.Vector3(-640f, -384f, 0f);

@@ -30,12 +30,11 @@ public class Tools_Tests
     {
         using (Host_Run run = World(clock, "152,60,1,1"))
         {
-            // The player stands at the screen's centre; a pixel is half a world unit, a tile 16 units.
             string edit = "ui.gameplay.tile_Edit.cls.";
-            run.Run(load + "tap ui.gameplay.storage.button_Root; tap ui.gameplay.storage.button_Edit_Mode_Obj; drag 712,424 728,440 2; " +
-                "tap " + edit + "button_Objs[1]; drag 640,360 704,360 2; tap " + edit + "button_Ok_Obj; " +
+            run.Run(load + "tap ui.gameplay.storage.button_Root; tap ui.gameplay.storage.button_Edit_Mode_Obj; drag @152,60 @152,60 1; " +
+                "tap " + edit + "button_Objs[1]; drag @150,60 @152,60 2; tap " + edit + "button_Ok_Obj; " +
                 "tap " + edit + "button_Objs[2]; tap " + edit + "button_Ok_Obj; " +
-                "tap " + edit + "button_Objs[0]; drag 744,424 744,424 1; tap " + edit + "button_Objs[3]; tap " + edit + "button_Ok_Obj; " +
+                "tap " + edit + "button_Objs[0]; drag @153,60 @153,60 1; tap " + edit + "button_Objs[3]; tap " + edit + "button_Ok_Obj; " +
                 "tap " + edit + "button_Quit_Root; frames 30");
             // Moved from 152 to 153, copied to 154, then cut at 153.
             Assert.Equal("154,60,1,1", run.File_Text("Save", "Creation", "World", "0", "Area___" + clock + ".txt").TrimStart('\uFEFF'));
