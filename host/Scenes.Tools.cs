@@ -92,6 +92,8 @@ public static partial class Scene_Tables
             "UI__Gameplay__Connect_Four__Prefab.button__Close__Root", "UI__Gameplay__Connect_Four__Prefab.button__Reset__Root",
             "UI__Gameplay__Connect_Four__Prefab.pieces__Roots" })
             t.colliders.Add(f);
+        // The shovel button is tested as button_Shovel_Root; its collider field sits there.
+        t.same_Object["UI_Gameplay.button_Shovel_Collider"] = "button_Shovel_Root";
         // The storage drawer's toggle mode button is tested as its root.
         t.colliders.Add("UI_Gameplay_Storage.button_Toggle_Mode_Root");
         // The tiles' display (80 x 48 tiles of 16 pixels on the 1280 x 720 screen) is drawn from its
