@@ -158,7 +158,8 @@ public class Tile__Change : MyBehaviour
     // ------------------------------------------------------------------ Grid
 
     /// <summary>
-    /// Puts Id with Position as its top-left cell, queues the save and asks for a redraw.
+    /// Puts Id with Position as its top-left cell, queues the save and asks for a redraw and the
+    /// player's contact check.
     /// </summary>
     public void Add(Vector2 Position, int Id, string String = "")
     {
@@ -169,10 +170,13 @@ public class Tile__Change : MyBehaviour
         mag.data.write.Tile__Add(Id, x, (int)Position.y, String);
 
         mag.graphic.Refresh_Now();
+        // A player standing still checks its contacts again only on a refresh (Player__Physics).
+        True(ref mag.player.phy.is_Refresh);
     }
 
     /// <summary>
-    /// Removes the tile covering Position at Depth, queues the save and asks for a redraw.
+    /// Removes the tile covering Position at Depth, queues the save and asks for a redraw and the
+    /// player's contact check.
     /// </summary>
     public void Remove(Vector2 Position, int Depth)
     {
@@ -190,6 +194,7 @@ public class Tile__Change : MyBehaviour
         tile.Tile_Clear(origin.position, Depth);
 
         mag.graphic.Refresh_Now();
+        True(ref mag.player.phy.is_Refresh);
     }
 
     // ------------------------------------------------------------------ Check

@@ -30,10 +30,12 @@ public class Tile_Tests
         }
         string[] p = run.File_Text("Save", "Creation", "World", "0", "Common___Player_Position.txt").Trim('\uFEFF', ' ', '\n').Split(',');
         x = int.Parse(p[0]);
-        y = int.Parse(p[1]) + 4;   // a row in the air above the player
+        y = int.Parse(p[1]);
         return run;
     }
     static string Bricks(Host_Run run) { return run.File_Text("Save", "Creation", "World", "0", "Area___Village_Brick_Standard_Brown_B_Platform_Light.txt"); }
+    // Taps on the two columns the player stands across (its x is on their border), in each given row.
+    static string Taps(int x, params int[] rows) { return string.Concat(rows.Select(r => $"tap @{x - 1},{r}; tap @{x},{r}; ")); }
     static string[] Screens(string output) { return output.Split(new[] { "--- screen ---" }, StringSplitOptions.None).Skip(1).ToArray(); }
 
     [Fact]
@@ -42,6 +44,7 @@ public class Tile_Tests
         int x, y;
         using (Host_Run run = Copy(out x, out y))
         {
+            y += 4;   // a row in the air above the player
             string[] s = Screens(run.Run(load + choose + $"tap @{x + 2},{y}; frames 5; screen; tap @{x + 3},{y}; frames 5; screen"));
             Assert.Contains("sprite Tile_Brick_Single", s[0]);
             Assert.DoesNotContain("sprite Tile_Brick_Single", s[1]);
@@ -52,16 +55,20 @@ public class Tile_Tests
     }
 
     [Fact]
-    public void Drag_Paints_And_The_Eraser_Removes()
+    public void Drag_Paints_The_Eraser_Removes_And_The_Dropper_Picks()
     {
         int x, y;
         using (Host_Run run = Copy(out x, out y))
         {
+            y += 4;   // a row in the air above the player
             string[] s = Screens(run.Run(load + choose + $"drag @{x + 2},{y} @{x + 5},{y} 12; frames 5; screen; " +
-                $"tap ui.gameplay.toolbar.button_Eraser_Obj; frames 5; tap @{x + 5},{y}; frames 5; screen; frames 60"));
+                $"tap ui.gameplay.toolbar.button_Eraser_Obj; frames 5; tap @{x + 5},{y}; frames 5; screen; " +
+                $"tap ui.gameplay.toolbar.button_Dropper_Obj; frames 5; tap @{x},{y - 8}; frames 60"));
             Assert.Equal(2, s[0].Split('\n').Count(l => l == "sprite Tile_Brick_Middle"));
             Assert.Equal(1, s[1].Split('\n').Count(l => l == "sprite Tile_Brick_Middle"));
             Assert.Contains($"{x + 2},{y},3,1", Bricks(run));
+            Assert.Contains("Village_Brick_Standard_Brown_B_Platform_Light;Nature_Element_Land_Plane_Grass_Light;",
+                run.File_Text("Save", "Creation", "World", "0", "Common___Block_Slot.txt"));
         }
     }
 
@@ -71,6 +78,7 @@ public class Tile_Tests
         int x, y;
         using (Host_Run run = Copy(out x, out y))
         {
+            y += 4;   // a row in the air above the player
             string[] s = Screens(run.Run(load + choose + $"tap @{x + 2},{y}; frames 5; tap @{x + 3},{y}; frames 5; " +
                 "tap ui.gameplay.button_Backward_Root; frames 5; screen; tap ui.gameplay.button_Forward_Root; frames 5; screen; " +
                 "hold ui.gameplay.button_Backward_Root 120; frames 60; screen"));
@@ -87,11 +95,29 @@ public class Tile_Tests
         int x, y;
         using (Host_Run run = Copy(out x, out y))
         {
+            y += 4;   // a row in the air above the player
             run.Run(load + choose + $"tap @{x + 2},{y}; frames 5; tap @{x + 3},{y}; frames 60");
             Assert.Contains($"{x + 2},{y},2,1", Bricks(run));
             string next = Host_Run.Last_Screen(run.Run(load + "screen"));
             Assert.Contains("sprite Tile_Brick_Left", next);
             Assert.Contains("sprite Tile_Brick_Right", next);
+        }
+    }
+
+    [Fact]
+    public void The_Player_Stands_On_A_Placed_Block_And_Falls_Where_It_Is_Removed()
+    {
+        int x, y;
+        using (Host_Run run = Copy(out x, out y))
+        {
+            // Ground three rows down is dug out and built again with the land tile (solid), then the rows above
+            // it are dug away: the player falls onto the built blocks, then through where they are removed.
+            string[] s = Screens(run.Run(load + "tap ui.gameplay.toolbar.button_Eraser_Obj; " + Taps(x, y - 3) +
+                "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap ui.menu.tile.type_Slot_Objs[0]; frames 10; tap ui.menu.tile.item_Slot_Objs[0]; frames 30; " +
+                Taps(x, y - 3) + "tap ui.gameplay.toolbar.button_Eraser_Obj; " + Taps(x, y + 1, y + 1, y, y, y - 1, y - 2) + "frames 60; screen; " +
+                Taps(x, y - 3) + "frames 60; screen"));
+            Assert.Contains($"label {x},{y - 3}\n", s[0].Replace("\r", ""));
+            Assert.Contains($"label {x},{y - 4}\n", s[1].Replace("\r", ""));
         }
     }
 }
