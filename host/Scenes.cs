@@ -24,7 +24,12 @@ public static partial class Scene_Tables
         Parents(main);
         Account(main);
         Tile(main);
+        Character(main);
         Tools(main);
+        Catalogues(main);
+        World(main);
+        Menus(main);
+        Multi(main);
         scenes["main"] = main;
     }
 
