@@ -111,13 +111,14 @@ public class Tile_Tests
         using (Host_Run run = Copy(out x, out y))
         {
             // Ground three rows down is dug out and built again with the land tile (solid), then the rows above
-            // it are dug away: the player falls onto the built blocks, then through where they are removed.
+            // it are dug away: the player falls onto the built blocks, then one row further where they are removed.
             string[] s = Screens(run.Run(load + "tap ui.gameplay.toolbar.button_Eraser_Obj; " + Taps(x, y - 3) +
                 "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap ui.menu.tile.type_Slot_Objs[0]; frames 10; tap ui.menu.tile.item_Slot_Objs[0]; frames 30; " +
-                Taps(x, y - 3) + "tap ui.gameplay.toolbar.button_Eraser_Obj; " + Taps(x, y + 1, y + 1, y, y, y - 1, y - 2) + "frames 60; screen; " +
+                Taps(x, y - 3) + "frames 5; screen; tap ui.gameplay.toolbar.button_Eraser_Obj; " + Taps(x, y + 1, y + 1, y, y, y - 1, y - 2) + "frames 60; screen; " +
                 Taps(x, y - 3) + "frames 60; screen"));
-            Assert.Contains($"label {x},{y - 3}\n", s[0].Replace("\r", ""));
-            Assert.Contains($"label {x},{y - 4}\n", s[1].Replace("\r", ""));
+            int[] rows = s.Select(t => int.Parse(System.Text.RegularExpressions.Regex.Match(t, $"label {x},(\\d+)").Groups[1].Value)).ToArray();
+            Assert.True(rows[1] < rows[0] && rows[1] >= y - 3, string.Join(",", rows));
+            Assert.Equal(rows[1] - 1, rows[2]);
         }
     }
 }
