@@ -74,15 +74,17 @@ public class World_Tests
     {
         using (Host_Run run = new Host_Run())
         {
-            // A fourth slot bought (the "add" slot, then BUY); then a new world: nature terrain, snow, width 200 (one decrease).
+            // A fourth slot bought (the "add" slot, then BUY); a save to the first (its snapshot made); then a new world: nature terrain, snow, width 200 (one decrease).
             string output = run.Run(start + skip + world + "tap ui.menu.button_2_Button_Objs[1]; frames 20; tap ui.menu.world.data_Slot_Objs[3]; frames 20; " +
-                "tap ui.message.unlock_Button_Buy_Obj; frames 30; screen; tap ui.menu.close_Obj; frames 20; tap ui.menu.button_2_Button_Objs[0]; frames 20; " +
+                "tap ui.message.unlock_Button_Buy_Obj; frames 30; screen; tap ui.menu.world.data_Slot_Objs[0]; frames 10; tap ui.menu.button_Bottom; frames 80; tap ui.menu.close_Obj; frames 20; tap ui.menu.button_2_Button_Objs[0]; frames 20; " +
                 "tap ui.menu.world.new_Button_Objs[0]; frames 20; tap ui.menu.world.new_Terrain_Button_Objs[1]; frames 10; tap ui.menu.button_Bottom; frames 20; " +
                 "tap ui.menu.world.new_Button_Objs[1]; frames 20; tap ui.menu.world.new_Geology_Button_Objs[4]; frames 10; tap ui.menu.button_Bottom; frames 20; " +
                 "tap ui.menu.world.new_Button_Objs[2]; frames 20; tap ui.menu.world.world_Size_Button_Width_Decrease; frames 10; tap ui.menu.button_Bottom; frames 20; " +
                 "tap ui.menu.button_Bottom; frames 20; tap ui.message.button_Yes; frames 900");
-            Assert.Contains("\nlabel 4\n", Host_Run.Last_Screen(output));
-            Assert.Contains("\nlabel 99\n", Host_Run.Last_Screen(output));
+            string bought = output.Split(new[] { "--- screen ---" }, StringSplitOptions.None)[1];
+            Assert.Contains("\nlabel 4\n", bought);
+            Assert.Contains("\nlabel 99\n", bought);
+            Assert.NotNull(World_File(run, "1", "Common___Title.png"));
             Assert.Equal("200,200", World_File(run, "0", "Common___World_Size.txt"));
             Assert.NotNull(World_File(run, "0", "Area___Nature_Element_Land_Plane_Snow.txt"));
         }
