@@ -13,6 +13,9 @@ public static partial class Scene_Tables
             "slider_Text_Dynamic_Objs", "slider_Text_Bitmap_Labels", "slider_Text_Dynamic_Labels", "slider_Button_Objs", "slider_Line_Left_Objs",
             "slider_Line_Right_Objs" })
             t.lengths["UI_Menu." + f] = 3;
+        // The walking arrows (Input__Manager holds the player walking while one is touched).
+        t.lengths["UI_Gameplay.button_Left_Objs"] = 1;
+        t.lengths["UI_Gameplay.button_Right_Objs"] = 1;
         // The zoom button (Input__Began__Gameplay tests its root).
         t.colliders.Add("UI_Gameplay.button_Zoom_Root");
         // The window's four tabs (background, period, weather, camera) and their buttons, one a

@@ -1,6 +1,7 @@
 // Issue 7's jobs as a person plays them, heard through the host's "sounds" command (the playing
 // sources: clip, volume).
 using System;
+using System.IO;
 using Xunit;
 
 public class Sound_Tests
@@ -41,6 +42,42 @@ public class Sound_Tests
             Assert.Contains("sound bgm.title 0.00", heard[1]);
             Assert.Contains("sound bgm.gameplay 0.00", heard[2]);
             Assert.Contains("sound noise.morning 0.30", heard[2]);
+        }
+    }
+
+    // A saved world (the game's own files): land up to row 59, the player on it at 150,59, an old clock at Clock.
+    static Host_Run World(string clock)
+    {
+        Host_Run run = new Host_Run();
+        string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
+        Directory.CreateDirectory(world);
+        File.WriteAllText(Path.Combine(run.save, "playerprefs.txt"), "Tutorial_Is_Finished\ti\t1\n");
+        File.WriteAllText(Path.Combine(world, "Common___World_Size.txt"), "300,200");
+        File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,59");
+        File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
+        File.WriteAllText(Path.Combine(world, "Area___Home_Object_Clock_Old_Hang_Brown_B_Light.txt"), clock);
+        return run;
+    }
+    const string load = "frames 200; tap text_Obj; frames 620; sounds; ";
+
+    [Fact]
+    public void Clock_Pendulum_Plays_On_Screen_And_Stops_When_It_Leaves_Or_Is_Removed()
+    {
+        using (Host_Run run = World("170,60,1,1"))
+        {
+            // The player walks left until the clock, 20 tiles right, is out of the view.
+            string[] heard = Heard(run.Run(load + "hold ui.gameplay.button_Left_Objs[0] 400; frames 10; sounds"));
+            Assert.Contains("sound noise.clock_Pendulum 1.00", heard[1]);
+            Assert.DoesNotContain("clock_Pendulum", heard[2]);
+        }
+        using (Host_Run run = World("152,60,1,1"))
+        {
+            // Cut in the edit mode: the clock two tiles right of the player chosen, CUT, OK, quit.
+            string edit = "ui.gameplay.tile_Edit.cls.";
+            string[] heard = Heard(run.Run(load + "tap ui.gameplay.storage.button_Root; tap ui.gameplay.storage.button_Edit_Mode_Obj; drag 712,424 728,440 2; " +
+                "tap " + edit + "button_Objs[3]; tap " + edit + "button_Ok_Obj; tap " + edit + "button_Quit_Root; frames 30; sounds"));
+            Assert.Contains("sound noise.clock_Pendulum 1.00", heard[1]);
+            Assert.DoesNotContain("clock_Pendulum", heard[2]);
         }
     }
 }

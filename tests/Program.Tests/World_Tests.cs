@@ -2,12 +2,28 @@
 // read off the printed screen, the sounds and the save files.
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class World_Tests
 {
     const string start = "frames 200; tap text_Obj; frames 800; ";
     const string skip = "tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 30; ";
+
+    [Fact]
+    public void Next_Start_Puts_The_Player_Where_They_Were()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            // Walked right for a while on the new world, then the game started again.
+            string walked = Host_Run.Last_Screen(run.Run(start + skip + "hold ui.gameplay.button_Right_Objs[0] 200; frames 60; screen"));
+            string coord = Regex.Match(walked, @"label (\d+,\d+)").Groups[1].Value;
+            Assert.Equal(coord, run.File_Text("Save", "Creation", "World", "0", "Common___Player_Position.txt"));
+
+            string again = Host_Run.Last_Screen(run.Run(start + "tap ui.message.button_Ok; frames 30; screen"));
+            Assert.Equal(coord, Regex.Match(again, @"label (\d+,\d+)").Groups[1].Value);
+        }
+    }
 
     [Fact]
     public void Window_Changes_Background_Period_And_Weather_Saved_And_Loaded_Back()
