@@ -76,11 +76,8 @@ public class Data__Load : MyBehaviour
 
         mag.data.Term__Player_Position(ref x, ref y, mag.data.File__Path__Player_Position(Id));
 
-        // The saved tile is the one the standing player's feet are in (Auto_Save__Player_Position
-        // floors a position that rests a gravity step under the ground's top), so the player goes
-        // back on that tile's top.
         Set(ref mag.player.phy.position.tile , new Vector2(x, y));
-        Set(ref mag.player.phy.position.world, MyExtension.TPS(new Vector2(x, y + 1)));
+        Set(ref mag.player.phy.position.world, MyExtension.TPS(new Vector2(x, y)));
     }
 
     /// <summary>

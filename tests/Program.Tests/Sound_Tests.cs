@@ -72,9 +72,9 @@ public class Sound_Tests
         }
         using (Host_Run run = World("152,60,1,1"))
         {
-            // Cut in the edit mode: the clock two tiles right of the player chosen, CUT, OK, quit.
+            // Cut in the edit mode: the clock chosen, CUT, OK, quit.
             string edit = "ui.gameplay.tile_Edit.cls.";
-            string[] heard = Heard(run.Run(load + "tap ui.gameplay.storage.button_Root; tap ui.gameplay.storage.button_Edit_Mode_Obj; drag 712,424 728,440 2; " +
+            string[] heard = Heard(run.Run(load + "tap ui.gameplay.storage.button_Root; tap ui.gameplay.storage.button_Edit_Mode_Obj; drag @152,60 @152,60 1; " +
                 "tap " + edit + "button_Objs[3]; tap " + edit + "button_Ok_Obj; tap " + edit + "button_Quit_Root; frames 30; sounds"));
             Assert.Contains("sound noise.clock_Pendulum 1.00", heard[1]);
             Assert.DoesNotContain("clock_Pendulum", heard[2]);
