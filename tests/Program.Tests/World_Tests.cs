@@ -2,12 +2,28 @@
 // read off the printed screen, the sounds and the save files.
 using System;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 public class World_Tests
 {
     const string start = "frames 200; tap text_Obj; frames 800; ";
     const string skip = "tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 30; ";
+
+    [Fact]
+    public void Next_Start_Puts_The_Player_Where_They_Were()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            // Walked right for a while on the new world, then the game started again.
+            string walked = Host_Run.Last_Screen(run.Run(start + skip + "hold ui.gameplay.button_Right_Objs[0] 200; frames 60; screen"));
+            string coord = Regex.Match(walked, @"label (\d+,\d+)").Groups[1].Value;
+            Assert.Equal(coord, run.File_Text("Save", "Creation", "World", "0", "Common___Player_Position.txt"));
+
+            string again = Host_Run.Last_Screen(run.Run(start + "tap ui.message.button_Ok; frames 30; screen"));
+            Assert.Equal(coord, Regex.Match(again, @"label (\d+,\d+)").Groups[1].Value);
+        }
+    }
 
     [Fact]
     public void Window_Changes_Background_Period_And_Weather_Saved_And_Loaded_Back()
@@ -74,15 +90,17 @@ public class World_Tests
     {
         using (Host_Run run = new Host_Run())
         {
-            // A fourth slot bought (the "add" slot, then BUY); then a new world: nature terrain, snow, width 200 (one decrease).
+            // A fourth slot bought (the "add" slot, then BUY); a save to the first (its snapshot made); then a new world: nature terrain, snow, width 200 (one decrease).
             string output = run.Run(start + skip + world + "tap ui.menu.button_2_Button_Objs[1]; frames 20; tap ui.menu.world.data_Slot_Objs[3]; frames 20; " +
-                "tap ui.message.unlock_Button_Buy_Obj; frames 30; screen; tap ui.menu.close_Obj; frames 20; tap ui.menu.button_2_Button_Objs[0]; frames 20; " +
+                "tap ui.message.unlock_Button_Buy_Obj; frames 30; screen; tap ui.menu.world.data_Slot_Objs[0]; frames 10; tap ui.menu.button_Bottom; frames 80; tap ui.menu.close_Obj; frames 20; tap ui.menu.button_2_Button_Objs[0]; frames 20; " +
                 "tap ui.menu.world.new_Button_Objs[0]; frames 20; tap ui.menu.world.new_Terrain_Button_Objs[1]; frames 10; tap ui.menu.button_Bottom; frames 20; " +
                 "tap ui.menu.world.new_Button_Objs[1]; frames 20; tap ui.menu.world.new_Geology_Button_Objs[4]; frames 10; tap ui.menu.button_Bottom; frames 20; " +
                 "tap ui.menu.world.new_Button_Objs[2]; frames 20; tap ui.menu.world.world_Size_Button_Width_Decrease; frames 10; tap ui.menu.button_Bottom; frames 20; " +
                 "tap ui.menu.button_Bottom; frames 20; tap ui.message.button_Yes; frames 900");
-            Assert.Contains("\nlabel 4\n", Host_Run.Last_Screen(output));
-            Assert.Contains("\nlabel 99\n", Host_Run.Last_Screen(output));
+            string bought = output.Split(new[] { "--- screen ---" }, StringSplitOptions.None)[1];
+            Assert.Contains("\nlabel 4\n", bought);
+            Assert.Contains("\nlabel 99\n", bought);
+            Assert.NotNull(World_File(run, "1", "Common___Title.png"));
             Assert.Equal("200,200", World_File(run, "0", "Common___World_Size.txt"));
             Assert.NotNull(World_File(run, "0", "Area___Nature_Element_Land_Plane_Snow.txt"));
         }
