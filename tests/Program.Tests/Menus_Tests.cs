@@ -53,4 +53,63 @@ public class Menus_Tests
             Assert.Contains("Candy\ti\t100", run.File_Text("playerprefs.txt"));
         }
     }
+
+    [Fact]
+    public void Settings_Change_Their_Values_Which_Hold_On_The_Next_Start()
+    {
+        const string setting = menu + "tap ui.menu.button_1_Button_Objs[4]; frames 30; ";
+        const string back = "tap ui.menu.close_Obj; frames 30; ";
+        using (Host_Run run = new Host_Run())
+        {
+            string first = run.Run(start + setting
+                + "tap ui.menu.button_1_Button_Objs[0]; frames 30; tap ui.menu.slider_Bar_Objs[0]; frames 20; " + back
+                + "tap ui.menu.button_1_Button_Objs[1]; frames 30; tap ui.menu.toggle_1_Button_Roots[0]; frames 20; screen; " + back
+                + "tap ui.menu.button_1_Button_Objs[2]; frames 30; tap ui.menu.toggle_2_Button_Roots[1]; frames 20; " + back
+                + "tap ui.menu.button_1_Button_Objs[3]; frames 30; tap ui.menu.toggle_2_Button_Roots[1]; frames 20; " + back
+                + "tap ui.menu.button_1_Button_Objs[4]; frames 30; tap ui.menu.choice_Slot_Objs[0][0]; frames 20; " + back
+                + "tap ui.menu.button_1_Button_Objs[5]; frames 30; tap ui.menu.setting.language.cls.page__Button__Roots[0]; frames 10; "
+                + "tap ui.menu.setting.language.cls.button_Objs[0]; frames 30; " + back
+                + "tap ui.menu.button_1__Button__Page__Roots[1]; frames 10; "
+                + "tap ui.menu.button_1_Button_Objs[0]; frames 30; tap ui.menu.toggle_2_Button_Roots[0]; frames 20; " + back
+                + "tap ui.menu.button_1_Button_Objs[1]; frames 30; tap ui.menu.toggle_2_Button_Roots[0]; frames 20; screen; " + back
+                + "tap ui.menu.button_1_Button_Objs[2]; frames 30; tap ui.menu.toggle_2_Button_Roots[0]; frames 20; " + back);
+            Assert.Contains("sprite UI_Menu_Setting_Coord\nsprite UI_Menu_Setting_Clock", first);
+            Assert.Contains("AFTER YOU BUY ANYONE CANDYS PACK", first);
+            string prefs = run.File_Text("playerprefs.txt");
+            foreach (string saved in new[] { "Setting_Sound_Volume_Music\ti\t10", "Setting_UI_Is_Coord\ti\t0", "Setting_Graphic_Is_Shadow\ti\t0",
+                "Setting_Multiplayer_Chat_Pop\ti\t0", "Setting_Player_Strong_Hand\ti\t0", "Setting_Language\ts\tArabic",
+                "Setting_Update_Show_Message\ti\t0", "Setting_Protect_Is_IAP\ti\t1" })
+                Assert.Contains(saved, prefs);
+            Assert.DoesNotContain("Setting_Advertise", prefs);
+
+            string[] s = run.Run("frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; " + setting
+                + "tap ui.menu.button_1_Button_Objs[1]; frames 30; screen; " + back + "tap ui.menu.button_1_Button_Objs[5]; frames 30; screen")
+                .Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("label NAME\nsprite UI_Menu_Toggle_Off\nsprite UI_Menu_Toggle_On", s[1]);
+            Assert.Contains("label LANGUAGE\nlabel 1\n", s[2]);
+        }
+    }
+
+    [Fact]
+    public void First_Start_Runs_The_Tutorial_Whose_Skip_Asks_First_And_Is_Saved()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            string[] s = run.Run("frames 200; tap text_Obj; frames 1500; screen; tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; screen; "
+                + "tap tutorial.cls.skip_Button_Obj; frames 30; screen; tap ui.message.button_No; frames 30; screen; "
+                + "tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 100; screen")
+                .Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("label ( 歡迎光臨 )", s[1]);
+            Assert.DoesNotContain("label 1 / ", s[2]);
+            Assert.Contains("label Are you sure to skip the tutorial?", s[3]);
+            Assert.Contains("label ( ", s[4]);
+            Assert.DoesNotContain("skip the tutorial", s[4]);
+            Assert.DoesNotContain("label ( ", s[5]);
+            Assert.Contains("sprite UI_Gameplay_Network_Single", s[5]);
+            Assert.Contains("Tutorial_Is_Finished\ti\t1", run.File_Text("playerprefs.txt"));
+
+            string next = run.Run("frames 200; tap text_Obj; frames 1500; screen");
+            Assert.DoesNotContain("label ( ", Host_Run.Last_Screen(next));
+        }
+    }
 }
