@@ -6,9 +6,9 @@ public class _User : MyBehaviour {
     {
         public class _Id
         {
-            public int male;
-            public int female;
-            public int unknown;
+            public int male = 0;
+            public int female = 1;
+            public int unknown = 2;
         }
 
         /// <summary>
