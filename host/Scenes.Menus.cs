@@ -55,6 +55,13 @@ public static partial class Scene_Tables
         // The language page: four languages a page (UI_Menu_Setting_Language.button_Number).
         Lengths(t, "UI_Menu_Setting_Language_Prefab", 4, "button_Objs", "button_Text_Bitmap_Objs", "button_Text_Bitmap_Labels", "button_Text_Dynamic_Objs",
             "button_Text_Dynamic_Labels");
+        // The about page's three pages: the version on the first, the credits on the third.
+        Lengths(t, "UI_Menu_About_Prefab", 3, "page_Objs");
+        t.parents["UI_Menu_About_Prefab.version_Icon_Obj"] = "page_Objs[0]";
+        t.parents["UI_Menu_About_Prefab.version_Text_Obj"] = "page_Objs[0]";
+        t.parents["UI_Menu_About_Prefab.credits_Text_Objs"] = "page_Objs[2]";
+        t.same_Object["UI_Menu_About_Prefab.version_Text_Label"] = "version_Text_Obj";
+        t.same_Object["UI_Menu_About_Prefab.credits_Text_Labels"] = "credits_Text_Objs";
         // The get-candy page: the free video button and the three packs.
         Lengths(t, "UI_Menu_Get_Candy", 4, "button_Objs", "button_Labels");
     }

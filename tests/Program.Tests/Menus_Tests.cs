@@ -112,4 +112,53 @@ public class Menus_Tests
             Assert.DoesNotContain("label ( ", Host_Run.Last_Screen(next));
         }
     }
+
+    [Fact]
+    public void Dressing_Menu_Chooses_A_Part_And_A_Colour_Saved_On_Close()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            string[] parts = { "Save", "Creation", "World", "0", "Common___Dressing.txt" };
+            string[] s = run.Run(start + "tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; tap ui.menu.dressing.type_Slot_Objs[0][0]; frames 20; screen; "
+                + "tap ui.menu.dressing.item_Slot_Roots[3]; frames 20; tap ui.menu.dressing.type__Button__Page__Roots[1]; frames 10; "
+                + "tap ui.menu.dressing.type__Button__Page__Roots[1]; frames 10; tap ui.menu.dressing.type_Slot_Objs[2][2]; frames 20; screen; "
+                + "tap ui.menu.dressing.item_Slot_Roots[1]; frames 20; tap ui.menu.close_Obj; frames 30; screen")
+                .Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("label 1 / 9", s[1]);
+            Assert.Contains("sprite Player_Face_Eyes_", s[1]);
+            Assert.Contains("label 1 / 5", s[2]);
+            Assert.Contains("sprite UI_Gameplay_Network_Single", s[3]);
+            string saved = run.File_Text(parts);
+            Assert.Contains("Face:Eyes_Eyes_Smile_A,", saved);
+            Assert.Contains("Color__Hair:Grey_70,", saved);
+        }
+    }
+
+    [Fact]
+    public void Profile_Through_The_Keyboard_Task_Reward_Once_And_The_Information_Pages()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            string[] s = run.Run(start + menu + "tap ui.menu.button_1_Button_Objs[2]; frames 30; tap ui.menu.profile.cls.name_Input_Root; frames 10; type Alex; frames 30; "
+                + "tap ui.menu.profile.cls.gender_Button_Objs[1]; frames 20; tap ui.menu.profile.cls.birthday_Objs[0]; frames 10; type 12; frames 30; "
+                + "tap ui.menu.profile.cls.birthday_Objs[1]; frames 10; type 5; frames 30; tap ui.menu.profile.cls.birthday_Objs[2]; frames 10; type 2010; frames 30; screen; "
+                + "tap ui.menu.close_Obj; frames 30; tap ui.menu.button_1_Button_Objs[3]; frames 30; screen; tap ui.menu.task.cls.reward_Button_Objs[0]; frames 30; "
+                + "tap ui.menu.task.cls.reward_Button_Objs[0]; frames 30; screen; tap ui.menu.close_Obj; frames 30; "
+                + "tap ui.menu.button_1__Button__Page__Roots[1]; frames 10; tap ui.menu.button_1_Button_Objs[3]; frames 30; "
+                + "tap ui.menu.about.cls.page__Button__Roots[1]; frames 20; tap ui.menu.about.cls.page__Button__Roots[1]; frames 20; screen; "
+                + "tap ui.menu.close_Obj; frames 30; tap ui.menu.button_1_Button_Objs[2]; frames 30; tap ui.menu.contact.cls.button_Objs[0]; frames 20")
+                .Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("label Alex\nlabel GENDER\nsprite UI_Menu_Profile_Gender_Male_Off\nsprite UI_Menu_Profile_Gender_Female_On", s[1]);
+            Assert.Contains("label 12\nlabel 5\nlabel 2010", s[1]);
+            Assert.Contains("label GET REWARD", s[2]);
+            Assert.Contains("label GAINED 50 CANDIES!", s[3]);
+            Assert.Contains("MAKER:", s[4]);
+            Assert.DoesNotContain("VERSION", s[4]);
+            Assert.Contains("OpenURL: https://", s[4]);
+            string prefs = run.File_Text("playerprefs.txt");
+            foreach (string saved in new[] { "Candy\ti\t150", "Account_User_Name\ts\tAlex", "Account_Gender\ti\t1", "Account_Birthday_Day\ti\t12",
+                "Account_Birthday_Month\ti\t5", "Account_Birthday_Year\ti\t2010", "Task_Rewarded_Rename\ti\t1" })
+                Assert.Contains(saved, prefs);
+        }
+    }
 }
