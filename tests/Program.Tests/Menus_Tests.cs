@@ -39,17 +39,22 @@ public class Menus_Tests
     }
 
     [Fact]
-    public void Get_Candy_Page_With_No_Ad_Ready_Cant_Show_The_Video_And_Keeps_The_Candy()
+    public void Free_Candy_Button_And_Get_Candy_Page_With_No_Ad_Ready_Cant_Show_The_Video_And_Keep_The_Candy()
     {
         using (Host_Run run = new Host_Run())
         {
-            string[] s = run.Run(start + menu + "tap ui.menu.button_1_Button_Objs[1]; frames 30; tap ui.menu.button_3_Button_Objs[0]; frames 30; screen; "
+            // The free-candy button pops up after a minute of play (3600 frames).
+            string[] s = run.Run(start + "frames 3610; screen; tap ui.gameplay.free_Candy.button_Obj; frames 20; screen; tap ui.message.button_Ok; frames 20; screen; "
+                + menu + "tap ui.menu.button_1_Button_Objs[1]; frames 30; tap ui.menu.button_3_Button_Objs[0]; frames 30; screen; "
                 + "tap ui.menu.get_Candy.button_Objs[0]; frames 30; screen; tap ui.message.button_Ok; frames 30; screen")
                 .Split(new[] { "> screen" }, StringSplitOptions.None);
-            Assert.Contains("label FREE 10 CANDYS", s[1]);
+            Assert.Contains("sprite UI_Menu_Shop_Get_Candys", s[1]);
             Assert.Contains("label WATCH A VIDEO TO GET 10 CANDYS?", s[2]);
             Assert.Contains("label CAN NOT SHOW THE VIDEO.", s[3]);
-            Assert.Contains("label 100\n", s[3]);
+            Assert.Contains("label FREE 10 CANDYS", s[4]);
+            Assert.Contains("label WATCH A VIDEO TO GET 10 CANDYS?", s[5]);
+            Assert.Contains("label CAN NOT SHOW THE VIDEO.", s[6]);
+            Assert.Contains("label 100\n", s[6]);
             Assert.Contains("Candy\ti\t100", run.File_Text("playerprefs.txt"));
         }
     }
