@@ -74,6 +74,8 @@ public class Scene_Builder
             if (f.FieldType == typeof(GameObject))
             {
                 GameObject o = New_Object(f.Name, holder, field_Ui);
+                UnityEngine.Vector3 at;
+                if (table.positions.TryGetValue(Key(f), out at)) o.transform.localPosition = at;
                 objects[f.Name] = o;
                 f.SetValue(target, o);
                 Game_Object(f, o, scope, field_Ui);
@@ -133,16 +135,24 @@ public class Scene_Builder
         // Then the children under their Pivot or Root, as the names tell.
         foreach (FieldInfo f in fields)
         {
-            GameObject parent = Parent(f, objects);
+            string each;
+            if (table.parents.TryGetValue(Key(f), out each) && each.EndsWith("[]") && arrays.ContainsKey(f.Name) && arrays.ContainsKey(each.Substring(0, each.Length - 2)))
+            {
+                // "x[]": element i sits under element i of x.
+                GameObject[] under = arrays[each.Substring(0, each.Length - 2)];
+                for (int i = 0; i < arrays[f.Name].Length && i < under.Length; i++) arrays[f.Name][i].transform.parent = under[i].transform;
+                continue;
+            }
+            GameObject parent = Parent(f, objects, arrays);
             if (parent == null) continue;
             if (objects.ContainsKey(f.Name) && objects[f.Name] != parent && !assets.Contains(objects[f.Name])) objects[f.Name].transform.parent = parent.transform;
             if (arrays.ContainsKey(f.Name)) foreach (GameObject o in arrays[f.Name]) if (!assets.Contains(o)) o.transform.parent = parent.transform;
         }
         foreach (FieldInfo f in fields)
         {
-            if (!typeof(Component).IsAssignableFrom(f.FieldType) || f.FieldType.Assembly == game) continue;
+            if (!typeof(Component).IsAssignableFrom(f.FieldType) || (f.FieldType.Assembly == game && !table.parents.ContainsKey(Key(f)))) continue;
             Component c = f.GetValue(target) as Component;
-            GameObject parent = Parent(f, objects);
+            GameObject parent = Parent(f, objects, arrays);
             if (c != null && parent != null && c.gameObject.transform.parent == holder.transform && !objects.ContainsValue(c.gameObject) && !assets.Contains(c.gameObject))
                 c.gameObject.transform.parent = parent.transform;
         }
@@ -258,10 +268,18 @@ public class Scene_Builder
 
     // The GameObject field whose object this field's object sits under: x_y_Obj under x_y_Pivot,
     // x_y_Root, x_Pivot, x_Root; a Pivot under the Root of its own stem; a Root only under shorter ones.
-    GameObject Parent(FieldInfo f, Dictionary<string, GameObject> objects)
+    GameObject Parent(FieldInfo f, Dictionary<string, GameObject> objects, Dictionary<string, GameObject[]> arrays)
     {
         string p;
-        if (table.parents.TryGetValue(Key(f), out p)) return objects.ContainsKey(p) ? objects[p] : null;
+        if (table.parents.TryGetValue(Key(f), out p))
+        {
+            // "x[i]": an element of the GameObject[] field x.
+            int open = p.IndexOf('[');
+            if (open < 0) return objects.ContainsKey(p) ? objects[p] : null;
+            string name = p.Substring(0, open);
+            int i = int.Parse(p.Substring(open + 1, p.Length - open - 2));
+            return arrays.ContainsKey(name) && i < arrays[name].Length ? arrays[name][i] : null;
+        }
         string stem = Stem(f.Name);
         bool is_Root = f.Name.EndsWith("_Root") || f.Name.EndsWith("_Roots"), is_Pivot = f.Name.EndsWith("_Pivot") || f.Name.EndsWith("_Pivots");
         for (string s = stem; s.Length > 0; s = Shorter(s))

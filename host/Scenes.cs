@@ -23,7 +23,13 @@ public static partial class Scene_Tables
         Carries(main);
         Parents(main);
         Account(main);
+        Tile(main);
+        Character(main);
+        Tools(main);
+        Catalogues(main);
+        World(main);
         Menus(main);
+        Multi(main);
         scenes["main"] = main;
     }
 
@@ -112,21 +118,35 @@ public static partial class Scene_Tables
             "third__Top__Anchor__Left", "third__Top__Left__Pivot", "third__Button__Voice__Root", "third__Button__Voice__Obj",
             "third__Voice__Text__Root", "third__Voice__Text__Objs" })
             t.parents["UI_Gameplay." + f] = "third__Root";
-        // The menu: root holds its parts (Close turns root off).
+        // The menu: root holds its parts (Close turns root off); the button, toggle, choice and slider
+        // sets sit in their pages, objs[_id.button_1 ...] (UI_Menu.Init_Array_Id: 2 to 9), of which Enable shows one.
         foreach (string f in new[] {
             "common", "objs", "close_Obj", "close_Sprite_Obj", "close_Bg_Obj", "title_Root", "menu_Page_Root", "top_Slot", "button_Bottom",
-            "button_Bottom_Text_Objs", "bottom_Bg", "item_Page_Root", "item__Page__Button__Double__Roots", "item__Page__Button__Double__Objs",
-            "button_1__Button__Page__Roots", "button_1__Button__Page__Objs", "button_1_Button_Objs", "button_1_Button_Icon_Objs",
-            "button_1_Button_Text_Roots", "button_1_Button_Text_Bitmap_Objs", "button_1_Button_Text_Dynamic_Objs", "button_1_Button_Bg_Sprite_Objs",
-            "button_1_Prompt_Objs", "button_2_Button_Objs", "button_2_Button_Icon_Objs", "button_2_Button_Text_Roots",
-            "button_2_Button_Text_Bitmap_Objs", "button_2_Button_Text_Dynamic_Objs", "button_2_Button_Bg_Objs", "button_3__Button__Page__Roots",
-            "button_3__Button__Page__Objs", "button_3_Button_Objs", "button_3_Button_Icon_Objs", "button_3_Button_Text_Roots",
-            "button_3_Button_Text_Bitmap_Objs", "button_3_Button_Text_Dynamic_Objs", "button_3_Button_Bg_Objs", "button_3_Prompt_Objs",
-            "button_4__Button__Page__Roots", "button_4__Button__Page__Objs", "button_4_Cursor", "toggle_1_Button_Roots", "toggle_1_Message_Root",
-            "toggle_2_Button_Roots", "toggle_2_Message_Root", "choice_Objs", "choice_Text_Bitmap_Objs", "choice_Text_Dynamic_Objs",
-            "choice_Slot_1_Objs", "choice_Slot_1_Text_Bitmap_Objs", "choice_Slot_1_Text_Dynamic_Objs", "choice_Slot_2_Objs",
-            "choice_Slot_2_Text_Bitmap_Objs", "choice_Slot_2_Text_Dynamic_Objs", "slider_Bar_Objs" })
+            "button_Bottom_Text_Objs", "bottom_Bg", "item_Page_Root", "item__Page__Button__Double__Roots", "item__Page__Button__Double__Objs" })
             t.parents["UI_Menu." + f] = "root";
+        foreach (string f in ("button_1__Button__Page__Roots button_1__Button__Page__Objs button_1_Button_Objs button_1_Button_Icon_Objs "
+            + "button_1_Button_Text_Roots button_1_Button_Text_Bitmap_Objs button_1_Button_Text_Dynamic_Objs button_1_Button_Bg_Sprite_Objs "
+            + "button_1_Prompt_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[2]";
+        foreach (string f in ("button_2_Button_Objs button_2_Button_Icon_Objs button_2_Button_Text_Roots button_2_Button_Text_Bitmap_Objs "
+            + "button_2_Button_Text_Dynamic_Objs button_2_Button_Bg_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[3]";
+        foreach (string f in ("button_3__Button__Page__Roots button_3__Button__Page__Objs button_3_Button_Objs button_3_Button_Icon_Objs "
+            + "button_3_Button_Text_Roots button_3_Button_Text_Bitmap_Objs button_3_Button_Text_Dynamic_Objs button_3_Button_Bg_Objs "
+            + "button_3_Prompt_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[4]";
+        foreach (string f in ("button_4__Button__Page__Roots button_4__Button__Page__Objs button_4_Cursor").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[5]";
+        foreach (string f in ("toggle_1_Button_Roots toggle_1_Message_Root").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[6]";
+        foreach (string f in ("toggle_2_Button_Roots toggle_2_Message_Root").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[7]";
+        foreach (string f in ("choice_Objs choice_Text_Bitmap_Objs choice_Text_Dynamic_Objs choice_Slot_1_Objs "
+            + "choice_Slot_1_Text_Bitmap_Objs choice_Slot_1_Text_Dynamic_Objs choice_Slot_2_Objs choice_Slot_2_Text_Bitmap_Objs "
+            + "choice_Slot_2_Text_Dynamic_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[8]";
+        foreach (string f in ("slider_Bar_Objs").Split(' '))
+            t.parents["UI_Menu." + f] = "objs[9]";
     }
 
     static void Lengths(Scene_Table t)
@@ -349,6 +369,7 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu.button_1_Button_Text_Dynamic_Objs"] = 6;
         t.lengths["UI_Menu.button_1_Button_Text_Roots"] = 6;
         t.lengths["UI_Menu.button_1_Prompt_Objs"] = 6;
+        t.lengths["UI_Menu.button_1_Prompt_Labels"] = 6;
         t.lengths["UI_Menu.button_1__Button__Page__Objs"] = 2;
         t.lengths["UI_Menu.button_1__Button__Page__Roots"] = 2;
         t.lengths["UI_Menu.button_2_Button_Bg_Objs"] = 4;
@@ -369,6 +390,9 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu.button_3_Button_Text_Dynamic_Objs"] = 3;
         t.lengths["UI_Menu.button_3_Button_Text_Roots"] = 3;
         t.lengths["UI_Menu.button_3_Prompt_Objs"] = 3;
+        t.lengths["UI_Menu.button_3_Prompt_Labels"] = 3;
+        t.lengths["UI_Menu.button_3_Button_Icon_Sprites"] = 3;
+        t.lengths["UI_Menu.button_3_Button_Bg_Sprites"] = 3;
         t.lengths["UI_Menu.button_3__Button__Page__Objs"] = 2;
         t.lengths["UI_Menu.button_3__Button__Page__Roots"] = 2;
         t.lengths["UI_Menu.button_4__Button__Page__Objs"] = 2;
@@ -395,7 +419,7 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu.choice_Text_Dynamic_Objs"] = 3;
         t.lengths["UI_Menu.item__Page__Button__Double__Objs"] = 2;
         t.lengths["UI_Menu.item__Page__Button__Double__Roots"] = 2;
-        t.lengths["UI_Menu.objs"] = 16;
+        t.lengths["UI_Menu.objs"] = 49;
         t.lengths["UI_Menu.slider_Bar_Objs"] = 3;
         t.lengths["UI_Menu.slider_Line_Left_Sprites"] = 3;
         t.lengths["UI_Menu.slider_Line_Right_Sprites"] = 3;
@@ -452,6 +476,7 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu_Profile_Prefab.birthday_Year_Text_Labels"] = 2;
         t.lengths["UI_Menu_Profile_Prefab.birthday_Year_Text_Objs"] = 2;
         t.lengths["UI_Menu_Profile_Prefab.gender_Button_Objs"] = 3;
+        t.lengths["UI_Menu_Profile_Prefab.gender_Button_Sprites"] = 3;
         t.lengths["UI_Menu_Profile_Prefab.gender_Text_Labels"] = 2;
         t.lengths["UI_Menu_Profile_Prefab.gender_Text_Objs"] = 2;
         t.lengths["UI_Menu_Profile_Prefab.name_Text_Labels"] = 2;
@@ -479,6 +504,15 @@ public static partial class Scene_Tables
         t.lengths["UI_Menu_Task_Prefab.reward_Text_Dynamic_Labels"] = 16;
         t.lengths["UI_Menu_Task_Prefab.reward_Text_Dynamic_Objs"] = 16;
         t.lengths["UI_Menu_Task_Prefab.reward_Text_Roots"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Button_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Candy_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Candy_Sprite_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Candy_Label_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Candy_Labels"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.reward_Bg_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.icon_Objs"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.content_Text_Roots"] = 16;
+        t.lengths["UI_Menu_Task_Prefab.status_Text_Roots"] = 16;
         t.lengths["UI_Menu_Task_Prefab.status_Text_Bitmap_Labels"] = 16;
         t.lengths["UI_Menu_Task_Prefab.status_Text_Bitmap_Objs"] = 16;
         t.lengths["UI_Menu_Task_Prefab.status_Text_Dynamic_Labels"] = 16;
