@@ -1,5 +1,5 @@
 // The menus' part of the main scene's table (UI_Menu and its pages, the dressing, the get-candy and
-// free-candy screens, the tutorial): the objects that take taps whose names don't say so by
+// free-candy screens): the objects that take taps whose names don't say so by
 // themselves (Input__Began__Menu and Input__Began__Gameplay test the page roots, not their sprites,
 // the close button, the toggles, sliders and slots).
 using System.Collections.Generic;
@@ -10,24 +10,14 @@ public static partial class Scene_Tables
     {
         foreach (string f in new[] {
             "UI_Menu.button_1__Button__Page__Roots", "UI_Menu.button_3__Button__Page__Roots", "UI_Menu.button_4__Button__Page__Roots",
-            "UI_Menu.item__Page__Button__Double__Roots", "UI_Menu_Tile.type__Button__Page__Roots", "UI_Menu_Tile.item__Button__Page__Roots",
-            "UI_Menu_Dressing.type__Button__Page__Roots", "UI_Menu_Dressing.item__Button__Page__Roots",
-            "UI_Menu_About_Prefab.page__Button__Roots", "UI_Menu_Task_Prefab.page__Button__Roots",
+            "UI_Menu.item__Page__Button__Double__Roots", "UI_Menu_About_Prefab.page__Button__Roots", "UI_Menu_Task_Prefab.page__Button__Roots",
             "UI_Menu_Setting_Language_Prefab.page__Button__Roots", "UI_Menu_Unlock_Tile_Prefab.button__Page__Roots",
             "UI_Menu_Unlock_Dressing_Prefab.button__Page__Roots", "UI_Menu_World.data__Button__Page__Roots",
             "UI_Menu_Profile_Prefab.name_Button_Random_Root", "UI_Menu_Profile_Prefab.name_Input_Root",
-            "UI_Menu_Profile_Prefab.birthday_Objs", "UI_Menu.close_Obj", "UI_Menu.toggle_1_Button_Roots", "UI_Menu.toggle_2_Button_Roots",
-            "UI_Menu.slider_Bar_Objs", "UI_Menu.choice_Slot_1_Objs", "UI_Menu.choice_Slot_2_Objs",
-            "UI_Menu_Dressing.item_Slot_Roots", "UI_Menu_Dressing.type_Slot_Page_Shape_Objs", "UI_Menu_Dressing.type_Slot_Page_Handheld_Objs",
-            "UI_Menu_Dressing.type_Slot_Page_Color_Objs", "UI_Menu_Tile.item_Slot_Objs",
-            "UI_Menu_Tile.type_Slot_Objs", "UI_Menu_Get_Candy.button_Objs", "UI_Menu_Setting_Language_Prefab.button_Objs", "UI_Menu_Unlock_Tile_Prefab.slot_Objs", "UI_Menu_Unlock_Dressing_Prefab.slot_Objs" })
+            "UI_Menu_Profile_Prefab.birthday_Objs", "UI_Menu.toggle_1_Button_Roots", "UI_Menu.toggle_2_Button_Roots",
+            "UI_Menu.choice_Slot_1_Objs", "UI_Menu.choice_Slot_2_Objs", "UI_Menu_Get_Candy.button_Objs", "UI_Menu_Setting_Language_Prefab.button_Objs",
+            "UI_Menu_Unlock_Tile_Prefab.slot_Objs", "UI_Menu_Unlock_Dressing_Prefab.slot_Objs" })
             t.colliders.Add(f);
-
-        // The dressing slot: each part sits under the root of its dressing type (roots[_Dressing._type.x],
-        // numbered as Init__Database orders them; the portrait background is roots[number]).
-        string[] parts = { "face", "head", "hat", "body", "handheld", "color_Head", "color_Body", "color_Hair", "color_Eyeball", "color_Eyelid",
-            "color_Nose", "color_Mouth", "color_Background" };
-        for (int i = 0; i < parts.Length; i++) t.parents["UI_Dressing_Slot." + parts[i]] = "roots[" + i + "]";
 
         // Lengths the code indexes without a table entry: the menu's slot rows (button_1: 6, button_3: 3,
         // toggle_1: 4, toggle_2: 3), the profile's three rows and genders, the task rows (16 as its objs).
@@ -37,9 +27,7 @@ public static partial class Scene_Tables
             "toggle_1_Text_Dynamic_Objs", "toggle_1_Text_Bitmap_Labels", "toggle_1_Text_Dynamic_Labels", "toggle_1_Button_Objs");
         Lengths(t, "UI_Menu", 2, "toggle_1_Message_Text_Objs", "toggle_1_Message_Text_Labels");
         Lengths(t, "UI_Menu", 3, "toggle_2_Objs", "toggle_2_Icon_Objs", "toggle_2_Text_Roots", "toggle_2_Text_Bitmap_Objs", "toggle_2_Text_Dynamic_Objs",
-            "toggle_2_Text_Bitmap_Labels", "toggle_2_Text_Dynamic_Labels", "toggle_2_Button_Objs", "choice_Text_Roots", "slider_Objs", "slider_Icon_Objs",
-            "slider_Icon_Sprites", "slider_Text_Roots", "slider_Text_Bitmap_Objs", "slider_Text_Dynamic_Objs", "slider_Text_Bitmap_Labels",
-            "slider_Text_Dynamic_Labels", "slider_Button_Objs", "slider_Line_Left_Objs", "slider_Line_Right_Objs");
+            "toggle_2_Text_Bitmap_Labels", "toggle_2_Text_Dynamic_Labels", "toggle_2_Button_Objs", "choice_Text_Roots");
         // Those of the menu's toggles, sliders and choices sit under its root (Close turns root off).
         foreach (string f in new[] { "toggle_1_Objs", "toggle_1_Icon_Objs", "toggle_1_Text_Roots", "toggle_1_Text_Bitmap_Objs", "toggle_1_Text_Dynamic_Objs",
             "toggle_1_Button_Objs", "toggle_1_Message_Text_Objs", "toggle_2_Objs", "toggle_2_Icon_Objs", "toggle_2_Text_Roots", "toggle_2_Text_Bitmap_Objs",
@@ -50,7 +38,6 @@ public static partial class Scene_Tables
         Lengths(t, "UI_Menu_Profile_Prefab", 3, "text_Roots", "colon_Objs", "gender_Button_Sprites");
         Lengths(t, "UI_Menu_Task_Prefab", 16, "icon_Objs", "content_Text_Roots", "status_Text_Roots", "reward_Button_Objs", "reward_Candy_Objs",
             "reward_Candy_Sprite_Objs", "reward_Candy_Label_Objs", "reward_Candy_Labels", "reward_Bg_Objs");
-        Lengths(t, "UI_Menu_Tile", 18, "item_Slot_Currency_Objs", "item_Slot_Price_Labels");
         Lengths(t, "UI_Menu_Contact_Prefab", 2, "button_Icon_Objs");
         // The language page: four languages a page (UI_Menu_Setting_Language.button_Number).
         Lengths(t, "UI_Menu_Setting_Language_Prefab", 4, "button_Objs", "button_Text_Bitmap_Objs", "button_Text_Bitmap_Labels", "button_Text_Dynamic_Objs",
