@@ -4,6 +4,8 @@
 // back | frames <n> | wait [seconds] | type <text> | screen | sounds | tree | quit. A path runs through fields from
 // the scene's root component, e.g. ui.gameplay.button_Menu_Obj or x.y[2]; @x,y is a point on the world
 // in the scene's own units (a tile of the main scene).
+// back | frames <n> | until <text> [max frames] | wait [seconds] | type <text> | screen | tree | quit. A path runs through fields from
+// the scene's root component, e.g. ui.gameplay.button_Menu_Obj or x.y[2].
 using System;
 using System.IO;
 
