@@ -25,6 +25,7 @@ public static partial class Scene_Tables
         Account(main);
         Tools(main);
         Catalogues(main);
+        World_Cloud(main);
         scenes["main"] = main;
     }
 
