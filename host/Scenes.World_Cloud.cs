@@ -9,5 +9,14 @@ public static partial class Scene_Tables
         Lengths(t, "UI_Menu_World", 12, "data_Slot_Objs", "data_Slot_Label_Objs", "data_Slot_Labels", "data_Slot_Sprites");
         foreach (string f in new[] { "UI_Menu_World.data_Slot_Objs", "UI_Menu_World.data__Snapshot__Zoom__Root", "UI_Menu_World.data__Button__Page__Roots" })
             t.colliders.Add(f);
+        // The pages' labels sit on their x__Label__Obj, and a browse entry's parts under its world__Roots[i].
+        foreach (string f in new[] { "title__Label", "world_Size__Label", "date__Label", "user_Name__Label", "rate__Label" })
+            t.same_Object["Network__Single__World_Cloud__Detail__Prefab." + f] = f + "__Obj";
+        foreach (string f in new[] { "title__Labels", "rate__Labels" })
+            t.same_Object["Network__Single__World_Cloud__Browse__Prefab." + f] = f.Replace("Labels", "Label__Objs");
+        foreach (string f in new[] { "keyword__Label", "message__Label" })
+            t.same_Object["Network__Single__World_Cloud__Browse__Prefab." + f] = f + "__Obj";
+        foreach (string f in new[] { "snapshot__Texture__Objs", "snapshot__Zoom__Roots", "title__Label__Objs", "rate__Label__Objs" })
+            t.parents["Network__Single__World_Cloud__Browse__Prefab." + f] = "world__Roots[]";
     }
 }
