@@ -10,12 +10,14 @@ public class Server_Run : IDisposable
     readonly Process process;
     public readonly string url, photon;
 
-    public Server_Run()
+    /// <summary>Data: the server's folder (SERVER_DATA), or none to keep its data in memory.</summary>
+    public Server_Run(string data = null)
     {
         ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, UseShellExecute = false };
         start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Server.dll"));
         start.Environment["SERVER_PORT"] = "0";
         start.Environment["PHOTON_PORT"] = "0";
+        if (data != null) start.Environment["SERVER_DATA"] = data;
         process = Process.Start(start);
         while (url == null || photon == null)
         {
