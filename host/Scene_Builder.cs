@@ -74,6 +74,8 @@ public class Scene_Builder
             if (f.FieldType == typeof(GameObject))
             {
                 GameObject o = New_Object(f.Name, holder, field_Ui);
+                UnityEngine.Vector3 at;
+                if (table.positions.TryGetValue(Key(f), out at)) o.transform.localPosition = at;
                 objects[f.Name] = o;
                 f.SetValue(target, o);
                 Game_Object(f, o, scope, field_Ui);
@@ -81,7 +83,7 @@ public class Scene_Builder
             else if (f.FieldType == typeof(GameObject[]))
             {
                 GameObject[] a = new GameObject[Length(f)];
-                for (int i = 0; i < a.Length; i++) { a[i] = New_Object(f.Name + " " + i, holder, field_Ui); Game_Object(f, a[i], scope, field_Ui); }
+                for (int i = 0; i < a.Length; i++) { a[i] = New_Object(f.Name + " " + i, holder, field_Ui); Game_Object(f, a[i], scope, field_Ui); objects[f.Name + "[" + i + "]"] = a[i]; }
                 arrays[f.Name] = a;
                 f.SetValue(target, a);
             }
@@ -133,6 +135,14 @@ public class Scene_Builder
         // Then the children under their Pivot or Root, as the names tell.
         foreach (FieldInfo f in fields)
         {
+            string each;
+            if (table.parents.TryGetValue(Key(f), out each) && each.EndsWith("[]") && arrays.ContainsKey(f.Name) && arrays.ContainsKey(each.Substring(0, each.Length - 2)))
+            {
+                // "x[]": element i sits under element i of x.
+                GameObject[] under = arrays[each.Substring(0, each.Length - 2)];
+                for (int i = 0; i < arrays[f.Name].Length && i < under.Length; i++) arrays[f.Name][i].transform.parent = under[i].transform;
+                continue;
+            }
             GameObject parent = Parent(f, objects, arrays);
             if (parent == null) continue;
             if (objects.ContainsKey(f.Name) && objects[f.Name] != parent && !assets.Contains(objects[f.Name])) objects[f.Name].transform.parent = parent.transform;

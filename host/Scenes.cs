@@ -23,9 +23,17 @@ public static partial class Scene_Tables
         Carries(main);
         Parents(main);
         Account(main);
+        Tile(main);
+        Character(main);
         Tools(main);
         Catalogues(main);
+<<<<<<< HEAD
         World_Cloud(main);
+=======
+        World(main);
+        Menus(main);
+        Multi(main);
+>>>>>>> main
         scenes["main"] = main;
     }
 

@@ -21,40 +21,29 @@ public class World_Cloud_Tests
     const string download = "tap ui.menu.button_2_Button_Objs[1]; frames 60; ";
     const string browse = "network.single.world_Cloud.download.browse_Cls.";
 
-    static string Folder()
-    {
-        string folder = Path.Combine(Path.GetTempPath(), "program-tests-server-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(folder);
-        return folder;
-    }
-
     [Fact]
     public void Share_Keeps_The_World_Its_Files_And_Picture_On_The_Server()
     {
-        string data = Folder();
-        using (Server_Run server = new Server_Run(data))
+        using (Server_Run server = new Server_Run())
         using (Host_Run run = server.Host(new Host_Run()))
         {
             string output = run.Run(start + save + cloud + share + "screen");
             Assert.Contains("label WORLD CLOUD", Host_Run.Last_Screen(output));
-            Assert.Contains("\"Title\":\"My Garden\"", File.ReadAllText(Path.Combine(data, "world_cloud.json")));
-            string kept = Path.Combine(data, "world_cloud", "1");
+            Assert.Contains("\"Title\":\"My Garden\"", File.ReadAllText(Path.Combine(server.data, "world_cloud.json")));
+            string kept = Path.Combine(server.data, "world_cloud", "1");
             Assert.Equal(run.File_Text("Save", "Creation", "World", "1", "Common___World_Size.txt").TrimStart('\uFEFF'), File.ReadAllText(Path.Combine(kept, "Common___World_Size.txt")));
             Assert.True(File.Exists(Path.Combine(kept, "Common___Title.png")));
             Assert.True(File.Exists(Path.Combine(kept, "World.zip")));
         }
-        Directory.Delete(data, true);
     }
 
     [Fact]
     public void Browse_Searches_By_Date_And_Keyword_Sorts_By_Likes_And_Likes_A_World()
     {
         // Two worlds that others shared: one today, one two years ago.
-        string data = Folder();
-        File.WriteAllText(Path.Combine(data, "world_cloud.json"), "{\"Next_Directory\":3,\"Directories\":[\"1\",\"2\"],\"Worlds\":["
+        using (Server_Run server = new Server_Run(data => File.WriteAllText(Path.Combine(data, "world_cloud.json"), "{\"Next_Directory\":3,\"Directories\":[\"1\",\"2\"],\"Worlds\":["
             + "{\"Path\":\"1\",\"Title\":\"Red Hill\",\"Width\":300,\"Height\":200,\"Date\":\"" + DateTime.Now.AddYears(-2).ToString("s") + "\",\"Rate\":0},"
-            + "{\"Path\":\"2\",\"Title\":\"Blue Lake\",\"Width\":300,\"Height\":200,\"Date\":\"" + DateTime.Now.ToString("s") + "\",\"Rate\":0}]}");
-        using (Server_Run server = new Server_Run(data))
+            + "{\"Path\":\"2\",\"Title\":\"Blue Lake\",\"Width\":300,\"Height\":200,\"Date\":\"" + DateTime.Now.ToString("s") + "\",\"Rate\":0}]}")))
         using (Host_Run run = server.Host(new Host_Run()))
         {
             string[] screens = run.Run(start + cloud + download + "screen; tap " + browse + "snapshot__Colliders_2[0]; frames 30; tap network.single.world_Cloud.detail_Cls.button__Rate__Root; "
@@ -63,21 +52,19 @@ public class World_Cloud_Tests
                 .Split(new[] { "> screen" }, StringSplitOptions.None);
             Assert.True(screens[1].IndexOf("Blue Lake") < screens[1].IndexOf("Red Hill"));
             Assert.Contains("label Red Hill\nlabel 300 * 200\nlabel " + DateTime.Now.AddYears(-2).ToString("yyyy-MM-dd") + "\nlabel 1\n", screens[2]);
-            Assert.Contains("\"Rate\":1", File.ReadAllText(Path.Combine(data, "world_cloud.json")));
+            Assert.Contains("\"Rate\":1", File.ReadAllText(Path.Combine(server.data, "world_cloud.json")));
             Assert.True(screens[3].IndexOf("Red Hill") < screens[3].IndexOf("Blue Lake"));
             Assert.Contains("Blue Lake", screens[4]);
             Assert.DoesNotContain("Red Hill", screens[4]);
             Assert.Contains("label Red Hill", screens[5]);
             Assert.DoesNotContain("Blue Lake", screens[5]);
         }
-        Directory.Delete(data, true);
     }
 
     [Fact]
     public void Download_Replaces_A_Slot_With_A_Shared_World_That_Then_Loads()
     {
-        string data = Folder();
-        using (Server_Run server = new Server_Run(data))
+        using (Server_Run server = new Server_Run())
         using (Host_Run run = server.Host(new Host_Run()))
         {
             string[] screens = run.Run(start + save + cloud + share + download + "tap " + browse + "snapshot__Colliders_1[0]; frames 30; tap ui.menu.button_Bottom; frames 30; "
@@ -87,10 +74,9 @@ public class World_Cloud_Tests
             Assert.Contains("label REPLACE?", screens[1]);
             Assert.Contains("label LOAD THE WORLD NOW?", screens[2]);
             Assert.Contains("sprite Tile_Land_Grass_Light_Plane_Top", screens[3]);
-            Assert.Equal(File.ReadAllText(Path.Combine(data, "world_cloud", "1", "Area___Nature_Element_Land_Plane_Grass_Light.txt")),
+            Assert.Equal(File.ReadAllText(Path.Combine(server.data, "world_cloud", "1", "Area___Nature_Element_Land_Plane_Grass_Light.txt")),
                 run.File_Text("Save", "Creation", "World", "1", "Area___Nature_Element_Land_Plane_Grass_Light.txt").TrimStart('\uFEFF'));
         }
-        Directory.Delete(data, true);
     }
 
     [Fact]
