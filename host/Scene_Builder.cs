@@ -148,14 +148,6 @@ public class Scene_Builder
             if (objects.ContainsKey(f.Name) && objects[f.Name] != parent && !assets.Contains(objects[f.Name])) objects[f.Name].transform.parent = parent.transform;
             if (arrays.ContainsKey(f.Name)) foreach (GameObject o in arrays[f.Name]) if (!assets.Contains(o)) o.transform.parent = parent.transform;
         }
-        // "x[]": each element under the element of x with its index.
-        foreach (FieldInfo f in fields)
-        {
-            string p;
-            if (!table.parents.TryGetValue(Key(f), out p) || !p.EndsWith("[]") || !arrays.ContainsKey(f.Name)) continue;
-            GameObject[] under = arrays.ContainsKey(p.Substring(0, p.Length - 2)) ? arrays[p.Substring(0, p.Length - 2)] : new GameObject[0];
-            for (int i = 0; i < arrays[f.Name].Length && i < under.Length; i++) arrays[f.Name][i].transform.parent = under[i].transform;
-        }
         foreach (FieldInfo f in fields)
         {
             if (!typeof(Component).IsAssignableFrom(f.FieldType) || (f.FieldType.Assembly == game && !table.parents.ContainsKey(Key(f)))) continue;
@@ -283,7 +275,6 @@ public class Scene_Builder
         {
             // "x[i]": an element of the GameObject[] field x.
             int open = p.IndexOf('[');
-            if (p.EndsWith("[]")) return null;
             if (open < 0) return objects.ContainsKey(p) ? objects[p] : null;
             string name = p.Substring(0, open);
             int i = int.Parse(p.Substring(open + 1, p.Length - open - 2));

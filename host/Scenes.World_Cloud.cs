@@ -1,14 +1,12 @@
-// The world cloud's part of the main scene's table: the world menu's data page that the cloud's
-// share and download pages reuse (twelve slots, three rows of four: UI_Menu_World.Data_Layout).
+// The world cloud's part of the main scene's table: the snapshot zoom of the world menu's data page
+// (the cloud's share and download pages reuse it), and the parts of the cloud's detail and browse pages.
 using System.Collections.Generic;
 
 public static partial class Scene_Tables
 {
     static void World_Cloud(Scene_Table t)
     {
-        Lengths(t, "UI_Menu_World", 12, "data_Slot_Objs", "data_Slot_Label_Objs", "data_Slot_Labels", "data_Slot_Sprites");
-        foreach (string f in new[] { "UI_Menu_World.data_Slot_Objs", "UI_Menu_World.data__Snapshot__Zoom__Root", "UI_Menu_World.data__Button__Page__Roots" })
-            t.colliders.Add(f);
+        t.colliders.Add("UI_Menu_World.data__Snapshot__Zoom__Root");
         // The pages' labels sit on their x__Label__Obj, and a browse entry's parts under its world__Roots[i].
         foreach (string f in new[] { "title__Label", "world_Size__Label", "date__Label", "user_Name__Label", "rate__Label" })
             t.same_Object["Network__Single__World_Cloud__Detail__Prefab." + f] = f + "__Obj";

@@ -27,13 +27,10 @@ public static partial class Scene_Tables
         Character(main);
         Tools(main);
         Catalogues(main);
-<<<<<<< HEAD
-        World_Cloud(main);
-=======
         World(main);
         Menus(main);
         Multi(main);
->>>>>>> main
+        World_Cloud(main);
         scenes["main"] = main;
     }
 
