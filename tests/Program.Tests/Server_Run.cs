@@ -12,8 +12,10 @@ public class Server_Run : IDisposable
     /// <summary>The server's data folder (SERVER_DATA): its accounts.json and mail.txt are read back by tests.</summary>
     public readonly string data = Path.Combine(Path.GetTempPath(), "program-tests-server-" + Guid.NewGuid().ToString("N"));
 
-    public Server_Run()
+    /// <summary>Prepare, when given, fills the data folder before the server starts (what it already holds).</summary>
+    public Server_Run(Action<string> prepare = null)
     {
+        if (prepare != null) { Directory.CreateDirectory(data); prepare(data); }
         ProcessStartInfo start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true, UseShellExecute = false };
         start.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "Server.dll"));
         start.Environment["SERVER_PORT"] = "0";
