@@ -74,6 +74,8 @@ public class Scene_Builder
             if (f.FieldType == typeof(GameObject))
             {
                 GameObject o = New_Object(f.Name, holder, field_Ui);
+                UnityEngine.Vector3 at;
+                if (table.positions.TryGetValue(Key(f), out at)) o.transform.localPosition = at;
                 objects[f.Name] = o;
                 f.SetValue(target, o);
                 Game_Object(f, o, scope, field_Ui);
@@ -81,7 +83,7 @@ public class Scene_Builder
             else if (f.FieldType == typeof(GameObject[]))
             {
                 GameObject[] a = new GameObject[Length(f)];
-                for (int i = 0; i < a.Length; i++) { a[i] = New_Object(f.Name + " " + i, holder, field_Ui); Game_Object(f, a[i], scope, field_Ui); }
+                for (int i = 0; i < a.Length; i++) { a[i] = New_Object(f.Name + " " + i, holder, field_Ui); Game_Object(f, a[i], scope, field_Ui); objects[f.Name + "[" + i + "]"] = a[i]; }
                 arrays[f.Name] = a;
                 f.SetValue(target, a);
             }
@@ -148,7 +150,7 @@ public class Scene_Builder
         }
         foreach (FieldInfo f in fields)
         {
-            if (!typeof(Component).IsAssignableFrom(f.FieldType) || f.FieldType.Assembly == game) continue;
+            if (!typeof(Component).IsAssignableFrom(f.FieldType) || (f.FieldType.Assembly == game && !table.parents.ContainsKey(Key(f)))) continue;
             Component c = f.GetValue(target) as Component;
             GameObject parent = Parent(f, objects, arrays);
             if (c != null && parent != null && c.gameObject.transform.parent == holder.transform && !objects.ContainsValue(c.gameObject) && !assets.Contains(c.gameObject))

@@ -23,8 +23,14 @@ public static partial class Scene_Tables
         Carries(main);
         Parents(main);
         Account(main);
+        Tile(main);
+        Character(main);
         Tools(main);
+        Catalogues(main);
+        World(main);
+        Menus(main);
         Multi(main);
+        World_Cloud(main);
         scenes["main"] = main;
     }
 
