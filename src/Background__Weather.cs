@@ -118,7 +118,7 @@ public class Background__Weather : MyBehaviour
 	#region Effect
 	/// <summary>
 	/// Runs once a frame: while the weather reaches the player, a new particle of it starts at
-	/// each interval (the effect places it around the view).
+	/// each interval, at a random point of the view.
 	/// </summary>
 	public void _Update()
 	{
@@ -139,31 +139,41 @@ public class Background__Weather : MyBehaviour
 		if (id == _id.sakura) return _effect.interval.sakura;
 		return _effect.interval.glow;
 	}
+	Vector2 Effect__Position()
+	{
+		float size = mag.camera.cameras[mag.camera._id._default].orthographicSize;
+		float x = MyExtension.Half(_Screen.width) * size;
+		float y = MyExtension.Half(_Screen.height) * size;
+
+		return mag.player.phy.position.world + new Vector2(Random.Range(MyExtension.Opposite(x), x), Random.Range(MyExtension.Opposite(y), y));
+	}
 	void Effect__New()
 	{
+		Vector2 position = Effect__Position();
+
 		if (id == _id.rain)
 		{
-			mag.effect.Set__Type(mag.effect._id.rain, Vector2.zero, mag.effect._background._rain.type.rain);
+			mag.effect.Set__Type(mag.effect._id.rain, position, mag.effect._background._rain.type.rain);
 		}
 		else if (id == _id.thunderstorm)
 		{
-			mag.effect.Set__Type(mag.effect._id.rain, Vector2.zero, mag.effect._background._rain.type.thunderstorm);
+			mag.effect.Set__Type(mag.effect._id.rain, position, mag.effect._background._rain.type.thunderstorm);
 		}
 		else if (id == _id.snow)
 		{
-			mag.effect._Set(mag.effect._id.snow, Vector2.zero, 0);
+			mag.effect._Set(mag.effect._id.snow, position, 0);
 		}
 		else if (id == _id.leaf)
 		{
-			mag.effect._Set(mag.effect._id.leaf, Vector2.zero, 0);
+			mag.effect._Set(mag.effect._id.leaf, position, 0);
 		}
 		else if (id == _id.sakura)
 		{
-			mag.effect._Set(mag.effect._id.sakura, Vector2.zero, 0);
+			mag.effect._Set(mag.effect._id.sakura, position, 0);
 		}
 		else if (id == _id.glow)
 		{
-			mag.effect._Set(mag.effect._id.glow, Vector2.zero, 0);
+			mag.effect._Set(mag.effect._id.glow, position, 0);
 		}
 	}
 	#endregion
