@@ -153,27 +153,27 @@ public class Background__Weather : MyBehaviour
 
 		if (id == _id.rain)
 		{
-			mag.effect.Set__Type(mag.effect._id.rain, position, mag.effect._background._rain.type.rain);
+			mag.effect.Set__Type(mag.effect._id.background.rain, position, mag.effect._background._rain.type.rain);
 		}
 		else if (id == _id.thunderstorm)
 		{
-			mag.effect.Set__Type(mag.effect._id.rain, position, mag.effect._background._rain.type.thunderstorm);
+			mag.effect.Set__Type(mag.effect._id.background.rain, position, mag.effect._background._rain.type.thunderstorm);
 		}
 		else if (id == _id.snow)
 		{
-			mag.effect._Set(mag.effect._id.snow, position, 0);
+			mag.effect._Set(mag.effect._id.background.snow, position, 0);
 		}
 		else if (id == _id.leaf)
 		{
-			mag.effect._Set(mag.effect._id.leaf, position, 0);
+			mag.effect._Set(mag.effect._id.background.leaf, position, 0);
 		}
 		else if (id == _id.sakura)
 		{
-			mag.effect._Set(mag.effect._id.sakura, position, 0);
+			mag.effect._Set(mag.effect._id.background.sakura, position, 0);
 		}
 		else if (id == _id.glow)
 		{
-			mag.effect._Set(mag.effect._id.glow, position, 0);
+			mag.effect._Set(mag.effect._id.background.glow, position, 0);
 		}
 	}
 	#endregion
