@@ -1,6 +1,7 @@
 // Issue 11's jobs as a person plays them, against the stand-in server (stubs/Server): sign up, log in
 // and the passwords; my account; friends; messages; the version check.
 using System.IO;
+using System.Text.Json;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -8,8 +9,8 @@ public class Account_Tests
 {
     // The first start (tutorial skipped), then the gameplay screen's network button and COMMUNICATION.
     const string start = "frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 300; ";
-    // A later start: the loaded world's message closed.
-    const string again = "frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; ";
+    // A later start.
+    const string again = "frames 200; tap text_Obj; frames 800; ";
     const string communication = "tap ui.gameplay.button_Network_Obj; frames 30; tap ui.menu.button_3_Button_Objs[0]; frames 30; ";
     const string next = "tap ui.menu.button_Bottom; frames 60; ";
     const string page_Next = "tap ui.menu.button_3__Button__Page__Roots[1]; frames 5; ";
@@ -56,6 +57,111 @@ public class Account_Tests
             string password = Regex.Match(File.ReadAllText(Path.Combine(server.data, "mail.txt")), "alice_1: (\\S+)").Groups[1].Value;
             string menu = run.Run(again + communication + Login("alice_1", password) + "screen");
             Assert.Contains("label COMMUNICATION", Host_Run.Last_Screen(menu));
+        }
+    }
+
+    [Fact]
+    public void My_Account_Edits_Reach_The_Server()
+    {
+        using (Server_Run server = new Server_Run())
+        using (Host_Run run = server.Host(new Host_Run()))
+        {
+            // MY ACCOUNT: the name (the profile screen), the portrait's head, the email (page 2) and the introduction (page 3).
+            run.Run(start + Sign_Up("alice_1", "pass1") + page_Next + "tap ui.menu.button_3_Button_Objs[2]; frames 10; "
+                + "tap account._user_Detail.cls.button__Edit__Roots[1]; frames 10; tap ui.menu.profile.cls.name_Input_Root; frames 2; type Alice; frames 5; tap ui.menu.close_Obj; frames 60; "
+                + "tap account._user_Detail.cls.button__Portrait__Edit__Root; frames 10; tap account.portrait_Edit.cls.type__Slot__Roots[0][1]; frames 5; "
+                + "tap account.portrait_Edit.cls.item__Slot__Roots[1]; frames 5; tap account.portrait_Edit.cls.button__Ok__Root; frames 30; "
+                + "tap account._user_Detail.cls.button__Page__Roots[1]; frames 5; tap account._user_Detail.cls.button__Edit__Roots[1]; frames 5; " + Field(0, "a@b.org") + next
+                + "tap account._user_Detail.cls.button__Page__Roots[1]; frames 5; tap account._user_Detail.cls.button__Edit__Roots[0]; frames 2; type Hello there; frames 60");
+            using (JsonDocument data = JsonDocument.Parse(File.ReadAllText(Path.Combine(server.data, "accounts.json"))))
+            {
+                JsonElement user = data.RootElement.GetProperty("Users").GetProperty("alice_1");
+                Assert.Equal("Alice", user.GetProperty("Name").GetString());
+                Assert.Equal("a@b.org", user.GetProperty("Email").GetString());
+                Assert.Equal("Hello there", user.GetProperty("Introduce").GetString());
+                Assert.DoesNotContain("Head:Standard", user.GetProperty("Portrait").GetString());
+            }
+        }
+    }
+
+    [Fact]
+    public void Friends_Request_Accept_Remove_And_Blacklist()
+    {
+        using (Server_Run server = new Server_Run())
+        using (Host_Run alice = server.Host(new Host_Run()))
+        using (Host_Run bob = server.Host(new Host_Run()))
+        {
+            bob.Run(start + Sign_Up("bob_1", "pass1"));
+            // ADD FRIEND (page 2): search bob_1, add, send the request.
+            string sent = alice.Run(start + Sign_Up("alice_1", "pass1") + page_Next + "tap ui.menu.button_3_Button_Objs[0]; frames 10; "
+                + "tap account.add_Friend.search_Cls.input_Field__Root; frames 2; type bob_1; frames 5; tap account.add_Friend.search_Cls.button__Search__Root; frames 60; "
+                + "tap account.add_Friend.search_Cls.button__Add_Friend__Root; frames 10; tap account.add_Friend.submit_Cls.button__Submit__Root; frames 60; screen");
+            Assert.Contains("label Your request was sent.", Host_Run.Last_Screen(sent));
+
+            // Bob: FRIEND REQUESTS, the request, ADD; then FRIENDS and alice's profile.
+            string[] screens = bob.Run(again + communication + "tap ui.menu.button_3_Button_Objs[2]; frames 30; screen; tap account._user_List.cls.user__Roots[0]; frames 10; "
+                + "tap account.friend_Verify.verify_Cls.button__Add__Root; frames 60; screen; tap ui.menu.close_Obj; frames 10; tap ui.menu.close_Obj; frames 10; "
+                + "tap ui.menu.button_3_Button_Objs[1]; frames 60; tap account._user_List.cls.user__Roots[0]; frames 10; screen").Split("> screen");
+            Assert.Contains("label alice_1", screens[1]);
+            Assert.Contains("label You are friends now.", screens[2]);
+            Assert.Contains("label BOKU ID: alice_1", screens[3]);
+
+            // Alice: FRIENDS shows bob; his profile's MORE, REMOVE with the blacklist box ticked; then BLACKLIST (page 2).
+            screens = alice.Run(again + communication + "tap ui.menu.button_3_Button_Objs[1]; frames 60; tap account._user_List.cls.user__Roots[0]; frames 10; screen; "
+                + "tap account.friend_Profile.cls.button__Roots[2]; frames 10; tap account.friend_Profile.cls.button__Roots[2]; frames 10; "
+                + "tap ui.message.check_Box__Yes__Root; frames 5; tap ui.message.button_Yes; frames 60; tap ui.menu.close_Obj; frames 10; "
+                + page_Next + "tap ui.menu.button_3_Button_Objs[1]; frames 60; screen").Split("> screen");
+            Assert.Contains("label BOKU ID: bob_1", screens[1]);
+            Assert.Contains("label bob_1", screens[2]);
+            using (JsonDocument data = JsonDocument.Parse(File.ReadAllText(Path.Combine(server.data, "accounts.json"))))
+            {
+                Assert.True(data.RootElement.GetProperty("Blacklists").GetProperty("alice_1").TryGetProperty("bob_1", out _));
+                Assert.False(data.RootElement.GetProperty("Friends").GetProperty("alice_1").TryGetProperty("bob_1", out _));
+            }
+        }
+    }
+
+    [Fact]
+    public void A_Message_Reaches_The_Friend()
+    {
+        using (Server_Run server = new Server_Run())
+        using (Host_Run alice = server.Host(new Host_Run()))
+        using (Host_Run bob = server.Host(new Host_Run()))
+        {
+            bob.Run(start + Sign_Up("bob_1", "pass1"));
+            alice.Run(start + Sign_Up("alice_1", "pass1") + page_Next + "tap ui.menu.button_3_Button_Objs[0]; frames 10; "
+                + "tap account.add_Friend.search_Cls.input_Field__Root; frames 2; type bob_1; frames 5; tap account.add_Friend.search_Cls.button__Search__Root; frames 60; "
+                + "tap account.add_Friend.search_Cls.button__Add_Friend__Root; frames 10; tap account.add_Friend.submit_Cls.button__Submit__Root; frames 60");
+            // Bob takes the request and writes from its SEND MESSAGE.
+            bob.Run(again + communication + "tap ui.menu.button_3_Button_Objs[2]; frames 30; tap account._user_List.cls.user__Roots[0]; frames 10; "
+                + "tap account.friend_Verify.verify_Cls.button__Add__Root; frames 60; tap account.friend_Verify.success_Cls.button__Send_Message__Root; frames 30; "
+                + "tap account.message_Chat.cls.input_Field__Root; frames 2; type Hello Alice; frames 5; tap account.message_Chat.cls.button__Send__Root; frames 60");
+            // Alice on the gameplay screen: the poll's count on the network button; then MESSAGE and the chat.
+            string[] screens = alice.Run(again + "frames 700; screen; " + communication
+                + "tap ui.menu.button_3_Button_Objs[0]; frames 60; screen; tap account._user_List.cls.user__Roots[0]; frames 30; screen").Split("> screen");
+            Assert.Matches("sprite UI_Gameplay_Network_Single\nlabel 1\n", screens[1]);
+            Assert.Contains("label bob_1", screens[2]);
+            Assert.Contains("label Hello Alice", screens[2]);
+            Assert.Contains("label Hello Alice", screens[3]);
+        }
+    }
+
+    [Fact]
+    public void A_Newer_Version_On_The_Server_Opens_The_Update_Dialog()
+    {
+        using (Server_Run server = new Server_Run())
+        using (Host_Run run = server.Host(new Host_Run()))
+        {
+            // The first start (the tutorial's) checks nothing; the next ones ask the server (this build is 1.0.0).
+            run.Run(start);
+            string same = Host_Run.Last_Screen(run.Run(again + "screen"));
+            Directory.CreateDirectory(Path.Combine(server.data, "version"));
+            File.WriteAllText(Path.Combine(server.data, "version", "Version_Android.txt"), "1.0.1");
+            string newer = Host_Run.Last_Screen(run.Run(again + "screen"));
+            Assert.Contains("sprite UI_Gameplay_Network_Single", same);
+            Assert.DoesNotContain("label UPDATE NOW!", same);
+            Assert.DoesNotContain("THANKS FOR UPDATE", same);
+            Assert.Contains("label UPDATE NOW!", newer);
         }
     }
 }

@@ -39,18 +39,131 @@ public class Menus_Tests
     }
 
     [Fact]
-    public void Get_Candy_Page_With_No_Ad_Ready_Cant_Show_The_Video_And_Keeps_The_Candy()
+    public void Free_Candy_Button_And_Get_Candy_Page_With_No_Ad_Ready_Cant_Show_The_Video_And_Keep_The_Candy()
     {
         using (Host_Run run = new Host_Run())
         {
-            string[] s = run.Run(start + menu + "tap ui.menu.button_1_Button_Objs[1]; frames 30; tap ui.menu.button_3_Button_Objs[0]; frames 30; screen; "
+            // The free-candy button pops up after a minute of play (3600 frames).
+            string[] s = run.Run(start + "frames 3610; screen; tap ui.gameplay.free_Candy.button_Obj; frames 20; screen; tap ui.message.button_Ok; frames 20; screen; "
+                + menu + "tap ui.menu.button_1_Button_Objs[1]; frames 30; tap ui.menu.button_3_Button_Objs[0]; frames 30; screen; "
                 + "tap ui.menu.get_Candy.button_Objs[0]; frames 30; screen; tap ui.message.button_Ok; frames 30; screen")
                 .Split(new[] { "> screen" }, StringSplitOptions.None);
-            Assert.Contains("label FREE 10 CANDYS", s[1]);
+            Assert.Contains("sprite UI_Menu_Shop_Get_Candys", s[1]);
             Assert.Contains("label WATCH A VIDEO TO GET 10 CANDYS?", s[2]);
             Assert.Contains("label CAN NOT SHOW THE VIDEO.", s[3]);
-            Assert.Contains("label 100\n", s[3]);
+            Assert.Contains("label FREE 10 CANDYS", s[4]);
+            Assert.Contains("label WATCH A VIDEO TO GET 10 CANDYS?", s[5]);
+            Assert.Contains("label CAN NOT SHOW THE VIDEO.", s[6]);
+            Assert.Contains("label 100\n", s[6]);
             Assert.Contains("Candy\ti\t100", run.File_Text("playerprefs.txt"));
+        }
+    }
+
+    [Fact]
+    public void Settings_Change_Their_Values_Which_Hold_On_The_Next_Start()
+    {
+        const string setting = menu + "tap ui.menu.button_1_Button_Objs[4]; frames 30; ";
+        const string back = "tap ui.menu.close_Obj; frames 30; ";
+        using (Host_Run run = new Host_Run())
+        {
+            string first = run.Run(start + setting
+                + "tap ui.menu.button_1_Button_Objs[0]; frames 30; tap ui.menu.slider_Bar_Objs[0]; frames 20; " + back
+                + "tap ui.menu.button_1_Button_Objs[1]; frames 30; tap ui.menu.toggle_1_Button_Roots[0]; frames 20; screen; " + back
+                + "tap ui.menu.button_1_Button_Objs[2]; frames 30; tap ui.menu.toggle_2_Button_Roots[1]; frames 20; " + back
+                + "tap ui.menu.button_1_Button_Objs[3]; frames 30; tap ui.menu.toggle_2_Button_Roots[1]; frames 20; " + back
+                + "tap ui.menu.button_1_Button_Objs[4]; frames 30; tap ui.menu.choice_Slot_Objs[0][0]; frames 20; " + back
+                + "tap ui.menu.button_1_Button_Objs[5]; frames 30; tap ui.menu.setting.language.cls.page__Button__Roots[0]; frames 10; "
+                + "tap ui.menu.setting.language.cls.button_Objs[0]; frames 30; " + back
+                + "tap ui.menu.button_1__Button__Page__Roots[1]; frames 10; "
+                + "tap ui.menu.button_1_Button_Objs[0]; frames 30; tap ui.menu.toggle_2_Button_Roots[0]; frames 20; " + back
+                + "tap ui.menu.button_1_Button_Objs[1]; frames 30; tap ui.menu.toggle_2_Button_Roots[0]; frames 20; screen; " + back
+                + "tap ui.menu.button_1_Button_Objs[2]; frames 30; tap ui.menu.toggle_2_Button_Roots[0]; frames 20; " + back);
+            Assert.Contains("sprite UI_Menu_Setting_Coord\nsprite UI_Menu_Setting_Clock", first);
+            Assert.Contains("AFTER YOU BUY ANYONE CANDYS PACK", first);
+            string prefs = run.File_Text("playerprefs.txt");
+            foreach (string saved in new[] { "Setting_Sound_Volume_Music\ti\t10", "Setting_UI_Is_Coord\ti\t0", "Setting_Graphic_Is_Shadow\ti\t0",
+                "Setting_Multiplayer_Chat_Pop\ti\t0", "Setting_Player_Strong_Hand\ti\t0", "Setting_Language\ts\tArabic",
+                "Setting_Update_Show_Message\ti\t0", "Setting_Protect_Is_IAP\ti\t1" })
+                Assert.Contains(saved, prefs);
+            Assert.DoesNotContain("Setting_Advertise", prefs);
+
+            string[] s = run.Run("frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; " + setting
+                + "tap ui.menu.button_1_Button_Objs[1]; frames 30; screen; " + back + "tap ui.menu.button_1_Button_Objs[5]; frames 30; screen")
+                .Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("label NAME\nsprite UI_Menu_Toggle_Off\nsprite UI_Menu_Toggle_On", s[1]);
+            Assert.Contains("label LANGUAGE\nlabel 1\n", s[2]);
+        }
+    }
+
+    [Fact]
+    public void First_Start_Runs_The_Tutorial_Whose_Skip_Asks_First_And_Is_Saved()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            string[] s = run.Run("frames 200; tap text_Obj; frames 1500; screen; tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; screen; "
+                + "tap tutorial.cls.skip_Button_Obj; frames 30; screen; tap ui.message.button_No; frames 30; screen; "
+                + "tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 100; screen")
+                .Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("label ( 歡迎光臨 )", s[1]);
+            Assert.DoesNotContain("label 1 / ", s[2]);
+            Assert.Contains("label Are you sure to skip the tutorial?", s[3]);
+            Assert.Contains("label ( ", s[4]);
+            Assert.DoesNotContain("skip the tutorial", s[4]);
+            Assert.DoesNotContain("label ( ", s[5]);
+            Assert.Contains("sprite UI_Gameplay_Network_Single", s[5]);
+            Assert.Contains("Tutorial_Is_Finished\ti\t1", run.File_Text("playerprefs.txt"));
+
+            string next = run.Run("frames 200; tap text_Obj; frames 1500; screen");
+            Assert.DoesNotContain("label ( ", Host_Run.Last_Screen(next));
+        }
+    }
+
+    [Fact]
+    public void Dressing_Menu_Chooses_A_Part_And_A_Colour_Saved_On_Close()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            string[] parts = { "Save", "Creation", "World", "0", "Common___Dressing.txt" };
+            string[] s = run.Run(start + "tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; tap ui.menu.dressing.type_Slot_Objs[0][0]; frames 20; screen; "
+                + "tap ui.menu.dressing.item_Slot_Roots[3]; frames 20; tap ui.menu.dressing.type__Button__Page__Roots[1]; frames 10; "
+                + "tap ui.menu.dressing.type__Button__Page__Roots[1]; frames 10; tap ui.menu.dressing.type_Slot_Objs[2][2]; frames 20; screen; "
+                + "tap ui.menu.dressing.item_Slot_Roots[1]; frames 20; tap ui.menu.close_Obj; frames 30; screen")
+                .Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("label 1 / 9", s[1]);
+            Assert.Contains("sprite Player_Face_Eyes_", s[1]);
+            Assert.Contains("label 1 / 5", s[2]);
+            Assert.Contains("sprite UI_Gameplay_Network_Single", s[3]);
+            string saved = run.File_Text(parts);
+            Assert.Contains("Face:Eyes_Eyes_Smile_A,", saved);
+            Assert.Contains("Color__Hair:Grey_70,", saved);
+        }
+    }
+
+    [Fact]
+    public void Profile_Through_The_Keyboard_Task_Reward_Once_And_The_Information_Pages()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            string[] s = run.Run(start + menu + "tap ui.menu.button_1_Button_Objs[2]; frames 30; tap ui.menu.profile.cls.name_Input_Root; frames 10; type Alex; frames 30; "
+                + "tap ui.menu.profile.cls.gender_Button_Objs[1]; frames 20; tap ui.menu.profile.cls.birthday_Objs[0]; frames 10; type 12; frames 30; "
+                + "tap ui.menu.profile.cls.birthday_Objs[1]; frames 10; type 5; frames 30; tap ui.menu.profile.cls.birthday_Objs[2]; frames 10; type 2010; frames 30; screen; "
+                + "tap ui.menu.close_Obj; frames 30; tap ui.menu.button_1_Button_Objs[3]; frames 30; screen; tap ui.menu.task.cls.reward_Button_Objs[0]; frames 30; "
+                + "tap ui.menu.task.cls.reward_Button_Objs[0]; frames 30; screen; tap ui.menu.close_Obj; frames 30; "
+                + "tap ui.menu.button_1__Button__Page__Roots[1]; frames 10; tap ui.menu.button_1_Button_Objs[3]; frames 30; "
+                + "tap ui.menu.about.cls.page__Button__Roots[1]; frames 20; tap ui.menu.about.cls.page__Button__Roots[1]; frames 20; screen; "
+                + "tap ui.menu.close_Obj; frames 30; tap ui.menu.button_1_Button_Objs[2]; frames 30; tap ui.menu.contact.cls.button_Objs[0]; frames 20")
+                .Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("label Alex\nlabel GENDER\nsprite UI_Menu_Profile_Gender_Male_Off\nsprite UI_Menu_Profile_Gender_Female_On", s[1]);
+            Assert.Contains("label 12\nlabel 5\nlabel 2010", s[1]);
+            Assert.Contains("label GET REWARD", s[2]);
+            Assert.Contains("label GAINED 50 CANDIES!", s[3]);
+            Assert.Contains("MAKER:", s[4]);
+            Assert.DoesNotContain("VERSION", s[4]);
+            Assert.Contains("OpenURL: https://", s[4]);
+            string prefs = run.File_Text("playerprefs.txt");
+            foreach (string saved in new[] { "Candy\ti\t150", "Account_User_Name\ts\tAlex", "Account_Gender\ti\t1", "Account_Birthday_Day\ti\t12",
+                "Account_Birthday_Month\ti\t5", "Account_Birthday_Year\ti\t2010", "Task_Rewarded_Rename\ti\t1" })
+                Assert.Contains(saved, prefs);
         }
     }
 }
