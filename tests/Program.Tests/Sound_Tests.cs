@@ -45,7 +45,7 @@ public class Sound_Tests
         }
     }
 
-    // A saved world (the game's own files): land up to row 59, the player on it at 150,59, an old clock at Clock.
+    // A saved world (the game's own files): land up to row 59, the player standing on it at 150,60, an old clock where given.
     static Host_Run World(string clock)
     {
         Host_Run run = new Host_Run();
@@ -53,12 +53,12 @@ public class Sound_Tests
         Directory.CreateDirectory(world);
         File.WriteAllText(Path.Combine(run.save, "playerprefs.txt"), "Tutorial_Is_Finished\ti\t1\n");
         File.WriteAllText(Path.Combine(world, "Common___World_Size.txt"), "300,200");
-        File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,59");
+        File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
         File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
         File.WriteAllText(Path.Combine(world, "Area___Home_Object_Clock_Old_Hang_Brown_B_Light.txt"), clock);
         return run;
     }
-    const string load = "frames 200; tap text_Obj; frames 620; sounds; ";
+    const string load = "frames 200; tap text_Obj; frames 600; tap ui.message.button_Ok; frames 20; sounds; ";
 
     [Fact]
     public void Clock_Pendulum_Plays_On_Screen_And_Stops_When_It_Leaves_Or_Is_Removed()
