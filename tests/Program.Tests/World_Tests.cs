@@ -20,8 +20,9 @@ public class World_Tests
             string coord = Regex.Match(walked, @"label (\d+,\d+)").Groups[1].Value;
             Assert.Equal(coord, run.File_Text("Save", "Creation", "World", "0", "Common___Player_Position.txt"));
 
-            string again = Host_Run.Last_Screen(run.Run(start + "tap ui.message.button_Ok; frames 30; screen"));
-            Assert.Equal(coord, Regex.Match(again, @"label (\d+,\d+)").Groups[1].Value);
+            // The player lands on the next start, and the landing's auto-save writes the tile they landed on.
+            run.Run(start + "tap ui.message.button_Ok; frames 60");
+            Assert.Equal(coord, run.File_Text("Save", "Creation", "World", "0", "Common___Player_Position.txt"));
         }
     }
 
