@@ -56,4 +56,25 @@ public class Tools_Tests
             Assert.Single(Directory.GetFiles(Path.Combine(run.save, "Photo"), "*.png"));
         }
     }
+
+    [Fact]
+    public void Clock_Calendar_Compass_And_Eye_Test_Open_From_Their_Tiles_Show_And_Close()
+    {
+        using (Host_Run run = World(clock, "152,60,1,1", "Home_Object_Calendar_Month_Red", "151,60,1,1", "School_Compass_White", "149,60,1,1", "School_Eye_Test_Paper", "148,60,1,1"))
+        {
+            // The shovel's toolbar, on at the start, is closed so that taps reach the tiles.
+            string g = "ui.gameplay.";
+            string output = run.Run(load + "tap " + g + "button_Shovel_Root; tap @152,60; tap " + g + "clock.cls.button_O_Clock_Three_Objs[0]; sounds; tap " + g + "clock.cls.button_Close_Obj; " +
+                "tap @151,60; screen; tap " + g + "calendar.cls.button_Close_Obj; tap @149,60; screen; tap " + g + "compass.cls.button_Close_Obj; " +
+                "tap @148,60; tree; tap " + g + "eye_Test_Paper.cls.button_Close_Obj; frames 5; screen");
+            string[] s = output.Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("sound voice_O_Clocks_English 2 ", output);
+            Assert.Contains("label " + DateTime.Now.ToString("MMMM", System.Globalization.CultureInfo.InvariantCulture).ToUpperInvariant(), s[1]);
+            Assert.Contains("label " + DateTime.Now.Year, s[1]);
+            Assert.Contains("label NE", s[2]);
+            Assert.DoesNotContain("label NE", s[3]);
+            Assert.Contains("Eye_Test_Paper (UI_Gameplay_Eye_Test_Paper_Prefab)", output);
+            Assert.Contains("label 0,0", s[3]);
+        }
+    }
 }
