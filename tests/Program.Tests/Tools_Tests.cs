@@ -8,7 +8,7 @@ public class Tools_Tests
     // Into the main scene from the title, with the tutorial skipped (a new world).
     const string start = "frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 300; ";
 
-    // A saved world (the game's own files): land up to row 59, the player standing on it at 150,59, and the given tiles.
+    // A saved world (the game's own files): land up to row 59, the player standing on it at 150,60, and the given tiles.
     static Host_Run World(params string[] area_Files)
     {
         Host_Run run = new Host_Run();
@@ -16,7 +16,7 @@ public class Tools_Tests
         Directory.CreateDirectory(world);
         File.WriteAllText(Path.Combine(run.save, "playerprefs.txt"), "Tutorial_Is_Finished\ti\t1\n");
         File.WriteAllText(Path.Combine(world, "Common___World_Size.txt"), "300,200");
-        File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,59");
+        File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
         File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
         for (int i = 0; i < area_Files.Length; i += 2) File.WriteAllText(Path.Combine(world, "Area___" + area_Files[i] + ".txt"), area_Files[i + 1]);
         return run;
@@ -77,4 +77,19 @@ public class Tools_Tests
             Assert.Contains("label 0,0", s[3]);
         }
     }
+
+    [Fact]
+    public void Calculator_Opened_From_Its_Tile_Computes_12_Plus_30()
+    {
+        using (Host_Run run = World("Office_Calculator_Grey", "151,60,1,1"))
+        {
+            // Keys by UI_Gameplay_Calculator._key._id: 0-9, point, add (11), ..., equal (15).
+            string key = "tap ui.gameplay.calculator.cls.key_Objs";
+            string[] s = run.Run(load + "tap ui.gameplay.button_Shovel_Root; tap @151,60; " + key + "[1]; " + key + "[2]; " + key + "[11]; " +
+                key + "[3]; " + key + "[0]; screen; " + key + "[15]; screen").Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("label 30", s[1]);
+            Assert.Contains("label 42", s[2]);
+        }
+    }
 }
+
