@@ -61,6 +61,10 @@ public static partial class Scene_Tables
         t.lengths["UI_Gameplay_Eye_Test_Paper_Prefab.text_Line_5_Objs"] = 5;
         t.lengths["UI_Gameplay_Eye_Test_Paper_Prefab.text_Line_6_Objs"] = 6;
 
+        // Vibraphone: its eight bars by _key.id (c to high c), each taken by a touch held on it.
+        Lengths(t, "UI_Gameplay_Vibraphone_Prefab", 8, "key_Objs", "key_Pivots", "key_Text_Objs");
+        t.colliders.Add("UI_Gameplay_Vibraphone_Prefab.key_Objs");
+
         // Table games.
         Lengths(t, "UI__Gameplay__Crocodile_Dentist__Prefab", 12, "crocodile__Tooth__Roots", "crocodile__Tooth__Pivots", "crocodile__Tooth__Sprites");
         Lengths(t, "UI__Gameplay__Penguin_Trap__Prefab", 11, "ice_Cube__Pivots");
