@@ -45,23 +45,47 @@ public class Character_Tests
         }
     }
 
-    // Placing from the toolbar is not in this branch yet: the world made by the first run is flattened and a bench written where
-    // the player stands, in the files as the game writes them (Area___<tile>.txt "x,y,w,h"), then the world is loaded again.
+    // The world made by the first run is flattened and one tile written where the player stands, in the files as the game
+    // writes them (Area___<tile>.txt "x,y,w,h"), then the world is loaded again and the up button pressed on the tile.
+    static string[] On_Tile(Host_Run run, string tile, string more = "")
+    {
+        string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
+        foreach (string f in Directory.GetFiles(world, "Area___*")) File.Delete(f);
+        File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
+        File.WriteAllText(Path.Combine(world, "Area___" + tile + ".txt"), "150,60,1,1");
+        File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
+        return run.Run("frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; screen; hold ui.gameplay.button_Up_Objs[0] 5; frames 30; screen; " + more).Split(new[] { "> screen" }, StringSplitOptions.None);
+    }
+
     [Fact]
-    public void Sit_On_A_Bench()
+    public void Sit_Kneel_And_Sleep()
     {
         using (Host_Run run = new Host_Run())
         {
             run.Run(start);
-            string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
-            foreach (string f in Directory.GetFiles(world, "Area___*")) File.Delete(f);
-            File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
-            File.WriteAllText(Path.Combine(world, "Area___Park_Bench_Standard_A_Brown_B_Dark.txt"), "150,60,1,1");
-            File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
-            string[] s = run.Run("frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; screen; hold ui.gameplay.button_Up_Objs[0] 5; frames 30; screen").Split(new[] { "> screen" }, StringSplitOptions.None);
-            Assert.Contains("sprite Tile_Bench_Standard_A_Front_Single", s[1]);
-            Assert.Contains("sprite Player_Leg_Full_Upper_Idle_Standard_Standard", s[1]);
-            Assert.Contains("sprite Player_Leg_Full_Upper_Sit_Side_Standard", s[2]);
+            foreach (string[] t in new[] { new[] { "Park_Bench_Standard_A_Brown_B_Dark", "Tile_Bench_Standard_A_Front_Single", "Sit_Side" },
+                new[] { "Japanese_Object_Cushion_Kneel_Single_Red", "Tile_Cushion_Kneel_Single_Front_1", "Kneel" },
+                new[] { "Home_Furniture_Bed_Brown_B_Pink_B_Front", "Tile_Bed_Standard_Front_Bottom_Single", "Sleep_Front" } })
+            {
+                string[] s = On_Tile(run, t[0]);
+                Assert.Contains("sprite " + t[1], s[1]);
+                Assert.Contains("sprite Player_Leg_Full_Upper_Idle_Standard_Standard", s[1]);
+                Assert.Contains("sprite Player_Leg_Full_Upper_" + t[2] + "_Standard", s[2]);
+            }
+        }
+    }
+
+    [Fact]
+    public void Play_The_Piano()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            run.Run(start);
+            string[] s = On_Tile(run, "Stage_Piano_Standard_Black_Front", "tap ui.gameplay.piano.cls.key_White_Objs[0]; screen");
+            Assert.DoesNotContain("sprite UI_Gameplay_Piano_Key_Black_Up", s[1]);
+            Assert.Contains("sprite UI_Gameplay_Piano_Key_Black_Up", s[2]);
+            Assert.Contains("sprite Player_Leg_Full_Upper_Piano_Front_0", s[2]);
+            Assert.Contains("sprite Player_Leg_Full_Upper_Piano_Front_1", s[3]);
         }
     }
 }
