@@ -521,14 +521,15 @@ public class Effect__Manager : MyBehaviour
 	}
 
 	/// <summary>
-	/// Draws the effect as its state says: place, frame, angle, colour and alpha.
+	/// Draws the effect as its state says: place, frame, angle, colour and alpha. A type that
+	/// names its sprite itself (the musical note picks a frame) leaves sprite_Name empty.
 	/// </summary>
 	void Refresh(int Id)
 	{
 		Effect e = effects[Id];
 		PosSet(e.root, e.position);
 		AngleSet(e.obj, e._sprite.angle);
-		Sprite_Refresh(ref e.sprite, e.sprite_Name, e._sprite.step);
+		if (e.sprite_Name != string.Empty) Sprite_Refresh(ref e.sprite, e.sprite_Name, e._sprite.step);
 		Sprite_Color(ref e.sprite, e._sprite.color, e._sprite.alpha);
 	}
 

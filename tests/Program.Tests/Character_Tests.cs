@@ -86,6 +86,7 @@ public class Character_Tests
             Assert.Contains("sprite UI_Gameplay_Piano_Key_Black_Up", s[2]);
             Assert.Contains("sprite Player_Leg_Full_Upper_Piano_Front_0", s[2]);
             Assert.Contains("sprite Player_Leg_Full_Upper_Piano_Front_1", s[3]);
+            Assert.Contains("sprite Effect_Musical_Note", s[3]);
         }
     }
 }
