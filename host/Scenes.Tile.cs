@@ -10,11 +10,6 @@ public static partial class Scene_Tables
             "UI_Gameplay.button_Shovel_Root", "UI_Gameplay.button_Backward_Root", "UI_Gameplay.button_Forward_Root",
             "UI_Gameplay_Toolbar.slot_Objs", "UI_Menu_Tile.type_Slot_Objs", "UI_Menu_Tile.item_Slot_Objs" })
             t.colliders.Add(f);
-        // The tile atlases, one per _Tile.altas_Type (back.nature_Home .. circuit: Init__Db__Tile.Sprite_Depth_).
-        t.lengths["Init__Db__Tile.altas"] = 12;
-        // The tile menu's item slots (Item.slot_Number) show a price on the locked ones.
-        t.lengths["UI_Menu_Tile.item_Slot_Currency_Objs"] = 18;
-        t.lengths["UI_Menu_Tile.item_Slot_Price_Labels"] = 18;
         t.world_Point = Tile_Point;
     }
 
