@@ -100,9 +100,15 @@ public static partial class Scene_Tables
         foreach (string f in new[] { "circle_Obj", "percentage_Obj", "flower_Objs" }) t.parents["UI_Loading." + f] = "count_Root";
         t.parents["UI_Loading.text_Objs"] = "text_Root";
         // The message panel: root holds its parts (Disable turns root off).
-        foreach (string f in new[] { "button_Close_Root", "objs", "title_Root", "content_Root", "button_Root", "check_Box__No__Root", "check_Box__Yes__Root",
-            "bg_Middle_Sprite", "unlock_Item_Root", "unlock_Panel_Root", "unlock_Text_Objs", "unlock_Message_Root" })
+        // Activate shows one of objs: objs[states.common] holds the dialog's texts and buttons, objs[states.unlock] the buy panel.
+        foreach (string f in new[] { "button_Close_Root", "objs", "bg_Middle_Sprite" })
             t.parents["UI_Message." + f] = "root";
+        foreach (string f in new[] { "title_Root", "content_Root", "button_Root", "check_Box__No__Root", "check_Box__Yes__Root" })
+            t.parents["UI_Message." + f] = "objs[0]";
+        foreach (string f in new[] { "unlock_Item_Root", "unlock_Panel_Root", "unlock_Text_Objs", "unlock_Message_Root" })
+            t.parents["UI_Message." + f] = "objs[1]";
+        foreach (string f in new[] { "unlock_Button_Buy_Obj", "unlock_Button_Icon_Sprite_Obj", "unlock_Button_Bg_Sprite", "unlock_Price_Root" })
+            t.parents["UI_Message." + f] = "unlock_Panel_Root";
         // The gameplay screen: its parts sit under main_Root, second_Root and third__Root in the order the
         // fields are declared (Enable and Hide turn main_Root and second_Root off).
         foreach (string f in new[] {

@@ -78,6 +78,8 @@ public class Data__Load : MyBehaviour
 
         Set(ref mag.player.phy.position.tile , new Vector2(x, y));
         Set(ref mag.player.phy.position.world, MyExtension.TPS(new Vector2(x, y)));
+        // The first Refresh finds the tile unchanged, so the coordinate label is written here.
+        mag.ui.gameplay.Coord_Refresh();
     }
 
     /// <summary>

@@ -74,7 +74,7 @@ public class Tools_Tests
             Assert.Contains("label NE", s[2]);
             Assert.DoesNotContain("label NE", s[3]);
             Assert.Contains("Eye_Test_Paper (UI_Gameplay_Eye_Test_Paper_Prefab)", output);
-            Assert.Contains("label 0,0", s[3]);
+            Assert.Contains("label 150,60", s[3]);
         }
     }
 
@@ -102,14 +102,14 @@ public class Tools_Tests
                 "tap @149,60; screen; tap " + g + "penguin_Trap.cls.button__Close__Root; frames 5; screen").Split(new[] { "> screen" }, StringSplitOptions.None);
             Assert.Contains("sprite UI_Gameplay_Crocodile_Dentist_Head_Open", s[1]);
             Assert.Contains("sprite UI_Gameplay_Table_Game_Reset_Up", s[2]);
-            Assert.Contains("label 0,0", s[3]);
+            Assert.Contains("label 150,60", s[3]);
         }
         using (Host_Run run = World("Shop_Table_Game_Connect_Four_Blue", "151,60,1,1"))
         {
             string[] s = run.Run(load + "tap " + g + "button_Shovel_Root; tap @151,60; screen; tap " + g + "connect_Four.cls.button__Close__Root; frames 5; screen")
                 .Split(new[] { "> screen" }, StringSplitOptions.None);
             Assert.Contains("sprite UI_Gameplay_Table_Game_Reset_Up", s[1]);
-            Assert.Contains("label 0,0", s[2]);
+            Assert.Contains("label 150,60", s[2]);
         }
     }
 }
