@@ -106,4 +106,45 @@ public class World_Tests
             Assert.NotNull(World_File(run, "0", "Area___Nature_Element_Land_Plane_Snow.txt"));
         }
     }
+
+    [Fact]
+    public void Zoom_Scales_The_View_Mask_Which_The_Setting_Hides()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            // Zoomed to 1.5, then on through 2 back round to 0.75; then the mask turned off in the graphic settings.
+            const string zoom = "tap ui.gameplay.button_Zoom_Root; frames 40; ";
+            string[] trees = run.Run(start + skip + "tree; " + zoom + "tree; " + zoom + zoom + "tree; tap ui.gameplay.button_Menu_Obj; frames 20; " +
+                "tap ui.menu.button_1_Button_Objs[4]; frames 20; tap ui.menu.button_1_Button_Objs[2]; frames 20; tap ui.menu.toggle_2_Button_Roots[2]; frames 20; tree")
+                .Split(new[] { "> tree" }, StringSplitOptions.None);
+            Func<string, string> mask = t => Regex.Match(t, @"view_Mask \(Camera__View_Mask\)\n *(pivot.*)\n").Groups[1].Value;
+            Assert.Equal("pivot (UISprite)", mask(trees[1]));
+            Assert.Equal("pivot (UISprite) scale 1.5,1.5", mask(trees[2]));
+            Assert.Equal("pivot (UISprite) scale 0.75,0.75", mask(trees[3]));
+            Assert.Equal("pivot (UISprite) [inactive] scale 0.75,0.75", mask(trees[4]));
+        }
+    }
+
+    [Fact]
+    public void World_Menu_Refuses_A_Slot_Without_Enough_Candy()
+    {
+        using (Host_Run run = new Host_Run())
+        {
+            // A first play (the tutorial's 100 candies given), then the candies spent: the saved count set to 0.
+            run.Run(start + skip);
+            string prefs = System.IO.Path.Combine(run.save, "playerprefs.txt");
+            System.IO.File.WriteAllText(prefs, run.File_Text("playerprefs.txt").Replace("Candy\ti\t100", "Candy\ti\t0"));
+            // The "add" slot, BUY (refused), NO (back to the buy dialog), BUY, YES (the get-candy page).
+            string[] screens = run.Run(start + world + "tap ui.menu.button_2_Button_Objs[1]; frames 20; tap ui.menu.world.data_Slot_Objs[3]; frames 20; " +
+                "tap ui.message.unlock_Button_Buy_Obj; frames 20; screen; tap ui.message.button_No; frames 20; screen; " +
+                "tap ui.message.unlock_Button_Buy_Obj; frames 20; tap ui.message.button_Yes; frames 20; screen")
+                .Split(new[] { "--- screen ---" }, StringSplitOptions.None);
+            Assert.Contains("label CANDY NOT ENOUGH\nlabel GO TO GET CANDYS NOW?", screens[1]);
+            Assert.Contains("label BUY A DATA SLOT?", screens[2]);
+            Assert.DoesNotContain("CANDY NOT ENOUGH", screens[2]);
+            Assert.Contains("label GET CANDYS", screens[3]);
+            Assert.Contains("Candy\ti\t0", run.File_Text("playerprefs.txt"));
+            Assert.DoesNotContain("Slot_Number", run.File_Text("playerprefs.txt"));
+        }
+    }
 }
