@@ -172,7 +172,12 @@ public class Scene_Builder
             (prefab ? prefabs : work).Enqueue(() => Fill(c, o, s, ui));
         }
         if (!prefab && (table.colliders.Contains(Key(f)) || Is_Button(f.Name)) && o.GetComponent<BoxCollider>() == null)
-            Setup(o.AddComponent<BoxCollider>());
+        {
+            BoxCollider box = o.AddComponent<BoxCollider>();
+            Setup(box);
+            // A collider whose object the table places stays on it: a tap there is read where the game looks for it.
+            if (table.positions.ContainsKey(Key(f))) box.center = Vector3.zero;
+        }
     }
 
     static bool Is_Button(string name)
