@@ -21,5 +21,11 @@ public static partial class Scene_Tables
         Lengths(t, "UI_Gameplay_Temple_Block_Prefab", 1, "bell_Collider_Objs", "block_Collider_Objs");
         t.colliders.Add("UI_Gameplay_Temple_Block_Prefab.bell_Collider_Objs");
         t.colliders.Add("UI_Gameplay_Temple_Block_Prefab.block_Collider_Objs");
+
+        // Trumpet: the mouthpiece and its three valves (_valve.number), each valve under its pivot.
+        t.colliders.Add("UI_Gameplay_Trumpet_Prefab.trumpet_Mouthpiece_Obj");
+        Lengths(t, "UI_Gameplay_Trumpet_Prefab", 3, "trumpet_Valve_Objs", "trumpet_Valve_Pivots");
+        t.colliders.Add("UI_Gameplay_Trumpet_Prefab.trumpet_Valve_Objs");
+        t.parents["UI_Gameplay_Trumpet_Prefab.trumpet_Valve_Objs"] = "trumpet_Valve_Pivots[]";
     }
 }
