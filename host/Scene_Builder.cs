@@ -83,7 +83,13 @@ public class Scene_Builder
             else if (f.FieldType == typeof(GameObject[]))
             {
                 GameObject[] a = new GameObject[Length(f)];
-                for (int i = 0; i < a.Length; i++) { a[i] = New_Object(f.Name + " " + i, holder, field_Ui); Game_Object(f, a[i], scope, field_Ui); objects[f.Name + "[" + i + "]"] = a[i]; }
+                for (int i = 0; i < a.Length; i++)
+                {
+                    a[i] = New_Object(f.Name + " " + i, holder, field_Ui);
+                    UnityEngine.Vector3 at;
+                    if (table.positions.TryGetValue(Key(f) + "[" + i + "]", out at)) a[i].transform.localPosition = at;
+                    Game_Object(f, a[i], scope, field_Ui); objects[f.Name + "[" + i + "]"] = a[i];
+                }
                 arrays[f.Name] = a;
                 f.SetValue(target, a);
             }

@@ -22,7 +22,7 @@ public class Scene_Table
     public HashSet<string> colliders = new HashSet<string>();
     /// <summary>Fields whose objects are world objects, not UI: not tagged "UI" (everything else is).</summary>
     public HashSet<string> world = new HashSet<string>();
-    /// <summary>The local position a GameObject field's object is placed at in the scene file (others sit at 0,0,0).</summary>
+    /// <summary>The local position a GameObject field's object (or "x[i]", an element of a GameObject[] field x) is placed at in the scene file (others sit at 0,0,0).</summary>
     public Dictionary<string, UnityEngine.Vector3> positions = new Dictionary<string, UnityEngine.Vector3>();
     /// <summary>Field path (from the root) of the camera that taps aim through; default: the first camera.</summary>
     public string tap_Camera;

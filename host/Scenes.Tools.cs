@@ -74,6 +74,8 @@ public static partial class Scene_Tables
         t.parents["UI__Gameplay__Penguin_Trap__Ice_Cube__Prefab.colliders"] = "root";
         t.parents["UI__Gameplay__Penguin_Trap__Ice_Cube__Prefab.pivot"] = "root";
         t.same_Object["UI__Gameplay__Penguin_Trap__Ice_Cube__Prefab.sprite"] = "pivot";
+        // The trap lays each row's cubes side by side; the rows themselves lie one under another, the back row (0) on top.
+        for (int i = 0; i < 11; i++) t.positions["UI__Gameplay__Penguin_Trap__Prefab.ice_Cube__Pivots[" + i + "]"] = new UnityEngine.Vector3(0f, (5 - i) * 12f, 0f);
         Lengths(t, "UI__Gameplay__Connect_Four__Prefab", 2, "pieces__Roots");
         Lengths(t, "UI__Gameplay__Connect_Four__Prefab", 1, "board__Sprites");
 
