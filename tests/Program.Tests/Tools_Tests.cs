@@ -9,7 +9,7 @@ public class Tools_Tests
     const string start = "frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 300; ";
 
     // A saved world (the game's own files): land up to row 59, the player standing on it at 150,60, and the given tiles.
-    static Host_Run World(params string[] area_Files)
+    internal static Host_Run World(params string[] area_Files)
     {
         Host_Run run = new Host_Run();
         string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
@@ -22,7 +22,7 @@ public class Tools_Tests
         return run;
     }
     // Into that world (its update gift's notice closed).
-    const string load = "frames 200; tap text_Obj; frames 600; tap ui.message.button_Ok; frames 20; ";
+    internal const string load = "frames 200; tap text_Obj; frames 600; tap ui.message.button_Ok; frames 20; ";
     const string clock = "Home_Object_Clock_Standard_Size_1_Circle_White_Red";
 
     [Fact]
@@ -91,25 +91,5 @@ public class Tools_Tests
             Assert.Contains("label 42", s[2]);
         }
     }
-
-    [Fact]
-    public void Table_Games_Open_From_Their_Tiles_And_Close()
-    {
-        string g = "ui.gameplay.";
-        using (Host_Run run = World("Shop_Table_Game_Crocodile_Dentist", "151,60,1,1", "Shop_Table_Game_Penguin_Trap", "149,60,1,1"))
-        {
-            string[] s = run.Run(load + "tap " + g + "button_Shovel_Root; tap @151,60; screen; tap " + g + "crocodile_Dentist.cls.button__Close__Root; " +
-                "tap @149,60; screen; tap " + g + "penguin_Trap.cls.button__Close__Root; frames 5; screen").Split(new[] { "> screen" }, StringSplitOptions.None);
-            Assert.Contains("sprite UI_Gameplay_Crocodile_Dentist_Head_Open", s[1]);
-            Assert.Contains("sprite UI_Gameplay_Table_Game_Reset_Up", s[2]);
-            Assert.Contains("label 0,0", s[3]);
-        }
-        using (Host_Run run = World("Shop_Table_Game_Connect_Four_Blue", "151,60,1,1"))
-        {
-            string[] s = run.Run(load + "tap " + g + "button_Shovel_Root; tap @151,60; screen; tap " + g + "connect_Four.cls.button__Close__Root; frames 5; screen")
-                .Split(new[] { "> screen" }, StringSplitOptions.None);
-            Assert.Contains("sprite UI_Gameplay_Table_Game_Reset_Up", s[1]);
-            Assert.Contains("label 0,0", s[2]);
-        }
-    }
 }
+
