@@ -31,6 +31,7 @@ public static partial class Scene_Tables
         Menus(main);
         Multi(main);
         World_Cloud(main);
+        Toggle(main);
         scenes["main"] = main;
     }
 

@@ -83,6 +83,11 @@ public class Input__Began : MyBehaviour
 
                 mag.tile.change.Change(mag.converter.Position__Input__To__World(position_Input), position_Tile_World, position_Tile_Display, false);
             }
+            // In toggle mode a touch on the world switches the marked tile under it.
+            else if (mag.main.Term__State(_State.gameplay.toggle))
+            {
+                mag.tile.toggle.Toggle_Mode(mag.converter.Position__Input__To__Tile_World(input._touch._default[Touch_Id].position));
+            }
         }
     }
 

@@ -281,6 +281,32 @@ public class Tile__Toggle : MyBehaviour
         return State;
     }
 
+    // ------------------------------------------------------------------ Toggle mode
+
+    /// <summary>
+    /// A tap on the world in toggle mode (Input__Began): every tile covering the cell that toggle
+    /// mode marks (editor) steps to its next state, as a switch would, and the other players are
+    /// told.
+    /// </summary>
+    public void Toggle_Mode(Vector2 Position)
+    {
+        int x = (int)Position.x;
+        int y = (int)Position.y;
+        mag.tile.X_Loop(ref x);
+        if (!mag.tile.Inside_World_Y(y)) { return; }
+
+        for (int d = 0; d < _Tile.depth.collider; d++)
+        {
+            Tile__Manager.Tile_Origin origin = mag.tile.Origin(x, y, d);
+            if (!_Tile.tiles[origin.id].toggle.editor) { continue; }
+
+            int state = State_Next(origin.id, mag.tile.tiles[origin.x, origin.y, d].toggle.state, _Tile.toggle.send_Type._switch);
+            int direction = mag.tile.tiles[origin.x, origin.y, d].toggle.direction;
+            State_Set(origin.x, origin.y, d, state, direction);
+            mag.multi.passage.Tile_Toggle_State(origin.x, origin.y, d, state, direction);
+        }
+    }
+
     // ------------------------------------------------------------------ State
 
     /// <summary>
