@@ -83,7 +83,13 @@ public class Scene_Builder
             else if (f.FieldType == typeof(GameObject[]))
             {
                 GameObject[] a = new GameObject[Length(f)];
-                for (int i = 0; i < a.Length; i++) { a[i] = New_Object(f.Name + " " + i, holder, field_Ui); Game_Object(f, a[i], scope, field_Ui); objects[f.Name + "[" + i + "]"] = a[i]; }
+                for (int i = 0; i < a.Length; i++)
+                {
+                    a[i] = New_Object(f.Name + " " + i, holder, field_Ui);
+                    UnityEngine.Vector3 at;
+                    if (table.positions.TryGetValue(Key(f) + "[" + i + "]", out at)) a[i].transform.localPosition = at;
+                    Game_Object(f, a[i], scope, field_Ui); objects[f.Name + "[" + i + "]"] = a[i];
+                }
                 arrays[f.Name] = a;
                 f.SetValue(target, a);
             }
@@ -172,7 +178,12 @@ public class Scene_Builder
             (prefab ? prefabs : work).Enqueue(() => Fill(c, o, s, ui));
         }
         if (!prefab && (table.colliders.Contains(Key(f)) || Is_Button(f.Name)) && o.GetComponent<BoxCollider>() == null)
-            Setup(o.AddComponent<BoxCollider>());
+        {
+            BoxCollider box = o.AddComponent<BoxCollider>();
+            Setup(box);
+            // A collider whose object the table places stays on it: a tap there is read where the game looks for it.
+            if (table.positions.ContainsKey(Key(f))) box.center = Vector3.zero;
+        }
     }
 
     static bool Is_Button(string name)

@@ -31,6 +31,8 @@ public static partial class Scene_Tables
         Menus(main);
         Multi(main);
         World_Cloud(main);
+        Toggle(main);
+        Instrument(main);
         scenes["main"] = main;
     }
 
