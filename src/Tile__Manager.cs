@@ -560,6 +560,9 @@ public class Tile__Manager : MyBehaviour
             }
             else if (c == _Tile.collider.platform)
             {
+                // Physics lands on a top border (Border_Bottom_Plane); the platform flag then
+                // lets the player drop through it.
+                True(ref flags[_collider.border.top]);
                 True(ref flags[_collider.platform]);
             }
             else if (c == _Tile.collider.slope.left.solid || c == _Tile.collider.slope.left.platform)
