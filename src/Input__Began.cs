@@ -18,6 +18,10 @@ public class Input__Began : MyBehaviour
 
     public void Input(RaycastHit[] Ui, RaycastHit[] Default, int Touch_Id)
     {
+        // The last touch's paint stroke ends: only a touch that builds on the world below starts
+        // another (Tile__Paint._Start), so a touch on the toolbar or a button paints nothing.
+        Set(ref mag.tile.paint.state, mag.tile.paint._states._null);
+
         // The hidden screen shows no UI; any touch brings it back.
         if (mag.main.Term__State(_State.gameplay.hide))
         {
