@@ -121,4 +121,54 @@ public class Tile_Tests
             Assert.Equal(rows[1] - 1, rows[2]);
         }
     }
+
+    [Fact]
+    public void A_Tile_That_Cant_Fit_Is_Refused_And_Nothing_Changes()
+    {
+        int x, y;
+        using (Host_Run run = Copy(out x, out y))
+        {
+            y += 4;   // a row in the air above the player
+            // The round wooden table of size 2 (the furniture's 15th item) is two tiles wide: set at x + 2, it
+            // leaves no room for another at x + 1. The refused one shows only as a marker (Tile_Sprite__Cant_Add).
+            string[] s = Screens(run.Run(load + "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap ui.menu.tile.type__Button__Page__Roots[1]; frames 3; " +
+                "tap ui.menu.tile.type_Slot_Objs[2]; frames 10; tap ui.menu.tile.item_Slot_Objs[14]; frames 30; " +
+                $"tap @{x + 2},{y}; frames 5; screen; tap @{x + 1},{y}; frames 5; screen; frames 60"));
+            int[] tables = s.Select(t => t.Split('\n').Count(l => l == "sprite Tile_Table_Circle_Wood_2_Back")).ToArray();
+            Assert.Equal(tables[0] + 1, tables[1]);
+            Assert.Equal($"{x + 2},{y},1,1", run.File_Text("Save", "Creation", "World", "0", "Area___Home_Furniture_Table_Circle_Wood_Size_2_Brown_B.txt").Trim('\uFEFF'));
+        }
+    }
+
+    // The ground three rows under the player dug out and built again with the village's item (a brick), then the
+    // rows above it dug away: the row the player stands on after the fall, and the bricks' save file.
+    static int Fall_Onto_Brick(Host_Run run, int x, int y, int item)
+    {
+        string[] s = Screens(run.Run(load + "tap ui.gameplay.toolbar.button_Eraser_Obj; " + Taps(x, y - 3) +
+            $"tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap ui.menu.tile.type_Slot_Objs[3]; frames 10; tap ui.menu.tile.item_Slot_Objs[{item}]; frames 30; " +
+            Taps(x, y - 3) + "tap ui.gameplay.toolbar.button_Eraser_Obj; " + Taps(x, y + 1, y + 1, y, y, y - 1, y - 2) + "frames 60; screen"));
+        return int.Parse(System.Text.RegularExpressions.Regex.Match(s[0], $"label {x},(\\d+)").Groups[1].Value);
+    }
+
+    [Fact]
+    public void The_Player_Stands_On_A_Solid_Brick()
+    {
+        int x, y;
+        using (Host_Run run = Copy(out x, out y))
+        {
+            Assert.Equal(y - 2, Fall_Onto_Brick(run, x, y, 2));
+            Assert.Contains($"{x - 1},{y - 3},2,1", run.File_Text("Save", "Creation", "World", "0", "Area___Village_Brick_Standard_Brown_B_Solid.txt"));
+        }
+    }
+
+    [Fact]
+    public void A_Platform_Catches_A_Falling_Player()
+    {
+        int x, y;
+        using (Host_Run run = Copy(out x, out y))
+        {
+            Assert.Equal(y - 2, Fall_Onto_Brick(run, x, y, 0));
+            Assert.Contains($"{x - 1},{y - 3},2,1", Bricks(run));
+        }
+    }
 }
