@@ -42,7 +42,7 @@ public class Init__Database : MyBehaviour {
 	/// </summary>
 	private int								step_Init = -1;
 
-	private System.Action[]					image_Progresses;
+	private Init__Db__Image__Reader[]		image_Readers;
 
 	public _Progress _progress = new _Progress();
 	public class _Progress {
@@ -211,38 +211,25 @@ public class Init__Database : MyBehaviour {
 		Part(ref image._foot_Sprite);
 		Part(ref image._plus_Sprite);
 
-		image._head_Sprite.image = image;
-		image._neck_Sprite.image = image;
-		image._body_Pivot.image = image;
-		image._body_Upper_Sprite.image = image;
-		image._body_Lower_Sprite.image = image;
-		image._body_Back_Sprite.image = image;
-		image._arm_Pivot.image = image;
-		image._arm_Sprite.image = image;
-		image._hand_Sprite.image = image;
-		image._leg_Pivot.image = image;
-		image._leg_Sprite.image = image;
-		image._foot_Pivot.image = image;
-		image._foot_Sprite.image = image;
-		image._plus_Sprite.image = image;
-
 		// One table a reader, read in this order; Init__Db__Image.id walks through them.
-		image_Progresses = new System.Action[] {
-			image._head_Sprite.Progress,
-			image._neck_Sprite.Progress,
-			image._body_Pivot.Progress,
-			image._body_Upper_Sprite.Progress,
-			image._body_Lower_Sprite.Progress,
-			image._body_Back_Sprite.Progress,
-			image._arm_Pivot.Progress,
-			image._arm_Sprite.Progress,
-			image._hand_Sprite.Progress,
-			image._leg_Pivot.Progress,
-			image._leg_Sprite.Progress,
-			image._foot_Pivot.Progress,
-			image._foot_Sprite.Progress,
-			image._plus_Sprite.Progress
+		image_Readers = new Init__Db__Image__Reader[] {
+			image._head_Sprite,
+			image._neck_Sprite,
+			image._body_Pivot,
+			image._body_Upper_Sprite,
+			image._body_Lower_Sprite,
+			image._body_Back_Sprite,
+			image._arm_Pivot,
+			image._arm_Sprite,
+			image._hand_Sprite,
+			image._leg_Pivot,
+			image._leg_Sprite,
+			image._foot_Pivot,
+			image._foot_Sprite,
+			image._plus_Sprite
 		};
+
+		for (int i = 0; i < image_Readers.Length; i++)	image_Readers[i].image = image;
 	}
 
 	private static void Part<T> (ref T A) where T : class, new() {
@@ -518,22 +505,9 @@ public class Init__Database : MyBehaviour {
 
 			image.Init();
 
-			image._head_Sprite.Init();
-			image._neck_Sprite.Init();
-			image._body_Pivot.Init();
-			image._body_Upper_Sprite.Init();
-			image._body_Lower_Sprite.Init();
-			image._body_Back_Sprite.Init();
-			image._arm_Pivot.Init();
-			image._arm_Sprite.Init();
-			image._hand_Sprite.Init();
-			image._leg_Pivot.Init();
-			image._leg_Sprite.Init();
-			image._foot_Pivot.Init();
-			image._foot_Sprite.Init();
-			image._plus_Sprite.Init();
+			for (int i = 0; i < image_Readers.Length; i++)	image_Readers[i].Init();
 
-			Set(ref image.db_Number, image_Progresses.Length);
+			Set(ref image.db_Number, image_Readers.Length);
 
 			image.Progress_Start();
 		}
@@ -566,7 +540,7 @@ public class Init__Database : MyBehaviour {
 
 	private void Step__Progress () {
 
-		if (step == _step.image)							image_Progresses[image.id]();
+		if (step == _step.image)							image_Readers[image.id].Progress();
 		else if (step == _step.tile)						tile.Progress();
 		else if (step == _step.dressing.face)				face.Progress();
 		else if (step == _step.dressing.head)				head.Progress();

@@ -1,16 +1,11 @@
 /// <summary>
 /// Reads the arm sprite table into _Image.arm_Sprites[id, pose]: for the right, then the left arm, the
 /// upper and lower arm sprites, one a depth (_Image._depth), and the sleeve sprite.
-/// Init numbers the ids and makes every entry; Progress then reads the table, one row a pose
-/// (_Image.state order, a name cell first), one block of columns an id.
+/// Init numbers the ids and makes every entry; Progress then reads the table (Init__Db__Image__Reader).
 /// </summary>
-public class Init__Db__Image__Arm_Sprite : MyBehaviour {
+public class Init__Db__Image__Arm_Sprite : Init__Db__Image__Reader<_Image.Arm_Sprites, Init__Db__Image__Arm_Sprite._Column> {
 
-	public Init__Db__Image		image;
-
-	private _Column[]			_columns;
-
-	private class _Column {
+	public class _Column {
 		public _Side	right = new _Side();
 		public _Side	left = new _Side();
 
@@ -21,15 +16,11 @@ public class Init__Db__Image__Arm_Sprite : MyBehaviour {
 		}
 	}
 
-	public void Init () {
+	public override void Init () {
 
 		Id_();
-		Column_();
 
-		_Image.arm_Sprites = new _Image.Arm_Sprites[_Image.arm_Sprite.id.number, _Image.state.number];
-
-		for (int i = 0; i < _Image.arm_Sprite.id.number; i++)
-			for (int s = 0; s < _Image.state.number; s++)	_Image.arm_Sprites[i, s] = new _Image.Arm_Sprites();
+		_Image.arm_Sprites = Init_(_Image.arm_Sprite.id.number);
 	}
 
 	private void Id_ () {
@@ -40,56 +31,21 @@ public class Init__Db__Image__Arm_Sprite : MyBehaviour {
 		Order(ref i, ref _Image.arm_Sprite.id.number);
 	}
 
-	/// <summary>
-	/// The first column names the pose; each id then takes one block, in id order.
-	/// </summary>
-	private void Column_ () {
+	protected override void Column__Id (ref int I, _Column Column) {
 
-		int	i = 0;
-
-		_columns = new _Column[_Image.arm_Sprite.id.number];
-
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_columns[c] = new _Column();
-
-			Column__Side(ref i, _columns[c].right);
-			Column__Side(ref i, _columns[c].left);
-		}
+		Column__Side(ref I, Column.right);
+		Column__Side(ref I, Column.left);
 	}
 
-	public void Progress () {
+	public override void Progress () {
 
-		if (image.progress_Step == image._progress_Step.read) {
-
-			image.Progress_Database_Read(image.db._path.image.arm_Sprite, image.db._headline.image);
-
-			return;
-		}
-
-		int	start = image.db.progress;
-
-		for (int Line = start; Line < start + image.db._progress.per_Frame; Line++) {
-
-			Progress_(Line);
-
-			if (image.Progress_Check_Length())	return;
-		}
+		Progress_(image.db._path.image.arm_Sprite);
 	}
 
-	/// <summary>
-	/// Row Line holds pose Line of every id.
-	/// </summary>
-	private void Progress_ (int Line) {
+	protected override void Progress__Id (_Image.Arm_Sprites A, int Line, _Column Column) {
 
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_Image.Arm_Sprites	a = _Image.arm_Sprites[c, Line];
-			_Column	k = _columns[c];
-
-			Progress__Side(a.right, Line, k.right);
-			Progress__Side(a.left, Line, k.left);
-		}
+		Progress__Side(A.right, Line, Column.right);
+		Progress__Side(A.left, Line, Column.left);
 	}
 
 	private void Column__Side (ref int I, _Column._Side Column) {

@@ -1,29 +1,20 @@
 /// <summary>
 /// Reads the lower body sprite table into _Image.body_Lower_Sprites[id, pose]: depth and sprite. The
 /// body table names these ids.
-/// Init numbers the ids and makes every entry; Progress then reads the table, one row a pose
-/// (_Image.state order, a name cell first), one block of columns an id.
+/// Init numbers the ids and makes every entry; Progress then reads the table (Init__Db__Image__Reader).
 /// </summary>
-public class Init__Db__Image__Body_Lower_Sprite : MyBehaviour {
+public class Init__Db__Image__Body_Lower_Sprite : Init__Db__Image__Reader<_Image.Body_Lower_Sprites, Init__Db__Image__Body_Lower_Sprite._Column> {
 
-	public Init__Db__Image		image;
-
-	private _Column[]			_columns;
-
-	private class _Column {
+	public class _Column {
 		public int		depth;
 		public int[]	sprite;
 	}
 
-	public void Init () {
+	public override void Init () {
 
 		Id_();
-		Column_();
 
-		_Image.body_Lower_Sprites = new _Image.Body_Lower_Sprites[_Image.body_Lower_Sprite.id.number, _Image.state.number];
-
-		for (int i = 0; i < _Image.body_Lower_Sprite.id.number; i++)
-			for (int s = 0; s < _Image.state.number; s++)	_Image.body_Lower_Sprites[i, s] = new _Image.Body_Lower_Sprites();
+		_Image.body_Lower_Sprites = Init_(_Image.body_Lower_Sprite.id.number);
 	}
 
 	private void Id_ () {
@@ -46,57 +37,22 @@ public class Init__Db__Image__Body_Lower_Sprite : MyBehaviour {
 		Order(ref i, ref _Image.body_Lower_Sprite.id.number);
 	}
 
-	/// <summary>
-	/// The first column names the pose; each id then takes one block, in id order.
-	/// </summary>
-	private void Column_ () {
+	protected override void Column__Id (ref int I, _Column Column) {
 
-		int	i = 0;
-
-		_columns = new _Column[_Image.body_Lower_Sprite.id.number];
-
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_columns[c] = new _Column();
-
-			Order(ref i, ref _columns[c].depth);
-			image.Column_Sprites(ref i, ref _columns[c].sprite);
-		}
+		Order(ref I, ref Column.depth);
+		image.Column_Sprites(ref I, ref Column.sprite);
 	}
 
-	public void Progress () {
+	public override void Progress () {
 
-		if (image.progress_Step == image._progress_Step.read) {
-
-			image.Progress_Database_Read(image.db._path.image.body_Lower_Sprite, image.db._headline.image);
-
-			return;
-		}
-
-		int	start = image.db.progress;
-
-		for (int Line = start; Line < start + image.db._progress.per_Frame; Line++) {
-
-			Progress_(Line);
-
-			if (image.Progress_Check_Length())	return;
-		}
+		Progress_(image.db._path.image.body_Lower_Sprite);
 	}
 
-	/// <summary>
-	/// Row Line holds pose Line of every id.
-	/// </summary>
-	private void Progress_ (int Line) {
+	protected override void Progress__Id (_Image.Body_Lower_Sprites A, int Line, _Column Column) {
 
 		string[]	row = image.db.db[Line];
 
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_Image.Body_Lower_Sprites	a = _Image.body_Lower_Sprites[c, Line];
-			_Column	k = _columns[c];
-
-			image.db.Int_Set(ref a.depth, row[k.depth]);
-			image.Sprite_Set(ref a.sprite, Line, k.sprite);
-		}
+		image.db.Int_Set(ref A.depth, row[Column.depth]);
+		image.Sprite_Set(ref A.sprite, Line, Column.sprite);
 	}
 }

@@ -1,16 +1,11 @@
 /// <summary>
 /// Reads the body pivot table into _Image.body_Pivots[id, pose]: the upper, middle and lower body
 /// pivots and the head, neck, arm and leg pivot positions.
-/// Init numbers the ids and makes every entry; Progress then reads the table, one row a pose
-/// (_Image.state order, a name cell first), one block of columns an id.
+/// Init numbers the ids and makes every entry; Progress then reads the table (Init__Db__Image__Reader).
 /// </summary>
-public class Init__Db__Image__Body_Pivot : MyBehaviour {
+public class Init__Db__Image__Body_Pivot : Init__Db__Image__Reader<_Image.Body_Pivots, Init__Db__Image__Body_Pivot._Column> {
 
-	public Init__Db__Image		image;
-
-	private _Column[]			_columns;
-
-	private class _Column {
+	public class _Column {
 		public _Body	upper = new _Body();
 		public _Body	middle = new _Body();
 		public _Body	lower = new _Body();
@@ -28,20 +23,16 @@ public class Init__Db__Image__Body_Pivot : MyBehaviour {
 		}
 	}
 
-	private class _Vector {
+	public class _Vector {
 		public int		x;
 		public int		y;
 	}
 
-	public void Init () {
+	public override void Init () {
 
 		Id_();
-		Column_();
 
-		_Image.body_Pivots = new _Image.Body_Pivots[_Image.body_Pivot.id.number, _Image.state.number];
-
-		for (int i = 0; i < _Image.body_Pivot.id.number; i++)
-			for (int s = 0; s < _Image.state.number; s++)	_Image.body_Pivots[i, s] = new _Image.Body_Pivots();
+		_Image.body_Pivots = Init_(_Image.body_Pivot.id.number);
 	}
 
 	private void Id_ () {
@@ -52,70 +43,35 @@ public class Init__Db__Image__Body_Pivot : MyBehaviour {
 		Order(ref i, ref _Image.body_Pivot.id.number);
 	}
 
-	/// <summary>
-	/// The first column names the pose; each id then takes one block, in id order.
-	/// </summary>
-	private void Column_ () {
+	protected override void Column__Id (ref int I, _Column Column) {
 
-		int	i = 0;
-
-		_columns = new _Column[_Image.body_Pivot.id.number];
-
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_columns[c] = new _Column();
-
-			Column__Body(ref i, _columns[c].upper);
-			Column__Body(ref i, _columns[c].middle);
-			Column__Body(ref i, _columns[c].lower);
-			Column__Vector(ref i, _columns[c].head);
-			Column__Vector(ref i, _columns[c].neck);
-			Column__Vector(ref i, _columns[c].arm_Right);
-			Column__Vector(ref i, _columns[c].arm_Left);
-			Column__Vector(ref i, _columns[c].leg_Right);
-			Column__Vector(ref i, _columns[c].leg_Left);
-		}
+		Column__Body(ref I, Column.upper);
+		Column__Body(ref I, Column.middle);
+		Column__Body(ref I, Column.lower);
+		Column__Vector(ref I, Column.head);
+		Column__Vector(ref I, Column.neck);
+		Column__Vector(ref I, Column.arm_Right);
+		Column__Vector(ref I, Column.arm_Left);
+		Column__Vector(ref I, Column.leg_Right);
+		Column__Vector(ref I, Column.leg_Left);
 	}
 
-	public void Progress () {
+	public override void Progress () {
 
-		if (image.progress_Step == image._progress_Step.read) {
-
-			image.Progress_Database_Read(image.db._path.image.body_Pivot, image.db._headline.image);
-
-			return;
-		}
-
-		int	start = image.db.progress;
-
-		for (int Line = start; Line < start + image.db._progress.per_Frame; Line++) {
-
-			Progress_(Line);
-
-			if (image.Progress_Check_Length())	return;
-		}
+		Progress_(image.db._path.image.body_Pivot);
 	}
 
-	/// <summary>
-	/// Row Line holds pose Line of every id.
-	/// </summary>
-	private void Progress_ (int Line) {
+	protected override void Progress__Id (_Image.Body_Pivots A, int Line, _Column Column) {
 
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_Image.Body_Pivots	a = _Image.body_Pivots[c, Line];
-			_Column	k = _columns[c];
-
-			Progress__Body(a.body.upper, Line, k.upper);
-			Progress__Body(a.body.middle, Line, k.middle);
-			Progress__Body(a.body.lower, Line, k.lower);
-			image.db.Vector2_Set(ref a.head.pivot.position, Line, k.head.x, k.head.y);
-			image.db.Vector2_Set(ref a.neck.pivot.position, Line, k.neck.x, k.neck.y);
-			image.db.Vector2_Set(ref a.arm.right.pivot.position, Line, k.arm_Right.x, k.arm_Right.y);
-			image.db.Vector2_Set(ref a.arm.left.pivot.position, Line, k.arm_Left.x, k.arm_Left.y);
-			image.db.Vector2_Set(ref a.leg.right.pivot.position, Line, k.leg_Right.x, k.leg_Right.y);
-			image.db.Vector2_Set(ref a.leg.left.pivot.position, Line, k.leg_Left.x, k.leg_Left.y);
-		}
+		Progress__Body(A.body.upper, Line, Column.upper);
+		Progress__Body(A.body.middle, Line, Column.middle);
+		Progress__Body(A.body.lower, Line, Column.lower);
+		image.db.Vector2_Set(ref A.head.pivot.position, Line, Column.head.x, Column.head.y);
+		image.db.Vector2_Set(ref A.neck.pivot.position, Line, Column.neck.x, Column.neck.y);
+		image.db.Vector2_Set(ref A.arm.right.pivot.position, Line, Column.arm_Right.x, Column.arm_Right.y);
+		image.db.Vector2_Set(ref A.arm.left.pivot.position, Line, Column.arm_Left.x, Column.arm_Left.y);
+		image.db.Vector2_Set(ref A.leg.right.pivot.position, Line, Column.leg_Right.x, Column.leg_Right.y);
+		image.db.Vector2_Set(ref A.leg.left.pivot.position, Line, Column.leg_Left.x, Column.leg_Left.y);
 	}
 
 	private void Column__Body (ref int I, _Column._Body Column) {

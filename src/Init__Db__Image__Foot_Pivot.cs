@@ -1,31 +1,22 @@
 /// <summary>
 /// Reads the foot pivot table into _Image.foot_Pivots[id, pose]: for the right, then the left foot, the
 /// lower and upper pivot angles.
-/// Init numbers the ids and makes every entry; Progress then reads the table, one row a pose
-/// (_Image.state order, a name cell first), one block of columns an id.
+/// Init numbers the ids and makes every entry; Progress then reads the table (Init__Db__Image__Reader).
 /// </summary>
-public class Init__Db__Image__Foot_Pivot : MyBehaviour {
+public class Init__Db__Image__Foot_Pivot : Init__Db__Image__Reader<_Image.Foot_Pivots, Init__Db__Image__Foot_Pivot._Column> {
 
-	public Init__Db__Image		image;
-
-	private _Column[]			_columns;
-
-	private class _Column {
+	public class _Column {
 		public int		right_Lower;
 		public int		right_Upper;
 		public int		left_Lower;
 		public int		left_Upper;
 	}
 
-	public void Init () {
+	public override void Init () {
 
 		Id_();
-		Column_();
 
-		_Image.foot_Pivots = new _Image.Foot_Pivots[_Image.foot_Pivot.id.number, _Image.state.number];
-
-		for (int i = 0; i < _Image.foot_Pivot.id.number; i++)
-			for (int s = 0; s < _Image.state.number; s++)	_Image.foot_Pivots[i, s] = new _Image.Foot_Pivots();
+		_Image.foot_Pivots = Init_(_Image.foot_Pivot.id.number);
 	}
 
 	private void Id_ () {
@@ -36,61 +27,26 @@ public class Init__Db__Image__Foot_Pivot : MyBehaviour {
 		Order(ref i, ref _Image.foot_Pivot.id.number);
 	}
 
-	/// <summary>
-	/// The first column names the pose; each id then takes one block, in id order.
-	/// </summary>
-	private void Column_ () {
+	protected override void Column__Id (ref int I, _Column Column) {
 
-		int	i = 0;
-
-		_columns = new _Column[_Image.foot_Pivot.id.number];
-
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_columns[c] = new _Column();
-
-			Order(ref i, ref _columns[c].right_Lower);
-			Order(ref i, ref _columns[c].right_Upper);
-			Order(ref i, ref _columns[c].left_Lower);
-			Order(ref i, ref _columns[c].left_Upper);
-		}
+		Order(ref I, ref Column.right_Lower);
+		Order(ref I, ref Column.right_Upper);
+		Order(ref I, ref Column.left_Lower);
+		Order(ref I, ref Column.left_Upper);
 	}
 
-	public void Progress () {
+	public override void Progress () {
 
-		if (image.progress_Step == image._progress_Step.read) {
-
-			image.Progress_Database_Read(image.db._path.image.foot_Pivot, image.db._headline.image);
-
-			return;
-		}
-
-		int	start = image.db.progress;
-
-		for (int Line = start; Line < start + image.db._progress.per_Frame; Line++) {
-
-			Progress_(Line);
-
-			if (image.Progress_Check_Length())	return;
-		}
+		Progress_(image.db._path.image.foot_Pivot);
 	}
 
-	/// <summary>
-	/// Row Line holds pose Line of every id.
-	/// </summary>
-	private void Progress_ (int Line) {
+	protected override void Progress__Id (_Image.Foot_Pivots A, int Line, _Column Column) {
 
 		string[]	row = image.db.db[Line];
 
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_Image.Foot_Pivots	a = _Image.foot_Pivots[c, Line];
-			_Column	k = _columns[c];
-
-			image.db.Float_Set(ref a.right.lower.pivot.angle, row[k.right_Lower]);
-			image.db.Float_Set(ref a.right.upper.pivot.angle, row[k.right_Upper]);
-			image.db.Float_Set(ref a.left.lower.pivot.angle, row[k.left_Lower]);
-			image.db.Float_Set(ref a.left.upper.pivot.angle, row[k.left_Upper]);
-		}
+		image.db.Float_Set(ref A.right.lower.pivot.angle, row[Column.right_Lower]);
+		image.db.Float_Set(ref A.right.upper.pivot.angle, row[Column.right_Upper]);
+		image.db.Float_Set(ref A.left.lower.pivot.angle, row[Column.left_Lower]);
+		image.db.Float_Set(ref A.left.upper.pivot.angle, row[Column.left_Upper]);
 	}
 }

@@ -1,31 +1,22 @@
 /// <summary>
 /// Reads the foot sprite table into _Image.foot_Sprites[id, pose]: for the right, then the left foot,
 /// the lower and upper sprites. The body table names these ids.
-/// Init numbers the ids and makes every entry; Progress then reads the table, one row a pose
-/// (_Image.state order, a name cell first), one block of columns an id.
+/// Init numbers the ids and makes every entry; Progress then reads the table (Init__Db__Image__Reader).
 /// </summary>
-public class Init__Db__Image__Foot_Sprite : MyBehaviour {
+public class Init__Db__Image__Foot_Sprite : Init__Db__Image__Reader<_Image.Foot_Sprites, Init__Db__Image__Foot_Sprite._Column> {
 
-	public Init__Db__Image		image;
-
-	private _Column[]			_columns;
-
-	private class _Column {
+	public class _Column {
 		public int[]	right_Lower;
 		public int[]	right_Upper;
 		public int[]	left_Lower;
 		public int[]	left_Upper;
 	}
 
-	public void Init () {
+	public override void Init () {
 
 		Id_();
-		Column_();
 
-		_Image.foot_Sprites = new _Image.Foot_Sprites[_Image.foot_Sprite.id.number, _Image.state.number];
-
-		for (int i = 0; i < _Image.foot_Sprite.id.number; i++)
-			for (int s = 0; s < _Image.state.number; s++)	_Image.foot_Sprites[i, s] = new _Image.Foot_Sprites();
+		_Image.foot_Sprites = Init_(_Image.foot_Sprite.id.number);
 	}
 
 	private void Id_ () {
@@ -39,59 +30,24 @@ public class Init__Db__Image__Foot_Sprite : MyBehaviour {
 		Order(ref i, ref _Image.foot_Sprite.id.number);
 	}
 
-	/// <summary>
-	/// The first column names the pose; each id then takes one block, in id order.
-	/// </summary>
-	private void Column_ () {
+	protected override void Column__Id (ref int I, _Column Column) {
 
-		int	i = 0;
-
-		_columns = new _Column[_Image.foot_Sprite.id.number];
-
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_columns[c] = new _Column();
-
-			image.Column_Sprites(ref i, ref _columns[c].right_Lower);
-			image.Column_Sprites(ref i, ref _columns[c].right_Upper);
-			image.Column_Sprites(ref i, ref _columns[c].left_Lower);
-			image.Column_Sprites(ref i, ref _columns[c].left_Upper);
-		}
+		image.Column_Sprites(ref I, ref Column.right_Lower);
+		image.Column_Sprites(ref I, ref Column.right_Upper);
+		image.Column_Sprites(ref I, ref Column.left_Lower);
+		image.Column_Sprites(ref I, ref Column.left_Upper);
 	}
 
-	public void Progress () {
+	public override void Progress () {
 
-		if (image.progress_Step == image._progress_Step.read) {
-
-			image.Progress_Database_Read(image.db._path.image.foot_Sprite, image.db._headline.image);
-
-			return;
-		}
-
-		int	start = image.db.progress;
-
-		for (int Line = start; Line < start + image.db._progress.per_Frame; Line++) {
-
-			Progress_(Line);
-
-			if (image.Progress_Check_Length())	return;
-		}
+		Progress_(image.db._path.image.foot_Sprite);
 	}
 
-	/// <summary>
-	/// Row Line holds pose Line of every id.
-	/// </summary>
-	private void Progress_ (int Line) {
+	protected override void Progress__Id (_Image.Foot_Sprites A, int Line, _Column Column) {
 
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_Image.Foot_Sprites	a = _Image.foot_Sprites[c, Line];
-			_Column	k = _columns[c];
-
-			image.Sprite_Set(ref a.right.lower, Line, k.right_Lower);
-			image.Sprite_Set(ref a.right.upper, Line, k.right_Upper);
-			image.Sprite_Set(ref a.left.lower, Line, k.left_Lower);
-			image.Sprite_Set(ref a.left.upper, Line, k.left_Upper);
-		}
+		image.Sprite_Set(ref A.right.lower, Line, Column.right_Lower);
+		image.Sprite_Set(ref A.right.upper, Line, Column.right_Upper);
+		image.Sprite_Set(ref A.left.lower, Line, Column.left_Lower);
+		image.Sprite_Set(ref A.left.upper, Line, Column.left_Upper);
 	}
 }

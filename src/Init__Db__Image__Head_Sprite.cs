@@ -1,30 +1,21 @@
 /// <summary>
 /// Reads the head pose table into _Image.head_Sprites[id, pose]: root and pivot angles and the offset.
-/// Init numbers the ids and makes every entry; Progress then reads the table, one row a pose
-/// (_Image.state order, a name cell first), one block of columns an id.
+/// Init numbers the ids and makes every entry; Progress then reads the table (Init__Db__Image__Reader).
 /// </summary>
-public class Init__Db__Image__Head_Sprite : MyBehaviour {
+public class Init__Db__Image__Head_Sprite : Init__Db__Image__Reader<_Image.Head_Sprites, Init__Db__Image__Head_Sprite._Column> {
 
-	public Init__Db__Image		image;
-
-	private _Column[]			_columns;
-
-	private class _Column {
+	public class _Column {
 		public int		root_Angle;
 		public int		pivot_Angle;
 		public int		offset_X;
 		public int		offset_Y;
 	}
 
-	public void Init () {
+	public override void Init () {
 
 		Id_();
-		Column_();
 
-		_Image.head_Sprites = new _Image.Head_Sprites[_Image.head_Sprite.id.number, _Image.state.number];
-
-		for (int i = 0; i < _Image.head_Sprite.id.number; i++)
-			for (int s = 0; s < _Image.state.number; s++)	_Image.head_Sprites[i, s] = new _Image.Head_Sprites();
+		_Image.head_Sprites = Init_(_Image.head_Sprite.id.number);
 	}
 
 	private void Id_ () {
@@ -35,60 +26,25 @@ public class Init__Db__Image__Head_Sprite : MyBehaviour {
 		Order(ref i, ref _Image.head_Sprite.id.number);
 	}
 
-	/// <summary>
-	/// The first column names the pose; each id then takes one block, in id order.
-	/// </summary>
-	private void Column_ () {
+	protected override void Column__Id (ref int I, _Column Column) {
 
-		int	i = 0;
-
-		_columns = new _Column[_Image.head_Sprite.id.number];
-
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_columns[c] = new _Column();
-
-			Order(ref i, ref _columns[c].root_Angle);
-			Order(ref i, ref _columns[c].pivot_Angle);
-			Order(ref i, ref _columns[c].offset_X);
-			Order(ref i, ref _columns[c].offset_Y);
-		}
+		Order(ref I, ref Column.root_Angle);
+		Order(ref I, ref Column.pivot_Angle);
+		Order(ref I, ref Column.offset_X);
+		Order(ref I, ref Column.offset_Y);
 	}
 
-	public void Progress () {
+	public override void Progress () {
 
-		if (image.progress_Step == image._progress_Step.read) {
-
-			image.Progress_Database_Read(image.db._path.image.head_Sprite, image.db._headline.image);
-
-			return;
-		}
-
-		int	start = image.db.progress;
-
-		for (int Line = start; Line < start + image.db._progress.per_Frame; Line++) {
-
-			Progress_(Line);
-
-			if (image.Progress_Check_Length())	return;
-		}
+		Progress_(image.db._path.image.head_Sprite);
 	}
 
-	/// <summary>
-	/// Row Line holds pose Line of every id.
-	/// </summary>
-	private void Progress_ (int Line) {
+	protected override void Progress__Id (_Image.Head_Sprites A, int Line, _Column Column) {
 
 		string[]	row = image.db.db[Line];
 
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_Image.Head_Sprites	a = _Image.head_Sprites[c, Line];
-			_Column	k = _columns[c];
-
-			image.db.Float_Set(ref a.root.angle, row[k.root_Angle]);
-			image.db.Float_Set(ref a.pivot.angle, row[k.pivot_Angle]);
-			image.db.Vector2_Set(ref a.offset, Line, k.offset_X, k.offset_Y);
-		}
+		image.db.Float_Set(ref A.root.angle, row[Column.root_Angle]);
+		image.db.Float_Set(ref A.pivot.angle, row[Column.pivot_Angle]);
+		image.db.Vector2_Set(ref A.offset, Line, Column.offset_X, Column.offset_Y);
 	}
 }

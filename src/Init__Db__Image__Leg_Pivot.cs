@@ -1,16 +1,11 @@
 /// <summary>
 /// Reads the leg pivot table into _Image.leg_Pivots[id, pose]: the legs' pivot position, then for the
 /// right and the left leg the upper and lower sprite offsets and pivots and the foot pivot.
-/// Init numbers the ids and makes every entry; Progress then reads the table, one row a pose
-/// (_Image.state order, a name cell first), one block of columns an id.
+/// Init numbers the ids and makes every entry; Progress then reads the table (Init__Db__Image__Reader).
 /// </summary>
-public class Init__Db__Image__Leg_Pivot : MyBehaviour {
+public class Init__Db__Image__Leg_Pivot : Init__Db__Image__Reader<_Image.Leg_Pivots, Init__Db__Image__Leg_Pivot._Column> {
 
-	public Init__Db__Image		image;
-
-	private _Column[]			_columns;
-
-	private class _Column {
+	public class _Column {
 		public int		position_X;
 		public int		position_Y;
 		public _Side	right = new _Side();
@@ -31,15 +26,11 @@ public class Init__Db__Image__Leg_Pivot : MyBehaviour {
 		}
 	}
 
-	public void Init () {
+	public override void Init () {
 
 		Id_();
-		Column_();
 
-		_Image.leg_Pivots = new _Image.Leg_Pivots[_Image.leg_Pivot.id.number, _Image.state.number];
-
-		for (int i = 0; i < _Image.leg_Pivot.id.number; i++)
-			for (int s = 0; s < _Image.state.number; s++)	_Image.leg_Pivots[i, s] = new _Image.Leg_Pivots();
+		_Image.leg_Pivots = Init_(_Image.leg_Pivot.id.number);
 	}
 
 	private void Id_ () {
@@ -50,59 +41,24 @@ public class Init__Db__Image__Leg_Pivot : MyBehaviour {
 		Order(ref i, ref _Image.leg_Pivot.id.number);
 	}
 
-	/// <summary>
-	/// The first column names the pose; each id then takes one block, in id order.
-	/// </summary>
-	private void Column_ () {
+	protected override void Column__Id (ref int I, _Column Column) {
 
-		int	i = 0;
-
-		_columns = new _Column[_Image.leg_Pivot.id.number];
-
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_columns[c] = new _Column();
-
-			Order(ref i, ref _columns[c].position_X);
-			Order(ref i, ref _columns[c].position_Y);
-			Column__Side(ref i, _columns[c].right);
-			Column__Side(ref i, _columns[c].left);
-		}
+		Order(ref I, ref Column.position_X);
+		Order(ref I, ref Column.position_Y);
+		Column__Side(ref I, Column.right);
+		Column__Side(ref I, Column.left);
 	}
 
-	public void Progress () {
+	public override void Progress () {
 
-		if (image.progress_Step == image._progress_Step.read) {
-
-			image.Progress_Database_Read(image.db._path.image.leg_Pivot, image.db._headline.image);
-
-			return;
-		}
-
-		int	start = image.db.progress;
-
-		for (int Line = start; Line < start + image.db._progress.per_Frame; Line++) {
-
-			Progress_(Line);
-
-			if (image.Progress_Check_Length())	return;
-		}
+		Progress_(image.db._path.image.leg_Pivot);
 	}
 
-	/// <summary>
-	/// Row Line holds pose Line of every id.
-	/// </summary>
-	private void Progress_ (int Line) {
+	protected override void Progress__Id (_Image.Leg_Pivots A, int Line, _Column Column) {
 
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_Image.Leg_Pivots	a = _Image.leg_Pivots[c, Line];
-			_Column	k = _columns[c];
-
-			image.db.Vector2_Set(ref a.pivot.position, Line, k.position_X, k.position_Y);
-			Progress__Side(a.right, Line, k.right);
-			Progress__Side(a.left, Line, k.left);
-		}
+		image.db.Vector2_Set(ref A.pivot.position, Line, Column.position_X, Column.position_Y);
+		Progress__Side(A.right, Line, Column.right);
+		Progress__Side(A.left, Line, Column.left);
 	}
 
 	private void Column__Side (ref int I, _Column._Side Column) {

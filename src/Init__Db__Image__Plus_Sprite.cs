@@ -1,16 +1,11 @@
 /// <summary>
 /// Reads the plus sprite table into _Image.plus_Sprites[id, pose]: the body part (pivot, sprite,
 /// colour), then for the right and the left hand the depth, pivot angle, sprite and colour.
-/// Init numbers the ids and makes every entry; Progress then reads the table, one row a pose
-/// (_Image.state order, a name cell first), one block of columns an id.
+/// Init numbers the ids and makes every entry; Progress then reads the table (Init__Db__Image__Reader).
 /// </summary>
-public class Init__Db__Image__Plus_Sprite : MyBehaviour {
+public class Init__Db__Image__Plus_Sprite : Init__Db__Image__Reader<_Image.Plus_Sprites, Init__Db__Image__Plus_Sprite._Column> {
 
-	public Init__Db__Image		image;
-
-	private _Column[]			_columns;
-
-	private class _Column {
+	public class _Column {
 		public int		body_Angle;
 		public int		body_Position_X;
 		public int		body_Position_Y;
@@ -27,15 +22,11 @@ public class Init__Db__Image__Plus_Sprite : MyBehaviour {
 		}
 	}
 
-	public void Init () {
+	public override void Init () {
 
 		Id_();
-		Column_();
 
-		_Image.plus_Sprites = new _Image.Plus_Sprites[_Image.plus_Sprite.id.number, _Image.state.number];
-
-		for (int i = 0; i < _Image.plus_Sprite.id.number; i++)
-			for (int s = 0; s < _Image.state.number; s++)	_Image.plus_Sprites[i, s] = new _Image.Plus_Sprites();
+		_Image.plus_Sprites = Init_(_Image.plus_Sprite.id.number);
 	}
 
 	private void Id_ () {
@@ -46,67 +37,32 @@ public class Init__Db__Image__Plus_Sprite : MyBehaviour {
 		Order(ref i, ref _Image.plus_Sprite.id.number);
 	}
 
-	/// <summary>
-	/// The first column names the pose; each id then takes one block, in id order.
-	/// </summary>
-	private void Column_ () {
+	protected override void Column__Id (ref int I, _Column Column) {
 
-		int	i = 0;
-
-		_columns = new _Column[_Image.plus_Sprite.id.number];
-
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_columns[c] = new _Column();
-
-			Order(ref i, ref _columns[c].body_Angle);
-			Order(ref i, ref _columns[c].body_Position_X);
-			Order(ref i, ref _columns[c].body_Position_Y);
-			image.Column_Sprites(ref i, ref _columns[c].body_Sprite);
-			Order(ref i, ref _columns[c].body_Color);
-			Column__Hand(ref i, _columns[c].right);
-			Column__Hand(ref i, _columns[c].left);
-		}
+		Order(ref I, ref Column.body_Angle);
+		Order(ref I, ref Column.body_Position_X);
+		Order(ref I, ref Column.body_Position_Y);
+		image.Column_Sprites(ref I, ref Column.body_Sprite);
+		Order(ref I, ref Column.body_Color);
+		Column__Hand(ref I, Column.right);
+		Column__Hand(ref I, Column.left);
 	}
 
-	public void Progress () {
+	public override void Progress () {
 
-		if (image.progress_Step == image._progress_Step.read) {
-
-			image.Progress_Database_Read(image.db._path.image.plus_Sprite, image.db._headline.image);
-
-			return;
-		}
-
-		int	start = image.db.progress;
-
-		for (int Line = start; Line < start + image.db._progress.per_Frame; Line++) {
-
-			Progress_(Line);
-
-			if (image.Progress_Check_Length())	return;
-		}
+		Progress_(image.db._path.image.plus_Sprite);
 	}
 
-	/// <summary>
-	/// Row Line holds pose Line of every id.
-	/// </summary>
-	private void Progress_ (int Line) {
+	protected override void Progress__Id (_Image.Plus_Sprites A, int Line, _Column Column) {
 
 		string[]	row = image.db.db[Line];
 
-		for (int c = 0; c < _columns.Length; c++) {
-
-			_Image.Plus_Sprites	a = _Image.plus_Sprites[c, Line];
-			_Column	k = _columns[c];
-
-			image.db.Float_Set(ref a.body.pivot.angle, row[k.body_Angle]);
-			image.db.Vector2_Set(ref a.body.pivot.position, Line, k.body_Position_X, k.body_Position_Y);
-			image.Sprite_Set(ref a.body.sprite, Line, k.body_Sprite);
-			image.db.Color_Set(ref a.body._color, row[k.body_Color]);
-			Progress__Hand(a.hand.right, Line, k.right);
-			Progress__Hand(a.hand.left, Line, k.left);
-		}
+		image.db.Float_Set(ref A.body.pivot.angle, row[Column.body_Angle]);
+		image.db.Vector2_Set(ref A.body.pivot.position, Line, Column.body_Position_X, Column.body_Position_Y);
+		image.Sprite_Set(ref A.body.sprite, Line, Column.body_Sprite);
+		image.db.Color_Set(ref A.body._color, row[Column.body_Color]);
+		Progress__Hand(A.hand.right, Line, Column.right);
+		Progress__Hand(A.hand.left, Line, Column.left);
 	}
 
 	private void Column__Hand (ref int I, _Column._Hand Column) {
