@@ -102,12 +102,7 @@ public class Network__Account__Add_Friend : MyBehaviour
 			search_Cls.Init();
 		}
 		mag.ui.message.Disable(_State.network.account.add_Friend.search.main, true);
-		mag.ui.menu.Enable(mag.ui.menu._id.account.add_Friend.search);
-		mag.ui.menu.Button_Close(mag.ui.menu._close.back);
-		mag.ui.menu.Title(_text.title);
-		mag.ui.menu.Page_Disable();
-		mag.ui.menu.Bottom_Disable();
-		Active(mag.ui.menu.item_Page_Root, false);
+		account.View__Menu(mag.ui.menu._id.account.add_Friend.search, _text.title);
 		Search__Refresh(string.Empty);
 		mag.sound.Tap();
 	}
@@ -231,12 +226,7 @@ public class Network__Account__Add_Friend : MyBehaviour
 		}
 		mag.ui.message.Disable(_State.network.account.add_Friend.submit.main, true);
 		mag.ui.gameplay.Enable(false);
-		mag.ui.menu.Enable(mag.ui.menu._id.account.add_Friend.submit);
-		mag.ui.menu.Button_Close(mag.ui.menu._close.back);
-		mag.ui.menu.Title(_text.title);
-		mag.ui.menu.Page_Disable();
-		mag.ui.menu.Bottom_Disable();
-		Active(mag.ui.menu.item_Page_Root, false);
+		account.View__Menu(mag.ui.menu._id.account.add_Friend.submit, _text.title);
 		Submit__Refresh();
 		mag.sound.Tap();
 	}
@@ -330,18 +320,13 @@ public class Network__Account__Add_Friend : MyBehaviour
 	void Detail(bool Is_From_Submit)
 	{
 		Set(ref detail_From_Submit, Is_From_Submit);
-		One(ref detail_Page);
 		Destory();
-		account.User_Detail__Menu(_State.network.account.add_Friend.detail, _text.detail);
-		account.User_Detail__Other(account.user_Select, detail_Page, false);
-		mag.sound.Tap();
+		account.User_Detail__Start(_State.network.account.add_Friend.detail, _text.detail, ref detail_Page);
 	}
 
 	public void Detail__Input__Page(int Toggle)
 	{
-		detail_Page += Toggle;
-		account.User_Detail__Other(account.user_Select, detail_Page, false);
-		mag.sound.Tap();
+		account.User_Detail__Page(ref detail_Page, Toggle);
 	}
 
 	public void Detail__Back()
@@ -437,16 +422,7 @@ public class Network__Account__Friend_Verify : MyBehaviour
 		List<Network__Account__Manager.___User> users = account.local.verifies;
 		Set(ref page, account.User_List__Menu(_State.network.account.friend_Verify.list, _text.title, page, users.Count));
 		mag.ui.gameplay.Enable(false);
-		account.User_List__Message(_text.none);
-		Network__Account__User_List__Prefab cls = account._user_List.cls;
-		for (int i = 0; i < cls.user__Roots.Length; i++)
-		{
-			int id = mag.ui.menu.Slot_To_Id(page, cls.user__Roots, i);
-			if (id < users.Count)
-			{
-				account.User_List__Set(i, users[id], account.DateTime__Text(users[id].date_Update), users[id].content, 0, false);
-			}
-		}
+		account.User_List__Rows(page, users, _text.none, (i, u) => account.User_List__Set(i, u, account.DateTime__Text(u.date_Update), u.content, 0, false));
 	}
 
 	IEnumerator List__Download_()
@@ -468,8 +444,7 @@ public class Network__Account__Friend_Verify : MyBehaviour
 
 	public void List__Back()
 	{
-		account.User_List__Destory();
-		account.main.Menu(false);
+		account.User_List__Back();
 	}
 
 	public void List__Input__Page(int Toggle)
@@ -481,11 +456,8 @@ public class Network__Account__Friend_Verify : MyBehaviour
 
 	public void List__Input__User(int Slot)
 	{
-		int id = mag.ui.menu.Slot_To_Id(page, account._user_List.cls.user__Roots, Slot);
-		if (id < account.local.verifies.Count)
+		if (account.User_List__Select(page, Slot, account.local.verifies))
 		{
-			account.user_Select = account.local.verifies[id];
-			account.User_List__Destory();
 			Verify();
 		}
 	}
@@ -501,12 +473,7 @@ public class Network__Account__Friend_Verify : MyBehaviour
 			verify_Cls.Init();
 		}
 		mag.ui.message.Disable(_State.network.account.friend_Verify.verify.main, true);
-		mag.ui.menu.Enable(mag.ui.menu._id.account.friend_Verify);
-		mag.ui.menu.Button_Close(mag.ui.menu._close.back);
-		mag.ui.menu.Title(_text.title);
-		mag.ui.menu.Page_Disable();
-		mag.ui.menu.Bottom_Disable();
-		Active(mag.ui.menu.item_Page_Root, false);
+		account.View__Menu(mag.ui.menu._id.account.friend_Verify, _text.title);
 		Network__Account__Manager.___User u = account.user_Select;
 		account.Board__Set(u, ref verify_Cls.portrait__Pivot, ref verify_Cls.portrait__Obj, ref verify_Cls.portrait__Cls, verify_Cls.name__Text__Objs, ref verify_Cls.name__Text__Labels, ref verify_Cls.name__Gender__Sprite, verify_Cls.boku_Id__Text__Objs, ref verify_Cls.boku_Id__Text__Labels);
 		Language_Set(verify_Cls.content__Text__Objs, ref verify_Cls.content__Text__Labels, u.content, @dynamic);
@@ -523,18 +490,13 @@ public class Network__Account__Friend_Verify : MyBehaviour
 
 	public void Verify__Input__Portrait()
 	{
-		One(ref detail_Page);
 		Destory();
-		account.User_Detail__Menu(_State.network.account.friend_Verify.detail, _text.detail);
-		account.User_Detail__Other(account.user_Select, detail_Page, false);
-		mag.sound.Tap();
+		account.User_Detail__Start(_State.network.account.friend_Verify.detail, _text.detail, ref detail_Page);
 	}
 
 	public void Detail__Input__Page(int Toggle)
 	{
-		detail_Page += Toggle;
-		account.User_Detail__Other(account.user_Select, detail_Page, false);
-		mag.sound.Tap();
+		account.User_Detail__Page(ref detail_Page, Toggle);
 	}
 
 	public void Detail__Back()
@@ -653,12 +615,7 @@ public class Network__Account__Friend_Verify : MyBehaviour
 			success_Cls.Init();
 		}
 		mag.ui.message.Disable(_State.network.account.friend_Verify.success, true);
-		mag.ui.menu.Enable(mag.ui.menu._id.account.friend_Verify_Success);
-		mag.ui.menu.Button_Close(mag.ui.menu._close.back);
-		mag.ui.menu.Title(_text.title);
-		mag.ui.menu.Page_Disable();
-		mag.ui.menu.Bottom_Disable();
-		Active(mag.ui.menu.item_Page_Root, false);
+		account.View__Menu(mag.ui.menu._id.account.friend_Verify_Success, _text.title);
 		Network__Account__Manager.___User u = account.user_Select;
 		account.Board__Set(u, ref success_Cls.portrait__Pivot, ref success_Cls.portrait__Obj, ref success_Cls.portrait__Cls, success_Cls.name__Text__Objs, ref success_Cls.name__Text__Labels, ref success_Cls.name__Gender__Sprite, success_Cls.boku_Id__Text__Objs, ref success_Cls.boku_Id__Text__Labels);
 		Language_Set(success_Cls.message__Text__Objs, ref success_Cls.message__Text__Labels, _text.success);
@@ -730,16 +687,7 @@ public class Network__Account__Friend_List : MyBehaviour
 	{
 		List<Network__Account__Manager.___User> users = account.local.friends;
 		Set(ref page, account.User_List__Menu(_State.network.account.friend.list, _text.title, page, users.Count));
-		account.User_List__Message(_text.none);
-		Network__Account__User_List__Prefab cls = account._user_List.cls;
-		for (int i = 0; i < cls.user__Roots.Length; i++)
-		{
-			int id = mag.ui.menu.Slot_To_Id(page, cls.user__Roots, i);
-			if (id < users.Count)
-			{
-				account.User_List__Set(i, users[id], account.Last_Online__Text(users[id].date_Last_Online), users[id].introduce, account.Message__Unread(users[id].boku_Id), false);
-			}
-		}
+		account.User_List__Rows(page, users, _text.none, (i, u) => account.User_List__Set(i, u, account.Last_Online__Text(u.date_Last_Online), u.introduce, account.Message__Unread(u.boku_Id), false));
 	}
 
 	IEnumerator Download_()
@@ -753,8 +701,7 @@ public class Network__Account__Friend_List : MyBehaviour
 
 	public void Back()
 	{
-		account.User_List__Destory();
-		account.main.Menu(false);
+		account.User_List__Back();
 	}
 
 	public void Input__Page(int Toggle)
@@ -766,11 +713,8 @@ public class Network__Account__Friend_List : MyBehaviour
 
 	public void Input__User(int Slot)
 	{
-		int id = mag.ui.menu.Slot_To_Id(page, account._user_List.cls.user__Roots, Slot);
-		if (id < account.local.friends.Count)
+		if (account.User_List__Select(page, Slot, account.local.friends))
 		{
-			account.user_Select = account.local.friends[id];
-			account.User_List__Destory();
 			account.friend_Profile.Main(account.friend_Profile._from.friend_List);
 		}
 	}
@@ -882,12 +826,7 @@ public class Network__Account__Friend_Profile : MyBehaviour
 			cls.Init();
 		}
 		mag.ui.message.Disable(State, true);
-		mag.ui.menu.Enable(mag.ui.menu._id.account.friend_Profile);
-		mag.ui.menu.Button_Close(mag.ui.menu._close.back);
-		mag.ui.menu.Title(_text.title);
-		mag.ui.menu.Page_Disable();
-		mag.ui.menu.Bottom_Disable();
-		Active(mag.ui.menu.item_Page_Root, false);
+		account.View__Menu(mag.ui.menu._id.account.friend_Profile, _text.title);
 		Network__Account__Manager.___User u = account.user_Select;
 		account.Board__Set(u, ref cls.portrait__Pivot, ref cls.portrait__Obj, ref cls.portrait__Cls, cls.name__Text__Objs, ref cls.name__Text__Labels, ref cls.name__Gender__Sprite, cls.boku_Id__Text__Objs, ref cls.boku_Id__Text__Labels);
 		Active(cls.portrait__Reject__Root, u.is_Reject);
@@ -1217,16 +1156,7 @@ public class Network__Account__Blacklist : MyBehaviour
 	{
 		List<Network__Account__Manager.___User> users = account.local.blacklists;
 		Set(ref page, account.User_List__Menu(_State.network.account.blacklist.list, _text.title, page, users.Count));
-		account.User_List__Message(_text.none);
-		Network__Account__User_List__Prefab list = account._user_List.cls;
-		for (int i = 0; i < list.user__Roots.Length; i++)
-		{
-			int id = mag.ui.menu.Slot_To_Id(page, list.user__Roots, i);
-			if (id < users.Count)
-			{
-				account.User_List__Set(i, users[id], account.DateTime__Text(users[id].date_Update), users[id].boku_Id, 0, false);
-			}
-		}
+		account.User_List__Rows(page, users, _text.none, (i, u) => account.User_List__Set(i, u, account.DateTime__Text(u.date_Update), u.boku_Id, 0, false));
 	}
 
 	IEnumerator Download_()
@@ -1240,8 +1170,7 @@ public class Network__Account__Blacklist : MyBehaviour
 
 	public void List__Back()
 	{
-		account.User_List__Destory();
-		account.main.Menu(false);
+		account.User_List__Back();
 	}
 
 	public void List__Input__Page(int Toggle)
@@ -1253,11 +1182,8 @@ public class Network__Account__Blacklist : MyBehaviour
 
 	public void List__Input__User(int Slot)
 	{
-		int id = mag.ui.menu.Slot_To_Id(page, account._user_List.cls.user__Roots, Slot);
-		if (id < account.local.blacklists.Count)
+		if (account.User_List__Select(page, Slot, account.local.blacklists))
 		{
-			account.user_Select = account.local.blacklists[id];
-			account.User_List__Destory();
 			Main();
 		}
 	}
@@ -1271,12 +1197,7 @@ public class Network__Account__Blacklist : MyBehaviour
 			cls.Init();
 		}
 		mag.ui.message.Disable(_State.network.account.blacklist.main, true);
-		mag.ui.menu.Enable(mag.ui.menu._id.account.blacklist);
-		mag.ui.menu.Button_Close(mag.ui.menu._close.back);
-		mag.ui.menu.Title(_text.title);
-		mag.ui.menu.Page_Disable();
-		mag.ui.menu.Bottom_Disable();
-		Active(mag.ui.menu.item_Page_Root, false);
+		account.View__Menu(mag.ui.menu._id.account.blacklist, _text.title);
 		account.Board__Set(account.user_Select, ref cls.portrait__Pivot, ref cls.portrait__Obj, ref cls.portrait__Cls, cls.name__Text__Objs, ref cls.name__Text__Labels, ref cls.name__Gender__Sprite, cls.boku_Id__Text__Objs, ref cls.boku_Id__Text__Labels);
 		Language_Set(cls.button__Relieve__Text__Objs, ref cls.button__Relieve__Text__Labels, _text.relieve);
 		mag.sound.Tap();
@@ -1290,18 +1211,13 @@ public class Network__Account__Blacklist : MyBehaviour
 
 	public void Main__Input__Portrait()
 	{
-		One(ref detail_Page);
 		Destory();
-		account.User_Detail__Menu(_State.network.account.blacklist.detail, _text.title);
-		account.User_Detail__Other(account.user_Select, detail_Page, false);
-		mag.sound.Tap();
+		account.User_Detail__Start(_State.network.account.blacklist.detail, _text.title, ref detail_Page);
 	}
 
 	public void Detail__Input__Page(int Toggle)
 	{
-		detail_Page += Toggle;
-		account.User_Detail__Other(account.user_Select, detail_Page, false);
-		mag.sound.Tap();
+		account.User_Detail__Page(ref detail_Page, Toggle);
 	}
 
 	public void Detail__Back()

@@ -1269,6 +1269,49 @@ public class Network__Account__Manager : MyBehaviour
 		Language_Set(_user_List.cls.message__Text__Objs, ref _user_List.cls.message__Text__Labels, Text);
 	}
 
+	/// <summary>
+	/// The list's message (None, shown when it is empty), then a row for each of the Users on the
+	/// page: Row fills row i with its user.
+	/// </summary>
+	public void User_List__Rows(int Page, List<___User> Users, string None, Action<int, ___User> Row)
+	{
+		User_List__Message(None);
+		Network__Account__User_List__Prefab cls = _user_List.cls;
+		for (int i = 0; i < cls.user__Roots.Length; i++)
+		{
+			int id = mag.ui.menu.Slot_To_Id(Page, cls.user__Roots, i);
+			if (id < Users.Count)
+			{
+				Row(i, Users[id]);
+			}
+		}
+	}
+
+	/// <summary>
+	/// A tap on row Slot: true when it holds one of the Users, who becomes user_Select, and the
+	/// list is closed.
+	/// </summary>
+	public bool User_List__Select(int Page, int Slot, List<___User> Users)
+	{
+		int id = mag.ui.menu.Slot_To_Id(Page, _user_List.cls.user__Roots, Slot);
+		if (id < Users.Count)
+		{
+			user_Select = Users[id];
+			User_List__Destory();
+			return true;
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// Back from a list: the account menu.
+	/// </summary>
+	public void User_List__Back()
+	{
+		User_List__Destory();
+		main.Menu(false);
+	}
+
 	// ================================================================================
 	// User detail view
 
@@ -1309,6 +1352,27 @@ public class Network__Account__Manager : MyBehaviour
 		Active(mag.ui.menu.item_Page_Root, false);
 		Active(_user_Detail.cls.portrait__Unknown__Obj, false);
 		Active(_user_Detail.cls.button__Portrait__Edit__Root, false);
+	}
+
+	/// <summary>
+	/// user_Select's detail from its first page, on a screen whose own view is gone.
+	/// </summary>
+	public void User_Detail__Start(int State, string Title, ref int Page)
+	{
+		One(ref Page);
+		User_Detail__Menu(State, Title);
+		User_Detail__Other(user_Select, Page, false);
+		mag.sound.Tap();
+	}
+
+	/// <summary>
+	/// The page button of user_Select's detail.
+	/// </summary>
+	public void User_Detail__Page(ref int Page, int Toggle)
+	{
+		Page += Toggle;
+		User_Detail__Other(user_Select, Page, false);
+		mag.sound.Tap();
 	}
 
 	/// <summary>
@@ -1365,19 +1429,9 @@ public class Network__Account__Manager : MyBehaviour
 	public void User_Detail__Gender(int Line, int Gender)
 	{
 		Network__Account__User_Detail__Prefab cls = _user_Detail.cls;
-		UI_Menu_Profile._Gender.Sprite_Name names = mag.ui.menu.profile._gender.sprite_Name;
-		string sprite_Name = names.unknown;
-		if (Gender == _User.gender._id.male)
-		{
-			Set(ref sprite_Name, names.male);
-		}
-		else if (Gender == _User.gender._id.female)
-		{
-			Set(ref sprite_Name, names.female);
-		}
 		Active(cls.gender__Root, true);
 		PosSetY(cls.gender__Root, cls.line__Roots[Line].PosY());
-		Sprite_Refresh(ref cls.gender__Sprite, sprite_Name + str_On);
+		Sprite_Refresh(ref cls.gender__Sprite, Gender__Sprite_Name(Gender) + str_On);
 		Language_Set(cls.content__Text__Objs[Line], ref cls.content__Text__Labels[Line], _User.Gender__Id_To_String(Gender), @dynamic);
 	}
 
@@ -1405,23 +1459,31 @@ public class Network__Account__Manager : MyBehaviour
 	}
 
 	/// <summary>
+	/// The gender icon's sprite name (without its on/off ending).
+	/// </summary>
+	string Gender__Sprite_Name(int Gender)
+	{
+		UI_Menu_Profile._Gender.Sprite_Name names = mag.ui.menu.profile._gender.sprite_Name;
+		string sprite_Name = names.unknown;
+		if (Gender == _User.gender._id.male)
+		{
+			Set(ref sprite_Name, names.male);
+		}
+		else if (Gender == _User.gender._id.female)
+		{
+			Set(ref sprite_Name, names.female);
+		}
+		return sprite_Name;
+	}
+
+	/// <summary>
 	/// A board of one user (portrait, name with gender icon, boku id) on a screen's own view.
 	/// </summary>
 	public void Board__Set(___User User, ref GameObject Pivot, ref GameObject Obj, ref Portrait__Prefab Cls, GameObject[] Name_Objs, ref UILabel[] Name_Labels, ref UISprite Gender_Sprite, GameObject[] Id_Objs, ref UILabel[] Id_Labels)
 	{
 		Portrait__Show(ref Pivot, ref Obj, ref Cls, User.portrait);
 		Language_Set(Name_Objs, ref Name_Labels, User.custom_Name, @dynamic);
-		UI_Menu_Profile._Gender.Sprite_Name names = mag.ui.menu.profile._gender.sprite_Name;
-		string sprite_Name = names.unknown;
-		if (User.gender == _User.gender._id.male)
-		{
-			Set(ref sprite_Name, names.male);
-		}
-		else if (User.gender == _User.gender._id.female)
-		{
-			Set(ref sprite_Name, names.female);
-		}
-		Sprite_Refresh(ref Gender_Sprite, sprite_Name + str_On);
+		Sprite_Refresh(ref Gender_Sprite, Gender__Sprite_Name(User.gender) + str_On);
 		Language_Set(Id_Objs, ref Id_Labels, _user_Detail._text.boku_Id + str_Colon + str_Spacebar + User.boku_Id, @dynamic);
 	}
 
@@ -1434,6 +1496,20 @@ public class Network__Account__Manager : MyBehaviour
 		User_List__Destory();
 		User_Detail__Destory();
 		return mag.ui.menu.Term__Instantiate(ref Obj, Prefab, Name);
+	}
+
+	/// <summary>
+	/// A screen's own view: the menu's page Menu_Id for it and its title, with no pages and no
+	/// bottom button.
+	/// </summary>
+	public void View__Menu(int Menu_Id, string Title)
+	{
+		mag.ui.menu.Enable(Menu_Id);
+		mag.ui.menu.Button_Close(mag.ui.menu._close.back);
+		mag.ui.menu.Title(Title);
+		mag.ui.menu.Page_Disable();
+		mag.ui.menu.Bottom_Disable();
+		Active(mag.ui.menu.item_Page_Root, false);
 	}
 
 	public void View__Destory(ref GameObject Obj)

@@ -51,18 +51,14 @@ public class Network__Account__Message_List : MyBehaviour
 		Users__Set();
 		Set(ref page, account.User_List__Menu(_State.network.account.message.list, _text.title, page, users.Count));
 		mag.ui.gameplay.Enable(false);
-		account.User_List__Message(_text.none);
-		Network__Account__User_List__Prefab cls = account._user_List.cls;
-		for (int i = 0; i < cls.user__Roots.Length; i++)
-		{
-			int id = mag.ui.menu.Slot_To_Id(page, cls.user__Roots, i);
-			if (id < users.Count)
-			{
-				List<Network__Account__Manager.___Message> messages = account.Messages__Of(users[id].boku_Id);
-				Network__Account__Manager.___Message last = messages[messages.Count - 1];
-				account.User_List__Set(i, users[id], last.date, last.text, account.Message__Unread(users[id].boku_Id), true);
-			}
-		}
+		account.User_List__Rows(page, users, _text.none, Refresh__Row);
+	}
+
+	void Refresh__Row(int Row, Network__Account__Manager.___User User)
+	{
+		List<Network__Account__Manager.___Message> messages = account.Messages__Of(User.boku_Id);
+		Network__Account__Manager.___Message last = messages[messages.Count - 1];
+		account.User_List__Set(Row, User, last.date, last.text, account.Message__Unread(User.boku_Id), true);
 	}
 
 	/// <summary>
@@ -97,8 +93,7 @@ public class Network__Account__Message_List : MyBehaviour
 
 	public void Back()
 	{
-		account.User_List__Destory();
-		account.main.Menu(false);
+		account.User_List__Back();
 	}
 
 	public void Input__Page(int Toggle)
@@ -110,11 +105,9 @@ public class Network__Account__Message_List : MyBehaviour
 
 	public void Input__User(int Slot)
 	{
-		int id = mag.ui.menu.Slot_To_Id(page, account._user_List.cls.user__Roots, Slot);
-		if (id < users.Count)
+		if (account.User_List__Select(page, Slot, users))
 		{
-			account.User_List__Destory();
-			account.message_Chat._Start(users[id], account.message_Chat._from.message_List);
+			account.message_Chat._Start(account.user_Select, account.message_Chat._from.message_List);
 		}
 	}
 
