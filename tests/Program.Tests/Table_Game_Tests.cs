@@ -28,7 +28,7 @@ public class Table_Game_Tests
             Assert.Contains("sound se.heavy", s[2]);
             Assert.Contains("sprite UI_Gameplay_Crocodile_Dentist_Head_Close", s[3]);
             Assert.Contains("sprite UI_Gameplay_Crocodile_Dentist_Head_Open", s[4]);
-            Assert.Contains("label 0,0", s[5]);
+            Assert.Contains("label 150,60", s[5]);
         }
     }
 
@@ -51,7 +51,7 @@ public class Table_Game_Tests
             // The new platform has the cube back: the knock reaches it.
             Assert.DoesNotContain("is not active", output.Substring(output.IndexOf("button__Reset__Root")));
             Assert.Contains("sound se.tap", s[4]);
-            Assert.Contains("label 0,0", s[5]);
+            Assert.Contains("label 150,60", s[5]);
         }
     }
 
@@ -73,7 +73,7 @@ public class Table_Game_Tests
             Assert.Equal(4, s[3].Split("Piece_Red").Length - 1);
             Assert.Equal(1, s[3].Split("Piece_Yellow").Length - 1);
             Assert.DoesNotContain("Piece_", s[4]);
-            Assert.Contains("label 0,0", s[5]);
+            Assert.Contains("label 150,60", s[5]);
         }
     }
 }

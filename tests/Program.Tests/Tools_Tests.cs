@@ -74,7 +74,7 @@ public class Tools_Tests
             Assert.Contains("label NE", s[2]);
             Assert.DoesNotContain("label NE", s[3]);
             Assert.Contains("Eye_Test_Paper (UI_Gameplay_Eye_Test_Paper_Prefab)", output);
-            Assert.Contains("label 0,0", s[3]);
+            Assert.Contains("label 150,60", s[3]);
         }
     }
 
