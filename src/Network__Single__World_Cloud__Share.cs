@@ -66,6 +66,9 @@ public class Network__Single__World_Cloud__Share : MyBehaviour
         }
     }
 
+    // Set by the last step Upload__Post_ sent.
+    bool upload_Failed;
+
     #region Select
     /// <summary>
     /// Is_Back is true when coming back from the detail page, and keeps the page the player was
@@ -224,7 +227,6 @@ public class Network__Single__World_Cloud__Share : MyBehaviour
         while (world_Cloud._transfer.progress < files.Length)
         {
             form = new WWWForm();
-            form.AddField("Post__Path", world_Cloud._transfer.path);
             int number = 0;
             for (; number < world_Cloud._transfer.per_Frame.upload && world_Cloud._transfer.progress < files.Length; number++)
             {
@@ -234,72 +236,64 @@ public class Network__Single__World_Cloud__Share : MyBehaviour
             }
             form.AddField("Post__Number", number);
 
-            post = new WWW(_Path.url.server.world_Cloud.upload.txt, form);
-            transfer = Transfer_(post, world_Cloud._transfer._time.txt);
+            transfer = Upload__Post_(_Path.url.server.world_Cloud.upload.txt, form, world_Cloud._transfer._time.txt);
             while (transfer.MoveNext()) { yield return transfer.Current; }
-            if (!Term__Transfer__Success(post))
-            {
-                Upload__Timeout();
-                yield break;
-            }
-            post.Dispose();
+            if (upload_Failed) { yield break; }
         }
 
         // Snapshot.
         string snapshot = mag.data.snapshot.Path(Id);
         form = new WWWForm();
-        form.AddField("Post__Path", world_Cloud._transfer.path);
         form.AddBinaryData("Post__File", File_Read_Bytes(snapshot), Path.GetFileName(snapshot), "image/png");
-        post = new WWW(_Path.url.server.world_Cloud.upload.screenshot, form);
-        transfer = Transfer_(post, world_Cloud._transfer._time.screenshot);
+        transfer = Upload__Post_(_Path.url.server.world_Cloud.upload.screenshot, form, world_Cloud._transfer._time.screenshot);
         while (transfer.MoveNext()) { yield return transfer.Current; }
-        if (!Term__Transfer__Success(post))
-        {
-            Upload__Timeout();
-            yield break;
-        }
-        post.Dispose();
+        if (upload_Failed) { yield break; }
 
         // Zip: the whole world directory, as a download restores it.
         Set(ref world_Cloud._zip.path, _Path.local.world_Cloud + str_Symbol_Slash + world_Cloud._zip.filename);
         File_Delete(world_Cloud._zip.path);
         ZipFile.CreateFromDirectory(directory, world_Cloud._zip.path);
         form = new WWWForm();
-        form.AddField("Post__Path", world_Cloud._transfer.path);
         form.AddBinaryData("Post__File", File_Read_Bytes(world_Cloud._zip.path), world_Cloud._zip.filename, "application/zip");
         File_Delete(world_Cloud._zip.path);
-        post = new WWW(_Path.url.server.world_Cloud.upload.zip, form);
-        transfer = Transfer_(post, world_Cloud._transfer._time.screenshot);
+        transfer = Upload__Post_(_Path.url.server.world_Cloud.upload.zip, form, world_Cloud._transfer._time.screenshot);
         while (transfer.MoveNext()) { yield return transfer.Current; }
-        if (!Term__Transfer__Success(post))
-        {
-            Upload__Timeout();
-            yield break;
-        }
-        post.Dispose();
+        if (upload_Failed) { yield break; }
 
         // Database row.
         int width = 0;
         int height = 0;
         mag.data.Term__World_Size(ref width, ref height, mag.data.File__Path__World_Size(Id));
         form = Form__New();
-        form.AddField("Post__Path", world_Cloud._transfer.path);
         form.AddField("Post__Title", world_Cloud._detail.world_Title);
         form.AddField("Post__Self_ID", Global.account.boku_Id);
         form.AddField("Post__Name", Global.account.user_Name);
         form.AddField("Post__Width", width);
         form.AddField("Post__Height", height);
-        post = new WWW(_Path.url.server.world_Cloud.upload.database, form);
-        transfer = Transfer_(post, world_Cloud._transfer._time.txt);
+        transfer = Upload__Post_(_Path.url.server.world_Cloud.upload.database, form, world_Cloud._transfer._time.txt);
         while (transfer.MoveNext()) { yield return transfer.Current; }
-        if (!Term__Transfer__Success(post))
+        if (upload_Failed) { yield break; }
+
+        Upload__Success();
+    }
+
+    /// <summary>
+    /// Sends one step of the upload, with the directory's path, and waits on it; a step that fails
+    /// shows the timeout message and sets upload_Failed, on which Upload_ stops.
+    /// </summary>
+    IEnumerator Upload__Post_(string Url, WWWForm Form, float Time_)
+    {
+        Form.AddField("Post__Path", world_Cloud._transfer.path);
+        WWW post = new WWW(Url, Form);
+        IEnumerator transfer = Transfer_(post, Time_);
+        while (transfer.MoveNext()) { yield return transfer.Current; }
+        Set(ref upload_Failed, !Term__Transfer__Success(post));
+        if (upload_Failed)
         {
             Upload__Timeout();
             yield break;
         }
         post.Dispose();
-
-        Upload__Success();
     }
 
     void Upload__Success()
