@@ -114,13 +114,8 @@ public class UI__Gameplay__Connect_Four : MyBehaviour
 
     private void                    Instantiate()
     {
-        if( obj == null )
+        if( Term__ObjInstantiate( ref obj, prefab, mag.ui.gameplay.root, "Connect_Four" ) )
         {
-            obj                                                 = Instantiate( prefab );
-            obj.name                                            = "Connect_Four";
-            ParentSet( obj,                                         mag.ui.gameplay.root );
-            Obj_Reset( obj );
-
             cls                                                 = obj.GetComponent<UI__Gameplay__Connect_Four__Prefab>();
             cls.Init();
         }

@@ -78,13 +78,8 @@ public class UI__Gameplay__Crocodile_Dentist : MyBehaviour
 
     private void                    Instantiate()
     {
-        if( obj == null )
+        if( Term__ObjInstantiate( ref obj, prefab, mag.ui.gameplay.root, "Crocodile_Dentist" ) )
         {
-            obj                                                 = Instantiate( prefab );
-            obj.name                                            = "Crocodile_Dentist";
-            ParentSet( obj,                                         mag.ui.gameplay.root );
-            Obj_Reset( obj );
-
             cls                                                 = obj.GetComponent<UI__Gameplay__Crocodile_Dentist__Prefab>();
             cls.Init();
         }

@@ -95,13 +95,8 @@ public class UI__Gameplay__Penguin_Trap : MyBehaviour
 
     private void                    Instantiate()
     {
-        if( obj == null )
+        if( Term__ObjInstantiate( ref obj, prefab, mag.ui.gameplay.root, "Penguin_Trap" ) )
         {
-            obj                                                 = Instantiate( prefab );
-            obj.name                                            = "Penguin_Trap";
-            ParentSet( obj,                                         mag.ui.gameplay.root );
-            Obj_Reset( obj );
-
             cls                                                 = obj.GetComponent<UI__Gameplay__Penguin_Trap__Prefab>();
             cls.Init();
 
