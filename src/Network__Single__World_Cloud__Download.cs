@@ -499,19 +499,8 @@ public class Network__Single__World_Cloud__Download : MyBehaviour
     /// </summary>
     public void Detail()
     {
-        mag.ui.message.Disable(_State.network.single.world_Cloud.download.detail, true);
-
         Active(browse_Obj, false);
-        world_Cloud.Detail__Instantiate();
-
-        mag.ui.menu.Enable(mag.ui.menu._id.world_Cloud.detail);
-        mag.ui.menu.Button_Close(mag.ui.menu._close.back);
-        mag.ui.menu.Title(_detail._text.title);
-        mag.ui.menu.Page_Disable();
-        mag.ui.menu.Bottom(mag.ui.menu._button.bottom.position_X.side, _detail._text.bottom_Button);
-        mag.ui.menu.Bottom_Button_On();
-
-        Active(mag.ui.menu.item_Page_Root, false);
+        world_Cloud.share.Detail__Open(_State.network.single.world_Cloud.download.detail, _detail._text.title, _detail._text.bottom_Button);
 
         Detail__Setup();
 

@@ -106,22 +106,30 @@ public class Network__Single__World_Cloud__Share : MyBehaviour
     #region Detail
     void Detail()
     {
-        mag.ui.message.Disable(_State.network.single.world_Cloud.share.detail, true);
+        Detail__Open(_State.network.single.world_Cloud.share.detail, _detail._text.title, _detail._text.bottom_Button);
+
+        Detail__Setup();
+
+        mag.sound.Tap();
+    }
+
+    /// <summary>
+    /// Opens the world cloud's detail page in State, as sharing and downloading both show it.
+    /// </summary>
+    public void Detail__Open(int State, string Title, string Bottom_Button)
+    {
+        mag.ui.message.Disable(State, true);
 
         world_Cloud.Detail__Instantiate();
 
         mag.ui.menu.Enable(mag.ui.menu._id.world_Cloud.detail);
         mag.ui.menu.Button_Close(mag.ui.menu._close.back);
-        mag.ui.menu.Title(_detail._text.title);
+        mag.ui.menu.Title(Title);
         mag.ui.menu.Page_Disable();
-        mag.ui.menu.Bottom(mag.ui.menu._button.bottom.position_X.side, _detail._text.bottom_Button);
+        mag.ui.menu.Bottom(mag.ui.menu._button.bottom.position_X.side, Bottom_Button);
         mag.ui.menu.Bottom_Button_On();
 
         Active(mag.ui.menu.item_Page_Root, false);
-
-        Detail__Setup();
-
-        mag.sound.Tap();
     }
 
     /// <summary>

@@ -266,10 +266,8 @@ public class UI__Gameplay__Connect_Four : MyBehaviour
 
     private GameObject              Piece__New( int Type, Vector2 Position )
     {
-        GameObject                  Piece                       = Instantiate( cls.piece__Prefab );
-        Piece.name                                              = "Piece";
-        ParentSet( Piece,           cls.piece__Root );
-        Obj_Reset( Piece );
+        GameObject                  Piece                       = null;
+        ObjInstantiate( ref Piece,  cls.piece__Prefab, cls.piece__Root, "Piece" );
         PosSet( Piece,              Position );
 
         UISprite                    Sprite                      = Piece.GetComponent<UISprite>();
