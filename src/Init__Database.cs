@@ -161,23 +161,14 @@ public class Init__Database : MyBehaviour {
 	/// </summary>
 	private void Init__Reader () {
 
-		Part(ref image);
-		Part(ref tile);
-		Part(ref face);
-		Part(ref head);
-		Part(ref hat);
-		Part(ref body);
-		Part(ref handheld);
-		Part(ref _color);
-
-		image.db = this;
-		tile.db = this;
-		face.db = this;
-		head.db = this;
-		hat.db = this;
-		body.db = this;
-		handheld.db = this;
-		_color.db = this;
+		Part(ref image).db = this;
+		Part(ref tile).db = this;
+		Part(ref face).db = this;
+		Part(ref head).db = this;
+		Part(ref hat).db = this;
+		Part(ref body).db = this;
+		Part(ref handheld).db = this;
+		Part(ref _color).db = this;
 
 		Part(ref tile.tile_Id);
 		Part(ref tile.tile_Id._nature);
@@ -196,45 +187,35 @@ public class Init__Database : MyBehaviour {
 		Part(ref face.beard);
 		Part(ref face.mouth);
 
-		Part(ref image._head_Sprite);
-		Part(ref image._neck_Sprite);
-		Part(ref image._body_Pivot);
-		Part(ref image._body_Upper_Sprite);
-		Part(ref image._body_Lower_Sprite);
-		Part(ref image._body_Back_Sprite);
-		Part(ref image._arm_Pivot);
-		Part(ref image._arm_Sprite);
-		Part(ref image._hand_Sprite);
-		Part(ref image._leg_Pivot);
-		Part(ref image._leg_Sprite);
-		Part(ref image._foot_Pivot);
-		Part(ref image._foot_Sprite);
-		Part(ref image._plus_Sprite);
-
 		// One table a reader, read in this order; Init__Db__Image.id walks through them.
 		image_Readers = new Init__Db__Image__Reader[] {
-			image._head_Sprite,
-			image._neck_Sprite,
-			image._body_Pivot,
-			image._body_Upper_Sprite,
-			image._body_Lower_Sprite,
-			image._body_Back_Sprite,
-			image._arm_Pivot,
-			image._arm_Sprite,
-			image._hand_Sprite,
-			image._leg_Pivot,
-			image._leg_Sprite,
-			image._foot_Pivot,
-			image._foot_Sprite,
-			image._plus_Sprite
+			Part(ref image._head_Sprite),
+			Part(ref image._neck_Sprite),
+			Part(ref image._body_Pivot),
+			Part(ref image._body_Upper_Sprite),
+			Part(ref image._body_Lower_Sprite),
+			Part(ref image._body_Back_Sprite),
+			Part(ref image._arm_Pivot),
+			Part(ref image._arm_Sprite),
+			Part(ref image._hand_Sprite),
+			Part(ref image._leg_Pivot),
+			Part(ref image._leg_Sprite),
+			Part(ref image._foot_Pivot),
+			Part(ref image._foot_Sprite),
+			Part(ref image._plus_Sprite)
 		};
 
 		for (int i = 0; i < image_Readers.Length; i++)	image_Readers[i].image = image;
 	}
 
-	private static void Part<T> (ref T A) where T : class, new() {
+	/// <summary>
+	/// Makes A when it was not given, and returns it.
+	/// </summary>
+	private static T Part<T> (ref T A) where T : class, new() {
 
 		if (A == null)	A = new T();
+
+		return A;
 	}
 
 	/// <summary>
