@@ -51,5 +51,10 @@ public static partial class Scene_Tables
         t.same_Object["UI_Menu_About_Prefab.credits_Text_Labels"] = "credits_Text_Objs";
         // The get-candy page: the free video button and the three packs.
         Lengths(t, "UI_Menu_Get_Candy", 4, "button_Objs", "button_Labels");
+        // A locked dressing's price sits on its slot's currency mark (Item__Refresh turns it off once bought);
+        // the buy dialog's button and price sit in its panel (Disable turns the message's root off).
+        t.same_Object["UI_Menu_Dressing.item_Slot_Price_Labels"] = "item_Slot_Currency_Objs";
+        foreach (string f in new[] { "unlock_Button_Buy_Obj", "unlock_Button_Icon_Sprite_Obj", "unlock_Button_Bg_Sprite", "unlock_Price_Root" })
+            t.parents["UI_Message." + f] = "unlock_Panel_Root";
     }
 }

@@ -72,6 +72,7 @@ public class Init__Database : MyBehaviour {
 				public int	mouth;
 			}
 		}
+		public int		unlock;
 		public int		end;
 	}
 
@@ -271,6 +272,7 @@ public class Init__Database : MyBehaviour {
 		Order(ref order, ref _step.dressing._color.eyelid);
 		Order(ref order, ref _step.dressing._color.nose);
 		Order(ref order, ref _step.dressing._color.mouth);
+		Order(ref order, ref _step.unlock);
 		Order(ref order, ref _step.end);
 	}
 
@@ -562,6 +564,7 @@ public class Init__Database : MyBehaviour {
 		else if (step == _step.dressing._color.eyelid)		_color.Eyelid__Init();
 		else if (step == _step.dressing._color.nose)		_color.Nose__Init();
 		else if (step == _step.dressing._color.mouth)		_color.Mouth__Init();
+		else if (step == _step.unlock)						Unlock();
 	}
 
 	private void Step__Progress () {
@@ -580,6 +583,50 @@ public class Init__Database : MyBehaviour {
 		else if (step == _step.dressing._color.eyelid)		_color.Eyelid__Progress();
 		else if (step == _step.dressing._color.nose)		_color.Nose__Progress();
 		else if (step == _step.dressing._color.mouth)		_color.Mouth__Progress();
+	}
+
+	//============================================================
+	//	Unlock
+	//============================================================
+
+	/// <summary>
+	/// Once every table is read: an entry with a price stays locked until it is bought, and
+	/// Data__Unlock then writes its file (data_Name + ".txt" in its folder under _Path.local._unlock),
+	/// which this step finds on the next start. Eyelid colours have no unlock folder and stay open.
+	/// </summary>
+	private void Unlock () {
+
+		global::_Path.Local._Unlock	unlock = global::_Path.local._unlock;
+
+		for (int i = 0; i < _Tile.tiles.Length; i++)	Unlock__Set(ref _Tile.tiles[i].unlock, _Tile.tiles[i].price, unlock.tile, _Tile.tiles[i].data_Name);
+
+		string[]	folders = new string[_Dressing._type.number];
+
+		folders[_Dressing._type.face] = unlock._dressing.face;
+		folders[_Dressing._type.head] = unlock._dressing.head;
+		folders[_Dressing._type.hat] = unlock._dressing.hat;
+		folders[_Dressing._type.body] = unlock._dressing.body;
+		folders[_Dressing._type.handheld] = unlock._dressing.handheld;
+		folders[_Dressing._type._color.head] = unlock._dressing._color.head;
+		folders[_Dressing._type._color.body] = unlock._dressing._color.body;
+		folders[_Dressing._type._color.hair] = unlock._dressing._color.hair;
+		folders[_Dressing._type._color.eyeball] = unlock._dressing._color.eyeball;
+		folders[_Dressing._type._color.nose] = unlock._dressing._color.nose;
+		folders[_Dressing._type._color.mouth] = unlock._dressing._color.mouth;
+
+		for (int type = 0; type < folders.Length; type++) {
+
+			if (folders[type] == null)	continue;
+
+			foreach (_Dressing._Common common in _Dressing._commons[type])	Unlock__Set(ref common.unlock, common.price, folders[type], common.data_Name);
+		}
+
+		step++;
+	}
+
+	private void Unlock__Set (ref bool Unlock, int Price, string Folder, string Data_Name) {
+
+		Set(ref Unlock, Price <= 0 || File_Exist(Folder + str_Symbol_Slash + Data_Name + str_Txt));
 	}
 
 	//============================================================
