@@ -16,7 +16,8 @@ public static partial class Scene_Tables
             "UI_Menu_Profile_Prefab.name_Button_Random_Root", "UI_Menu_Profile_Prefab.name_Input_Root",
             "UI_Menu_Profile_Prefab.birthday_Objs", "UI_Menu.toggle_1_Button_Roots", "UI_Menu.toggle_2_Button_Roots",
             "UI_Menu.choice_Slot_1_Objs", "UI_Menu.choice_Slot_2_Objs", "UI_Menu_Get_Candy.button_Objs", "UI_Menu_Setting_Language_Prefab.button_Objs",
-            "UI_Menu_Unlock_Tile_Prefab.slot_Objs", "UI_Menu_Unlock_Dressing_Prefab.slot_Objs" })
+            "UI_Menu_Unlock_Tile_Prefab.slot_Objs", "UI_Menu_Unlock_Dressing_Prefab.slot_Shape_Objs", "UI_Menu_Unlock_Dressing_Prefab.slot_Handheld_Objs",
+            "UI_Menu_Unlock_Dressing_Prefab.slot_Color_Objs", "UI_Message.button_Close_Root" })
             t.colliders.Add(f);
 
         // Lengths the code indexes without a table entry: the menu's slot rows (button_1: 6, button_3: 3,
@@ -51,9 +52,27 @@ public static partial class Scene_Tables
         t.same_Object["UI_Menu_About_Prefab.credits_Text_Labels"] = "credits_Text_Objs";
         // The get-candy page: the free video button and the three packs.
         Lengths(t, "UI_Menu_Get_Candy", 4, "button_Objs", "button_Labels");
-        // A locked dressing's price sits on its slot's currency mark (Item__Refresh turns it off once bought);
-        // the buy dialog's button and price sit in its panel (Disable turns the message's root off).
+        // The unlock shop's image types, a page each as the dressing menu's type row (shape 6, handheld 5, colour 7);
+        // Init gathers them into slot_Objs[page].
+        string[] pages = { "Shape", "Handheld", "Color" };
+        int[] slots = { 6, 5, 7 };
+        Lengths(t, "UI_Menu_Unlock_Dressing_Prefab", 3, "page_Objs");
+        t.parents["UI_Menu_Unlock_Dressing_Prefab.page_Objs"] = "slot_Root";
+        Lengths(t, "UI_Menu_Unlock_Dressing_Prefab", 7, "slot_Color_Sprites");
+        for (int i = 0; i < pages.Length; i++)
+        {
+            Lengths(t, "UI_Menu_Unlock_Dressing_Prefab", slots[i], "slot_" + pages[i] + "_Objs", "slot_Icon_" + pages[i] + "_Sprites", "slot_Bg_" + pages[i] + "_Sprites");
+            t.parents["UI_Menu_Unlock_Dressing_Prefab.slot_" + pages[i] + "_Objs"] = "page_Objs[" + i + "]";
+            t.same_Object["UI_Menu_Unlock_Dressing_Prefab.slot_Bg_" + pages[i] + "_Sprites"] = "slot_" + pages[i] + "_Objs";
+        }
+        // A locked dressing's price sits on its slot's currency mark (Item__Refresh turns it off once bought).
         t.same_Object["UI_Menu_Dressing.item_Slot_Price_Labels"] = "item_Slot_Currency_Objs";
+        // The message's panels: objs[states.common] (0) holds the dialogs' text and buttons, objs[states.unlock] (1)
+        // the buy dialog, its button and price in its panel (Activate shows one of them, Plane neither).
+        foreach (string f in new[] { "title_Root", "content_Root", "button_Root", "check_Box__No__Root", "check_Box__Yes__Root" })
+            t.parents["UI_Message." + f] = "objs[0]";
+        foreach (string f in new[] { "unlock_Item_Root", "unlock_Panel_Root", "unlock_Text_Objs", "unlock_Message_Root" })
+            t.parents["UI_Message." + f] = "objs[1]";
         foreach (string f in new[] { "unlock_Button_Buy_Obj", "unlock_Button_Icon_Sprite_Obj", "unlock_Button_Bg_Sprite", "unlock_Price_Root" })
             t.parents["UI_Message." + f] = "unlock_Panel_Root";
     }
