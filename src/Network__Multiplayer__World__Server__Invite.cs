@@ -612,18 +612,15 @@ public class Network__Multiplayer__World__Server__Invite : MyBehaviour
     }
 
     /// <summary>
-    /// Parses the stored spawn text as two fixed-length integers, using the world_Size length, and
-    /// adds the start-up offset. It then creates the newcomer's guest on the host and announces it
-    /// idle, facing right, to every other client.
+    /// Parses the stored spawn tile ("x,y", as the position file and the portal doors give it),
+    /// adds the start-up offset and takes it to world units, as guests are placed. It then creates
+    /// the newcomer's guest on the host and announces it idle, facing right, to every other client.
     /// </summary>
     private void Single__Init_Complete__Send_Single_To_Client()
     {
-        string position = _client.position;
-        int x = 0, y = 0;
-        Term_Int_Parse_Length(ref x, ref position, _StrLength.world_Size);
-        Term_Int_Parse_Length(ref y, ref position, _StrLength.world_Size);
-        x += (int)mag.character.position.start_Up_Offset.x;
-        y += (int)mag.character.position.start_Up_Offset.y;
+        string[] position = String_Resolve(_client.position, chr_Comma);
+        Vector2 world = (new Vector2(String__To__Int(position[0]), String__To__Int(position[1])) + mag.character.position.start_Up_Offset).TPS();
+        int x = (int)world.x, y = (int)world.y;
         mag.guest.Add(_invite.id_Name, x, y, right, mag.character.state._id.idle.standard, _client.dressing);
 
         if (server.Term_Have_Client())
