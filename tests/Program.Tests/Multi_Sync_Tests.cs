@@ -1,7 +1,8 @@
 // Issue 12's job "play together" as two people play it: two hosts through the stand-in server's Photon part, in the
-// host's world (flat land, both players standing at 150,60 on a ball, a bicycle and beside a crocodile dentist table).
-// The host picks up and throws the ball, rides the bicycle away and bites at the table; the joiner dresses, walks and
-// places and removes tiles. Each waits for the other's last doing on its own screen before the next.
+// host's world (flat land, both players standing at 150,60 on a ball and a bicycle, a crocodile dentist and a connect
+// four beside them). The host picks up and throws the ball, rides the bicycle away and bites at the crocodile; the
+// joiner dresses, walks, places and removes tiles and drops a piece in the connect four. Each waits for the other's
+// last doing on its own screen before the next.
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -36,28 +37,33 @@ public class Multi_Sync_Tests
     }
 
     [Fact]
-    public void Moving_Dressing_Tiles_Objects_Riding_And_A_Table_Game_Reach_The_Other()
+    public void Moving_Dressing_Tiles_Objects_Riding_And_Table_Games_Reach_The_Other()
     {
         string teeth = string.Concat(Enumerable.Range(0, 12).Select(i => $"tap ui.gameplay.crocodile_Dentist.cls.crocodile__Tooth__Roots[{i}]; frames 3; "));
         using (Server_Run server = new Server_Run())
-        using (Host_Run a = server.Host(World("Factory_Ball_Red", "150,60,0", "Vehicle_Bicycle_Red", "150,60,1", "Shop_Table_Game_Crocodile_Dentist", "149,60,1,1")))
+        using (Host_Run a = server.Host(World("Factory_Ball_Red", "150,60,0", "Vehicle_Bicycle_Red", "150,60,1", "Shop_Table_Game_Crocodile_Dentist", "149,60,1,1",
+            "Shop_Table_Game_Connect_Four_Blue", "148,60,1,1")))
         using (Host_Run b = server.Host(World()))
         {
-            var first = a.Start(host + guest + $"tap ui.gameplay.button_Action; until Player_Hat_Light 3000; screen; " + guest
+            var first = a.Start(host + guest + "tap ui.gameplay.button_Action; until Player_Hat_Light 3000; screen; " + guest
                 + "tap ui.gameplay.button_Action; frames 300; hold ui.gameplay.button_Up_Objs[0] 5; until Tile_Brick_Single 3000; screen; " + guest
                 + "hold ui.gameplay.button_Right_Objs[0] 40; frames 120; hold ui.gameplay.button_Down_Objs[0] 5; frames 20; hold ui.gameplay.button_Left_Objs[0] 60; frames 30; "
-                + "tap ui.gameplay.button_Shovel_Root; tap @149,60; frames 100; " + teeth + "frames 30");
+                + "tap ui.gameplay.button_Shovel_Root; tap @149,60; frames 100; " + teeth
+                + "frames 30; tap ui.gameplay.crocodile_Dentist.cls.button__Close__Root; tap @148,60; until UI_Gameplay_Connect_Four_Piece_Red 3000; screen");
             var second = b.Start(join + $"until {leg}Idle_Carry_Standard 3000; screen; "
                 + "tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; tap ui.menu.dressing.item_Slot_Roots[2]; frames 10; tap ui.menu.close_Obj; frames 30; "
                 + $"until {leg}Bicycle_Side_Normal_0 3000; screen; hold ui.gameplay.button_Right_Objs[0] 60; frames 30; "
                 + "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap ui.menu.tile.type_Slot_Objs[3]; frames 10; tap ui.menu.tile.item_Slot_Objs[0]; frames 30; "
                 + "tap @156,64; frames 5; tap @157,64; frames 30; tap ui.gameplay.toolbar.button_Eraser_Obj; frames 5; tap @157,64; frames 5; "
-                + "hold ui.gameplay.button_Left_Objs[0] 60; frames 30; tap ui.gameplay.button_Shovel_Root; tap @149,60; until UI_Gameplay_Crocodile_Dentist_Head_Close 3000; screen; frames 100");
+                + "hold ui.gameplay.button_Left_Objs[0] 60; frames 30; tap ui.gameplay.button_Shovel_Root; tap @149,60; until UI_Gameplay_Crocodile_Dentist_Head_Close 3000; screen; "
+                + "tap ui.gameplay.crocodile_Dentist.cls.button__Close__Root; tap @148,60; frames 60; "
+                + "drag ui.gameplay.connect_Four.cls.pieces__Roots[0] ui.gameplay.connect_Four.cls.board__Sprites[0] 10; frames 200");
             // Both outputs are read at once: a host whose printed screens fill the pipe would stop until read.
             Task<string> joiner = Task.Run(() => Host_Run.Output(second));
             string[] o = new[] { Host_Run.Output(first), joiner.Result };
 
-            // The host: the guest arrives where the joiner stands, wears the hat put on there, walks right; its tiles land in the grid and save.
+            // The host: the guest arrives where the joiner stands, wears the hat put on there, walks right; its tiles land in the grid and
+            // save; its piece dropped in the connect four shows.
             int[] x = Regex.Matches(o[0], @"value guest\.guests\[0\]\.phy\.position\.tile \((\d+)").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
             Assert.Equal(new[] { 150, 150 }, x.Take(2));
             Assert.True(x[2] > 152, string.Join(",", x));
@@ -65,6 +71,7 @@ public class Multi_Sync_Tests
             Assert.Contains("sprite Player_Hat_Light", s[1]);
             Assert.Contains("sprite Tile_Brick_Single", s[2]);
             Assert.DoesNotContain("sprite Tile_Brick_Left", s[2]);
+            Assert.Contains("sprite UI_Gameplay_Connect_Four_Piece_Red", s[3]);
             Assert.Equal("156,64,1,1", a.File_Text("Save", "Creation", "World", "0", "Area___Village_Brick_Standard_Brown_B_Platform_Light.txt").Trim('\uFEFF'));
 
             // The joiner: the host carries the ball, rides, and its bite shuts the crocodile here; the ball and bicycle moved in its save.
