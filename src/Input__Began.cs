@@ -18,6 +18,10 @@ public class Input__Began : MyBehaviour
 
     public void Input(RaycastHit[] Ui, RaycastHit[] Default, int Touch_Id)
     {
+        // The last touch's paint stroke ends: only a touch that builds on the world below starts
+        // another (Tile__Paint._Start), so a touch on the toolbar or a button paints nothing.
+        Set(ref mag.tile.paint.state, mag.tile.paint._states._null);
+
         // The hidden screen shows no UI; any touch brings it back.
         if (mag.main.Term__State(_State.gameplay.hide))
         {
@@ -82,6 +86,11 @@ public class Input__Began : MyBehaviour
                 mag.converter.Position__Input__To__Tile_World__Tile_Display(ref position_Tile_World, ref position_Tile_Display, position_Input);
 
                 mag.tile.change.Change(mag.converter.Position__Input__To__World(position_Input), position_Tile_World, position_Tile_Display, false);
+            }
+            // In toggle mode a touch on the world switches the marked tile under it.
+            else if (mag.main.Term__State(_State.gameplay.toggle))
+            {
+                mag.tile.toggle.Toggle_Mode(mag.converter.Position__Input__To__Tile_World(input._touch._default[Touch_Id].position));
             }
         }
     }
