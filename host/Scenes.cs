@@ -30,6 +30,7 @@ public static partial class Scene_Tables
         World(main);
         Menus(main);
         Multi(main);
+        Multi_Room(main);
         World_Cloud(main);
         scenes["main"] = main;
     }

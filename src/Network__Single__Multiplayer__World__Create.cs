@@ -141,7 +141,8 @@ public class Network__Single__Multiplayer__World__Create : MyBehaviour
 	}
 
 	/// <summary>
-	/// The room is made: this player hosts the world as its server.
+	/// The room is made: this player hosts the world as its server. The rules panel that
+	/// configure showed last goes, as its other exits take it.
 	/// </summary>
 	public void Connect__Success()
 	{
@@ -155,6 +156,7 @@ public class Network__Single__Multiplayer__World__Create : MyBehaviour
 		multi.Idle_Reset();
 		multi.server.Allow_Build_Refresh();
 
+		multi.Setting_Destory();
 		mag.ui.menu.Close();
 		mag.ui.gameplay.Network__Refresh();
 		multi.Multiplay_Start();
