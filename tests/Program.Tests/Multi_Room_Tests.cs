@@ -1,5 +1,6 @@
 // Issue 12's room jobs as two people play them, through the stand-in server's Photon part: a room
-// made through the configure screen (name, private with a password) that the other finds, is refused
+// made through the configure screen (name, private with a password, a region) that the other finds in that
+// region's list, is refused
 // with a wrong password and joins with the right one; then each side leaving and the other told.
 using System;
 using System.Diagnostics;
@@ -13,15 +14,16 @@ public class Multi_Room_Tests
     const string world = "frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 300; "
         + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[1]; frames 10; tap ui.menu.button_2_Button_Objs[0]; frames 10; ";
     const string configure = "network.single.multiplayer.world.create.configure.";
-    // CREATE, Configure: the name, the lock (a password makes it private), the region as it is, the rules, CREATE, YES;
+    const string europe = "tap network.single.multiplayer.world.region.cls.region_Objs[3]; frames 10; tap ui.menu.button_Bottom; frames 10; ";
+    // CREATE, Configure: the name, the lock (a password makes it private), the region (Europe), the rules, CREATE, YES;
     // then the host lets the invite in (INVITE VERIFY, YES).
     const string create = world + "tap ui.menu.button_2_Button_Objs[0]; frames 10; tap ui.menu.button_3_Button_Objs[1]; frames 10; "
         + "tap " + configure + "room_Name_Cls.input_Obj; type Secret Base; frames 5; tap ui.menu.button_Bottom; frames 10; "
         + "tap " + configure + "type_Cls.button_Lock_Obj; type 1234; frames 5; tap ui.menu.button_Bottom; frames 10; "
-        + "tap ui.menu.button_Bottom; frames 10; tap ui.menu.button_Bottom; frames 10; tap ui.message.button_Yes; until 1 5000; "
+        + europe + "tap ui.menu.button_Bottom; frames 10; tap ui.message.button_Yes; until 1 5000; "
         + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[2]; frames 10; tap ui.message.button_Yes; until HAS ARRIVED! 5000; ";
-    // JOIN, Quick Join, JOIN on the room: a wrong password (OK), then the right one.
-    const string join = world + "tap ui.menu.button_2_Button_Objs[1]; frames 10; tap ui.menu.button_3_Button_Objs[0]; until Secret Base 5000; screen; "
+    // JOIN, Select Server, Europe, JOIN on the room: a wrong password (OK), then the right one.
+    const string join = world + "tap ui.menu.button_2_Button_Objs[1]; frames 10; tap ui.menu.button_3_Button_Objs[1]; frames 10; " + europe + "until Secret Base 5000; screen; "
         + "tap network.single.multiplayer.world.join.select_Room.cls.column_Button_Join_Objs[0]; type 9999; frames 10; screen; tap ui.message.button_Ok; frames 10; "
         + "tap network.single.multiplayer.world.join.select_Room.cls.column_Button_Join_Objs[0]; type 1234; until PLAYER 5000; frames 100; screen; ";
     // The network menu's next page, DISCONNECT (the host's third button there, the guest's first), YES.
