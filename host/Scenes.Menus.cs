@@ -67,13 +67,5 @@ public static partial class Scene_Tables
         }
         // A locked dressing's price sits on its slot's currency mark (Item__Refresh turns it off once bought).
         t.same_Object["UI_Menu_Dressing.item_Slot_Price_Labels"] = "item_Slot_Currency_Objs";
-        // The message's panels: objs[states.common] (0) holds the dialogs' text and buttons, objs[states.unlock] (1)
-        // the buy dialog, its button and price in its panel (Activate shows one of them, Plane neither).
-        foreach (string f in new[] { "title_Root", "content_Root", "button_Root", "check_Box__No__Root", "check_Box__Yes__Root" })
-            t.parents["UI_Message." + f] = "objs[0]";
-        foreach (string f in new[] { "unlock_Item_Root", "unlock_Panel_Root", "unlock_Text_Objs", "unlock_Message_Root" })
-            t.parents["UI_Message." + f] = "objs[1]";
-        foreach (string f in new[] { "unlock_Button_Buy_Obj", "unlock_Button_Icon_Sprite_Obj", "unlock_Button_Bg_Sprite", "unlock_Price_Root" })
-            t.parents["UI_Message." + f] = "unlock_Panel_Root";
     }
 }
