@@ -108,6 +108,13 @@ public static partial class Scene_Tables
             t.parents["UI_Message." + f] = "root";
         foreach (string f in new[] { "title_Root", "content_Root", "button_Root", "check_Box__No__Root", "check_Box__Yes__Root" })
             t.parents["UI_Message." + f] = "objs[0]";
+        // Each check box's root holds its box and its text (Confirm turns the roots off; the text root is only ever turned on).
+        foreach (string c in new[] { "check_Box__No_", "check_Box__Yes_" })
+        {
+            t.parents["UI_Message." + c + "_Sprite"] = t.parents["UI_Message." + c + "_Text__Root"] = c + "_Root";
+            t.parents["UI_Message." + c + "_Text__Objs"] = c + "_Text__Root";
+            t.same_Object["UI_Message." + c + "_Text__Labels"] = c + "_Text__Objs";
+        }
         foreach (string f in new[] { "unlock_Item_Root", "unlock_Panel_Root", "unlock_Text_Objs", "unlock_Message_Root" })
             t.parents["UI_Message." + f] = "objs[1]";
         foreach (string f in new[] { "unlock_Button_Buy_Obj", "unlock_Button_Icon_Sprite_Obj", "unlock_Button_Bg_Sprite", "unlock_Price_Root" })
