@@ -74,8 +74,10 @@ public class Multi_Sync_Tests
             Assert.Contains("sprite UI_Gameplay_Connect_Four_Piece_Red", s[3]);
             Assert.Equal("156,64,1,1", a.File_Text("Save", "Creation", "World", "0", "Area___Village_Brick_Standard_Brown_B_Platform_Light.txt").Trim('\uFEFF'));
 
-            // The joiner: the host carries the ball, rides, and its bite shuts the crocodile here; the ball and bicycle moved in its save.
+            // The joiner: its coordinate label reads the place it was loaded at; the host carries the ball, rides, and its bite
+            // shuts the crocodile here; the ball and bicycle moved in its save.
             s = o[1].Split("> screen");
+            Assert.Contains("label 150,60", s[1]);
             Assert.Contains($"sprite {leg}Idle_Carry_Standard", s[1]);
             Assert.Contains($"sprite {leg}Bicycle_Side_Normal_0", s[2]);
             Assert.Contains("sprite UI_Gameplay_Crocodile_Dentist_Head_Close", s[3]);

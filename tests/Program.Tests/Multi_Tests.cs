@@ -13,8 +13,8 @@ public class Multi_Tests
     // JOIN, Quick Join, the room list; then JOIN on the first room.
     const string list = world + "tap ui.menu.button_2_Button_Objs[1]; frames 10; tap ui.menu.button_3_Button_Objs[0]; until 300*200 5000; screen; ";
     const string join = list + "tap network.single.multiplayer.world.join.select_Room.cls.column_Button_Join_Objs[0]; ";
-    // The host lets the invite in (the network menu's INVITE VERIFY, YES) and is told of the arrival; the joiner shows
-    // the host as a guest (unnamed: PLAYER).
+    // The host lets the invite in (the network menu's INVITE VERIFY, YES; its ban check box goes with the dialog) and is
+    // told of the arrival; the joiner shows the host as a guest (unnamed: PLAYER).
     const string let_In = create + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[2]; frames 10; tap ui.message.button_Yes; until HAS ARRIVED! 5000; ";
 
     static string[] Together(string host, string joiner)
@@ -44,6 +44,7 @@ public class Multi_Tests
     {
         string[] o = Together(let_In + "screen; frames 300", join + "until PLAYER 5000; screen; frames 200");
         Assert.Contains("HAS ARRIVED!", Host_Run.Last_Screen(o[0]));
+        Assert.DoesNotContain("BAN THE PLAYER.", Host_Run.Last_Screen(o[0]));
         Assert.Contains("label PLAYER", Host_Run.Last_Screen(o[1]));
     }
 
