@@ -9,32 +9,40 @@ public class Toggle_Tests
     {
         using (Host_Run run = new Host_Run())
         {
-            // A saved world: land up to row 59, the player at 150,60, a small door at 152,60 and a bed lamp at 148,60.
+            // A saved world: land up to row 59, the player at 150,60, a full-size door (1 wide, 2 high, origin at its top) at 152,61,
+            // a small door at 154,60 and a bed lamp at 148,60.
             string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
             Directory.CreateDirectory(world);
             File.WriteAllText(Path.Combine(run.save, "playerprefs.txt"), "Tutorial_Is_Finished\ti\t1\n");
             File.WriteAllText(Path.Combine(world, "Common___World_Size.txt"), "300,200");
             File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
             File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
-            File.WriteAllText(Path.Combine(world, "Area___Home_Door_Small_Standard_Brown_B_Light.txt"), "152,60,1,1");
+            File.WriteAllText(Path.Combine(world, "Area___Home_Door_Standard_A_Brown_B_Light.txt"), "152,61,1,1");
+            File.WriteAllText(Path.Combine(world, "Area___Home_Door_Small_Standard_Brown_B_Light.txt"), "154,60,1,1");
             File.WriteAllText(Path.Combine(world, "Area___Home_Object_Bed_Lamp_Yellow_White.txt"), "148,60,1,1");
             string load = "frames 200; tap text_Obj; frames 600; tap ui.message.button_Ok; frames 20; ";
             string s = "ui.gameplay.storage.";
 
-            string[] screens = run.Run(load + "screen; tap " + s + "button_Root; tap " + s + "button_Toggle_Mode_Root; tap @152,60; tap @148,60; " +
+            string[] screens = run.Run(load + "hold ui.gameplay.button_Right_Objs[0] 20; frames 10; screen; tap " + s + "button_Root; tap " + s + "button_Toggle_Mode_Root; tap @152,60; tap @154,60; tap @148,60; " +
                 "tap " + s + "button_Toggle_Mode_Root; tap " + s + "button_Root; hold ui.gameplay.button_Right_Objs[0] 60; frames 10; screen")
                 .Split(new[] { "> screen" }, System.StringSplitOptions.None);
+            // Closed, the full-size door stops the player.
+            Assert.Contains("label 151,60", screens[1]);
+            Assert.Contains("sprite Tile_Door_Close_Door_Standard", screens[1]);
             Assert.Contains("sprite Tile_Door_Small_Standard_Close", screens[1]);
             Assert.Contains("sprite Tile_Bed_Lamp_Top_White", screens[1]);
-            // Opened, the door lets the player walk through it.
+            // Opened, the doors let the player walk through them, on the ground left under the full-size door.
+            Assert.Contains("sprite Tile_Door_Standard_A", screens[2]);
             Assert.Contains("sprite Tile_Door_Small_Standard\n", screens[2]);
             Assert.Contains("sprite Tile_Bed_Lamp_Top_Yellow", screens[2]);
-            Assert.Matches("label 15[3-9],60", screens[2]);
-            Assert.Equal("152,60,1,0", run.File_Text("Save", "Creation", "World", "0", "State___Home_Door_Small_Standard_Brown_B_Light.txt").TrimStart('\uFEFF'));
+            Assert.Matches("label 15[5-9],60", screens[2]);
+            Assert.Equal("152,61,1,0", run.File_Text("Save", "Creation", "World", "0", "State___Home_Door_Standard_A_Brown_B_Light.txt").TrimStart('\uFEFF'));
+            Assert.Equal("154,60,1,0", run.File_Text("Save", "Creation", "World", "0", "State___Home_Door_Small_Standard_Brown_B_Light.txt").TrimStart('\uFEFF'));
             Assert.Equal("148,60,1,0", run.File_Text("Save", "Creation", "World", "0", "State___Home_Object_Bed_Lamp_Yellow_White.txt").TrimStart('\uFEFF'));
 
-            // Loaded again, the door stays open and the lamp lit.
+            // Loaded again, the doors stay open and the lamp lit.
             string again = run.Run(load + "screen");
+            Assert.Contains("sprite Tile_Door_Standard_A", again);
             Assert.Contains("sprite Tile_Door_Small_Standard\n", again);
             Assert.Contains("sprite Tile_Bed_Lamp_Top_Yellow", again);
         }
