@@ -570,22 +570,26 @@ public class Tile__Manager : MyBehaviour
                 True(ref flags[_collider.border.slope.left]);
                 True(ref flags[_collider.smooth.left]);
                 if (c == _Tile.collider.slope.left.solid) { True(ref flags[_collider.border.bottom]); }
+                if (c == _Tile.collider.slope.left.platform) { True(ref flags[_collider.platform]); }
             }
             else if (c == _Tile.collider.slope.right.solid || c == _Tile.collider.slope.right.platform)
             {
                 True(ref flags[_collider.border.slope.right]);
                 True(ref flags[_collider.smooth.right]);
                 if (c == _Tile.collider.slope.right.solid) { True(ref flags[_collider.border.bottom]); }
+                if (c == _Tile.collider.slope.right.platform) { True(ref flags[_collider.platform]); }
             }
             else if (c == _Tile.collider.stair.left.solid || c == _Tile.collider.stair.left.platform)
             {
                 True(ref flags[_collider.border.slope.left]);
                 if (c == _Tile.collider.stair.left.solid) { True(ref flags[_collider.border.bottom]); }
+                if (c == _Tile.collider.stair.left.platform) { True(ref flags[_collider.platform]); }
             }
             else if (c == _Tile.collider.stair.right.solid || c == _Tile.collider.stair.right.platform)
             {
                 True(ref flags[_collider.border.slope.right]);
                 if (c == _Tile.collider.stair.right.solid) { True(ref flags[_collider.border.bottom]); }
+                if (c == _Tile.collider.stair.right.platform) { True(ref flags[_collider.platform]); }
             }
         }
     }
