@@ -390,6 +390,10 @@ public class Init__Database : MyBehaviour {
 		Order(ref order, ref _Dressing._hat.name.front.mouth);
 		Order(ref order, ref _Dressing._hat.name.number);
 
+		// A hat's layers, each with its own sprite and colour (two for the two-colour hats, such as
+		// the baseball caps); the images' hat sprite arrays hold as many.
+		Set(ref _Dressing._hat.number, 2);
+
 		Init__Dressing__Face();
 
 		order = -1;

@@ -37,10 +37,12 @@ public class Character_Tests
     {
         using (Host_Run run = new Host_Run())
         {
-            string[] s = run.Run(start + "screen; tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; tap ui.menu.dressing.item_Slot_Roots[2]; frames 10; "
+            string[] s = run.Run(start + "screen; tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; tap ui.menu.dressing.item_Slot_Roots[2]; frames 10; screen; "
                 + "tap ui.menu.close_Obj; frames 30; screen").Split(new[] { "> screen" }, StringSplitOptions.None);
             Assert.DoesNotContain("sprite Player_Hat_Light", s[1]);
-            Assert.Contains("sprite Player_Hat_Light", s[2]);
+            Assert.Contains("sprite Player_Hat_Miner_Red_Standard\n", s[2]);
+            Assert.Contains("sprite Player_Hat_Light", s[3]);
+            Assert.Contains("sprite Player_Hat_Miner_Orange_Standard\n", s[3]);
             Assert.Contains("Hat:Miner_Orange", run.File_Text("Save", "Creation", "World", "0", "Common___Dressing.txt"));
         }
     }
