@@ -52,6 +52,8 @@ public static partial class Scene_Tables
         t.same_Object["UI_Menu_About_Prefab.credits_Text_Labels"] = "credits_Text_Objs";
         // The get-candy page: the free video button and the three packs.
         Lengths(t, "UI_Menu_Get_Candy", 4, "button_Objs", "button_Labels");
+        // They sit in the page, objs[_id.get_Candys] (UI_Menu.Init_Array_Id: 15), which Enable and Close turn off.
+        t.parents["UI_Menu.get_Candy"] = "objs[15]";
         // The unlock shop's image types, a page each as the dressing menu's type row (shape 6, handheld 5, colour 7);
         // Init gathers them into slot_Objs[page].
         string[] pages = { "Shape", "Handheld", "Color" };
