@@ -114,13 +114,8 @@ public class UI__Gameplay__Connect_Four : MyBehaviour
 
     private void                    Instantiate()
     {
-        if( obj == null )
+        if( Term__ObjInstantiate( ref obj, prefab, mag.ui.gameplay.root, "Connect_Four" ) )
         {
-            obj                                                 = Instantiate( prefab );
-            obj.name                                            = "Connect_Four";
-            ParentSet( obj,                                         mag.ui.gameplay.root );
-            Obj_Reset( obj );
-
             cls                                                 = obj.GetComponent<UI__Gameplay__Connect_Four__Prefab>();
             cls.Init();
         }
@@ -271,10 +266,8 @@ public class UI__Gameplay__Connect_Four : MyBehaviour
 
     private GameObject              Piece__New( int Type, Vector2 Position )
     {
-        GameObject                  Piece                       = Instantiate( cls.piece__Prefab );
-        Piece.name                                              = "Piece";
-        ParentSet( Piece,           cls.piece__Root );
-        Obj_Reset( Piece );
+        GameObject                  Piece                       = null;
+        ObjInstantiate( ref Piece,  cls.piece__Prefab, cls.piece__Root, "Piece" );
         PosSet( Piece,              Position );
 
         UISprite                    Sprite                      = Piece.GetComponent<UISprite>();
