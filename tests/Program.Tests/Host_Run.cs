@@ -12,6 +12,23 @@ public class Host_Run : IDisposable
 
     public Host_Run() { Directory.CreateDirectory(save); }
 
+    /// <summary>A saved world (the game's own files): land up to row 59, the player on it at 150,60, and the given
+    /// tiles (each a tile's name, then its Area___ file's text).</summary>
+    public static Host_Run World(params string[] area_Files)
+    {
+        Host_Run run = new Host_Run();
+        string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
+        Directory.CreateDirectory(world);
+        File.WriteAllText(Path.Combine(run.save, "playerprefs.txt"), "Tutorial_Is_Finished\ti\t1\n");
+        File.WriteAllText(Path.Combine(world, "Common___World_Size.txt"), "300,200");
+        File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
+        File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
+        for (int i = 0; i < area_Files.Length; i += 2) File.WriteAllText(Path.Combine(world, "Area___" + area_Files[i] + ".txt"), area_Files[i + 1]);
+        return run;
+    }
+    /// <summary>Into that world (its update gift's notice closed).</summary>
+    public const string load = "frames 200; tap text_Obj; frames 600; tap ui.message.button_Ok; frames 20; ";
+
     /// <summary>Starts the host (from the title scene unless another is named), feeds the commands and
     /// returns what it printed.</summary>
     public string Run(string commands, string scene = null)

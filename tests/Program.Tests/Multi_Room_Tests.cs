@@ -3,9 +3,7 @@
 // region's list, is refused with a wrong password and joins with the right one; then each side leaving
 // and the other told.
 using System;
-using System.Diagnostics;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
 using Xunit;
 
 public class Multi_Room_Tests
@@ -33,22 +31,8 @@ public class Multi_Room_Tests
             + "tap ui.menu.button_3_Button_Objs[" + button + "]; frames 10; tap ui.message.button_Yes; ";
     }
 
-    static string[] Together(string host, string joiner)
-    {
-        using (Server_Run server = new Server_Run())
-        using (Host_Run a = server.Host(new Host_Run()))
-        using (Host_Run b = server.Host(new Host_Run()))
-        {
-            Process first = a.Start(host);
-            Process second = b.Start(joiner);
-            // Both are read at once: a host whose printing nobody reads stops at a full pipe.
-            Task<string> joined = Task.Run(() => Host_Run.Output(second));
-            return new[] { Host_Run.Output(first), joined.Result };
-        }
-    }
-
     // One run for both tests: the guest joins the password room, then leaves.
-    static readonly Lazy<string[]> guest_Leaves = new Lazy<string[]>(() => Together(create + "frames 20; screen; frames 1000; screen", join + Leave(0) + "frames 300; screen"));
+    static readonly Lazy<string[]> guest_Leaves = new Lazy<string[]>(() => Server_Run.Together(create + "frames 20; screen; frames 1000; screen", join + Leave(0) + "frames 300; screen"));
 
     static int Players(string screen)
     {
@@ -75,7 +59,7 @@ public class Multi_Room_Tests
         Assert.Equal(1, Players(Host_Run.Last_Screen(o[0])));
         Assert.Contains("sprite UI_Gameplay_Network_Single", Host_Run.Last_Screen(o[1]));
         // The host leaves: the guest no longer shows it and leads the room itself.
-        o = Together(create + "frames 300; " + Leave(2) + "frames 300", join + "until UI_Gameplay_Network_Server 3000; screen");
+        o = Server_Run.Together(create + "frames 300; " + Leave(2) + "frames 300", join + "until UI_Gameplay_Network_Server 3000; screen");
         Assert.Equal(1, Players(Host_Run.Last_Screen(o[1])));
         Assert.Contains("sprite UI_Gameplay_Network_Server", Host_Run.Last_Screen(o[1]));
     }

@@ -3,16 +3,14 @@
 // four beside them). The host picks up and throws the ball, rides the bicycle away and bites at the crocodile; the
 // joiner dresses, walks, places and removes tiles and drops a piece in the connect four. Each waits for the other's
 // last doing on its own screen before the next.
-using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
 using Xunit;
 
 public class Multi_Sync_Tests
 {
-    // The saved world loaded (its update gift's notice closed), then the network menu's MULTIPLAYER, WORLD.
-    const string load = "frames 200; tap text_Obj; frames 600; tap ui.message.button_Ok; frames 20; "
+    // The saved world (Host_Run.World) loaded, then the network menu's MULTIPLAYER, WORLD.
+    const string load = Host_Run.load
         + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[1]; frames 10; tap ui.menu.button_2_Button_Objs[0]; frames 10; ";
     // Quick create and let the invite in; quick join and the room list's first room (as in Multi_Tests).
     const string host = load + "tap ui.menu.button_2_Button_Objs[0]; frames 10; tap ui.menu.button_3_Button_Objs[0]; until 1 5000; "
@@ -22,35 +20,21 @@ public class Multi_Sync_Tests
     const string guest = "value guest.guests[0].phy.position.tile; ";
     const string leg = "Player_Leg_Full_Upper_";
 
-    // A saved world (the game's own files): land up to row 59, the player on it at 150,60, and the given tiles.
-    static Host_Run World(params string[] area_Files)
-    {
-        Host_Run run = new Host_Run();
-        string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
-        Directory.CreateDirectory(world);
-        File.WriteAllText(Path.Combine(run.save, "playerprefs.txt"), "Tutorial_Is_Finished\ti\t1\n");
-        File.WriteAllText(Path.Combine(world, "Common___World_Size.txt"), "300,200");
-        File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
-        File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
-        for (int i = 0; i < area_Files.Length; i += 2) File.WriteAllText(Path.Combine(world, "Area___" + area_Files[i] + ".txt"), area_Files[i + 1]);
-        return run;
-    }
-
     [Fact]
     public void Moving_Dressing_Tiles_Objects_Riding_And_Table_Games_Reach_The_Other()
     {
         string teeth = string.Concat(Enumerable.Range(0, 12).Select(i => $"tap ui.gameplay.crocodile_Dentist.cls.crocodile__Tooth__Roots[{i}]; frames 3; "));
         using (Server_Run server = new Server_Run())
-        using (Host_Run a = server.Host(World("Factory_Ball_Red", "150,60,0", "Vehicle_Bicycle_Red", "150,60,1", "Shop_Table_Game_Crocodile_Dentist", "149,60,1,1",
-            "Shop_Table_Game_Connect_Four_Blue", "148,60,1,1")))
-        using (Host_Run b = server.Host(World()))
+        using (Host_Run a = Host_Run.World("Factory_Ball_Red", "150,60,0", "Vehicle_Bicycle_Red", "150,60,1", "Shop_Table_Game_Crocodile_Dentist", "149,60,1,1",
+            "Shop_Table_Game_Connect_Four_Blue", "148,60,1,1"))
+        using (Host_Run b = Host_Run.World())
         {
-            var first = a.Start(host + guest + "tap ui.gameplay.button_Action; until Player_Hat_Light 3000; screen; " + guest
+            string[] o = server.Together(a, host + guest + "tap ui.gameplay.button_Action; until Player_Hat_Light 3000; screen; " + guest
                 + "tap ui.gameplay.button_Action; frames 300; hold ui.gameplay.button_Up_Objs[0] 5; until Tile_Brick_Single 3000; screen; " + guest
                 + "hold ui.gameplay.button_Right_Objs[0] 40; frames 120; hold ui.gameplay.button_Down_Objs[0] 5; frames 20; hold ui.gameplay.button_Left_Objs[0] 60; frames 30; "
                 + "tap ui.gameplay.button_Shovel_Root; tap @149,60; frames 100; " + teeth
-                + "frames 30; tap ui.gameplay.crocodile_Dentist.cls.button__Close__Root; tap @148,60; until UI_Gameplay_Connect_Four_Piece_Red 3000; screen");
-            var second = b.Start(join + $"until {leg}Idle_Carry_Standard 3000; screen; "
+                + "frames 30; tap ui.gameplay.crocodile_Dentist.cls.button__Close__Root; tap @148,60; until UI_Gameplay_Connect_Four_Piece_Red 3000; screen",
+                b, join + $"until {leg}Idle_Carry_Standard 3000; screen; "
                 + "tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; tap ui.menu.dressing.item_Slot_Roots[2]; frames 10; tap ui.menu.close_Obj; frames 30; "
                 + $"until {leg}Bicycle_Side_Normal_0 3000; screen; hold ui.gameplay.button_Right_Objs[0] 60; frames 30; "
                 + "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap ui.menu.tile.type_Slot_Objs[3]; frames 10; tap ui.menu.tile.item_Slot_Objs[0]; frames 30; "
@@ -58,9 +42,6 @@ public class Multi_Sync_Tests
                 + "hold ui.gameplay.button_Left_Objs[0] 60; frames 30; tap ui.gameplay.button_Shovel_Root; tap @149,60; until UI_Gameplay_Crocodile_Dentist_Head_Close 3000; screen; "
                 + "tap ui.gameplay.crocodile_Dentist.cls.button__Close__Root; tap @148,60; frames 60; "
                 + "drag ui.gameplay.connect_Four.cls.pieces__Roots[0] ui.gameplay.connect_Four.cls.board__Sprites[0] 10; frames 200");
-            // Both outputs are read at once: a host whose printed screens fill the pipe would stop until read.
-            Task<string> joiner = Task.Run(() => Host_Run.Output(second));
-            string[] o = new[] { Host_Run.Output(first), joiner.Result };
 
             // The host: the guest arrives where the joiner stands, wears the hat put on there, walks right; its tiles land in the grid and
             // save; its piece dropped in the connect four shows.

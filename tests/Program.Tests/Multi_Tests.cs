@@ -1,6 +1,5 @@
 // Issue 12's jobs as two people play them: two hosts at once, through the stand-in server's Photon
 // part. One makes a room with quick create; the other finds it in its room list and joins.
-using System.Diagnostics;
 using Xunit;
 
 public class Multi_Tests
@@ -17,22 +16,10 @@ public class Multi_Tests
     // the host as a guest (unnamed: PLAYER).
     const string let_In = create + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[2]; frames 10; tap ui.message.button_Yes; until HAS ARRIVED! 5000; ";
 
-    static string[] Together(string host, string joiner)
-    {
-        using (Server_Run server = new Server_Run())
-        using (Host_Run a = server.Host(new Host_Run()))
-        using (Host_Run b = server.Host(new Host_Run()))
-        {
-            Process first = a.Start(host);
-            Process second = b.Start(joiner);
-            return new[] { Host_Run.Output(first), Host_Run.Output(second) };
-        }
-    }
-
     [Fact]
     public void A_Quick_Created_Room_Is_In_The_Others_Room_List()
     {
-        string[] o = Together(create + "screen", join + "frames 60");
+        string[] o = Server_Run.Together(create + "screen", join + "frames 60");
         Assert.Contains("sprite UI_Gameplay_Network_Server", Host_Run.Last_Screen(o[0]));
         string rooms = Host_Run.Last_Screen(o[1]);
         Assert.Contains("label 's World", rooms);
@@ -42,7 +29,7 @@ public class Multi_Tests
     [Fact]
     public void The_Joiner_Gets_The_World_And_Both_See_Each_Other()
     {
-        string[] o = Together(let_In + "screen; frames 300", join + "until PLAYER 5000; screen; frames 200");
+        string[] o = Server_Run.Together(let_In + "screen; frames 300", join + "until PLAYER 5000; screen; frames 200");
         Assert.Contains("HAS ARRIVED!", Host_Run.Last_Screen(o[0]));
         Assert.Contains("label PLAYER", Host_Run.Last_Screen(o[1]));
     }
@@ -50,7 +37,7 @@ public class Multi_Tests
     [Fact]
     public void A_Chat_Message_Reaches_The_Other()
     {
-        string[] o = Together(let_In + "frames 600; screen",
+        string[] o = Server_Run.Together(let_In + "frames 600; screen",
             join + "until PLAYER 5000; tap ui.gameplay.button_Chat_Obj; frames 10; tap multi.chat.cls.input_Field__Root; type hello there; tap multi.chat.cls.button__Send__Root; frames 200");
         Assert.Contains("hello there", Host_Run.Last_Screen(o[0]));
     }
@@ -58,7 +45,7 @@ public class Multi_Tests
     [Fact]
     public void The_Host_Kicks_The_Guest_And_The_Guest_Is_Told()
     {
-        string[] o = Together(let_In + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[1]; frames 10; tap ui.menu.button_1_Button_Objs[0]; frames 10; "
+        string[] o = Server_Run.Together(let_In + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[1]; frames 10; tap ui.menu.button_1_Button_Objs[0]; frames 10; "
             + "tap multi.guest_Profile.cls.button_Kick_Obj; frames 10; tap ui.message.button_Yes; frames 100",
             join + "until PLAYER 5000; until KICKED 3000; screen");
         Assert.Contains("label YOU ARE KICKED BY LEADER", Host_Run.Last_Screen(o[1]));

@@ -4,6 +4,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 
 public class Server_Run : IDisposable
 {
@@ -39,6 +40,24 @@ public class Server_Run : IDisposable
         run.environment["SERVER_URL"] = url;
         run.environment["PHOTON_URL"] = photon;
         return run;
+    }
+
+    /// <summary>Two hosts at once on this server (two people playing together): both outputs are read at the same
+    /// time, as a host whose printing nobody reads stops at a full pipe.</summary>
+    public string[] Together(Host_Run a, string host, Host_Run b, string joiner)
+    {
+        Process first = Host(a).Start(host), second = Host(b).Start(joiner);
+        Task<string> joined = Task.Run(() => Host_Run.Output(second));
+        return new[] { Host_Run.Output(first), joined.Result };
+    }
+
+    /// <summary>The same on a new server, each host from a new save folder.</summary>
+    public static string[] Together(string host, string joiner)
+    {
+        using (Server_Run server = new Server_Run())
+        using (Host_Run a = new Host_Run())
+        using (Host_Run b = new Host_Run())
+            return server.Together(a, host, b, joiner);
     }
 
     public void Dispose()

@@ -1,7 +1,6 @@
 // Issue 7's jobs as a person plays them, heard through the host's "sounds" command (the playing
 // sources: clip, volume).
 using System;
-using System.IO;
 using Xunit;
 
 public class Sound_Tests
@@ -45,20 +44,9 @@ public class Sound_Tests
         }
     }
 
-    // A saved world (the game's own files): land up to row 59, the player standing on it at 150,60, an old clock where given.
-    static Host_Run World(string clock)
-    {
-        Host_Run run = new Host_Run();
-        string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
-        Directory.CreateDirectory(world);
-        File.WriteAllText(Path.Combine(run.save, "playerprefs.txt"), "Tutorial_Is_Finished\ti\t1\n");
-        File.WriteAllText(Path.Combine(world, "Common___World_Size.txt"), "300,200");
-        File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
-        File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
-        File.WriteAllText(Path.Combine(world, "Area___Home_Object_Clock_Old_Hang_Brown_B_Light.txt"), clock);
-        return run;
-    }
-    const string load = "frames 200; tap text_Obj; frames 600; tap ui.message.button_Ok; frames 20; sounds; ";
+    // Host_Run's saved world with an old clock where given.
+    static Host_Run World(string clock) { return Host_Run.World("Home_Object_Clock_Old_Hang_Brown_B_Light", clock); }
+    const string load = Host_Run.load + "sounds; ";
 
     [Fact]
     public void Clock_Pendulum_Plays_On_Screen_And_Stops_When_It_Leaves_Or_Is_Removed()

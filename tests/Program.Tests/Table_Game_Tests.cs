@@ -1,4 +1,4 @@
-// Issue 10's table games as a person plays them: each opens from its tile (in the saved world of Tools_Tests),
+// Issue 10's table games as a person plays them: each opens from its tile (in the saved world of Host_Run.World),
 // takes its taps, resets and closes.
 using System;
 using Xunit;
@@ -18,11 +18,11 @@ public class Table_Game_Tests
     [Fact]
     public void Crocodile_Dentist_Bites_On_A_Pressed_Tooth_And_Opens_Again()
     {
-        using (Host_Run run = Tools_Tests.World("Shop_Table_Game_Crocodile_Dentist", "151,60,1,1"))
+        using (Host_Run run = Host_Run.World("Shop_Table_Game_Crocodile_Dentist", "151,60,1,1"))
         {
             // Every tooth pressed: one of them bites, the last one up at the latest; a tap on the crocodile opens it again.
             string c = "ui.gameplay.crocodile_Dentist.cls.";
-            string[] s = run.Run(Tools_Tests.load + open + "screen; " + Repeat("tap " + c + "crocodile__Tooth__Roots[#]", 12) + "sounds; screen; " +
+            string[] s = run.Run(Host_Run.load + open + "screen; " + Repeat("tap " + c + "crocodile__Tooth__Roots[#]", 12) + "sounds; screen; " +
                 "tap " + c + "crocodile__Root; screen; tap " + c + "button__Close__Root; frames 5; screen").Split(marks, StringSplitOptions.None);
             Assert.Contains("sprite UI_Gameplay_Crocodile_Dentist_Head_Open", s[1]);
             Assert.Contains("sound se.heavy", s[2]);
@@ -35,12 +35,12 @@ public class Table_Game_Tests
     [Fact]
     public void Penguin_Trap_Wheel_Turns_Knocked_Cube_Drops_The_Penguin_And_Reset_Lays_It_Again()
     {
-        using (Host_Run run = Tools_Tests.World("Shop_Table_Game_Penguin_Trap", "151,60,1,1"))
+        using (Host_Run run = Host_Run.World("Shop_Table_Game_Penguin_Trap", "151,60,1,1"))
         {
             // Cube 18 is the middle of the middle row, under the penguin; a knock takes 0.2 to 0.5 of its strength.
             string p = "ui.gameplay.penguin_Trap.cls.";
             string knock = "tap " + p + "ice_Cubes[18].colliders[0]";
-            string output = run.Run(Tools_Tests.load + open + "screen; frames 70; tap " + p + "wheel__Root; sounds; " + Repeat(knock, 6) + "sounds; " +
+            string output = run.Run(Host_Run.load + open + "screen; frames 70; tap " + p + "wheel__Root; sounds; " + Repeat(knock, 6) + "sounds; " +
                 "tap " + p + "button__Reset__Root; frames 30; tap " + p + "button__Reset__Root; frames 70; " + knock + "; sounds; " +
                 "tap " + p + "button__Close__Root; frames 5; screen");
             string[] s = output.Split(marks, StringSplitOptions.None);
@@ -58,14 +58,14 @@ public class Table_Game_Tests
     [Fact]
     public void Connect_Four_Pieces_Fall_Into_Their_Columns_And_Reset_Empties_The_Board()
     {
-        using (Host_Run run = Tools_Tests.World("Shop_Table_Game_Connect_Four_Blue", "151,60,1,1"))
+        using (Host_Run run = Host_Run.World("Shop_Table_Game_Connect_Four_Blue", "151,60,1,1"))
         {
             // A piece taken from a pile (0 red, 1 yellow) falls into the column it is let go over: column i's centre is
             // the board's, at the screen's middle (640,360), plus 12 i - 36 UI units of 2 pixels.
             string c = "ui.gameplay.connect_Four.cls.";
             string reds = "";
             for (int i = 0; i < 4; i++) reds += "drag " + c + "pieces__Roots[0] " + (640 + 2 * (12 * i - 36)) + ",360 3; ";
-            string[] s = run.Run(Tools_Tests.load + open + "screen; " + reds + "drag " + c + "pieces__Roots[1] 568,360 3; frames 40; sounds; screen; " +
+            string[] s = run.Run(Host_Run.load + open + "screen; " + reds + "drag " + c + "pieces__Roots[1] 568,360 3; frames 40; sounds; screen; " +
                 "tap " + c + "button__Reset__Root; frames 30; tap " + c + "button__Reset__Root; frames 20; screen; tap " + c + "button__Close__Root; frames 5; screen")
                 .Split(marks, StringSplitOptions.None);
             Assert.Contains("sprite UI_Gameplay_Table_Game_Reset_Up", s[1]);

@@ -1,5 +1,4 @@
 // Issue 10's toggle mode as a person plays it: the storage drawer's toggle mode button, a tap on a door and a lamp.
-using System.IO;
 using Xunit;
 
 public class Toggle_Tests
@@ -7,21 +6,12 @@ public class Toggle_Tests
     [Fact]
     public void Toggle_Mode_Tap_Opens_The_Door_And_Lights_The_Lamp_Saved_And_Loaded_Back()
     {
-        using (Host_Run run = new Host_Run())
+        // A saved world: land up to row 59, the player at 150,60, a small door at 152,60 and a bed lamp at 148,60.
+        using (Host_Run run = Host_Run.World("Home_Door_Small_Standard_Brown_B_Light", "152,60,1,1", "Home_Object_Bed_Lamp_Yellow_White", "148,60,1,1"))
         {
-            // A saved world: land up to row 59, the player at 150,60, a small door at 152,60 and a bed lamp at 148,60.
-            string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
-            Directory.CreateDirectory(world);
-            File.WriteAllText(Path.Combine(run.save, "playerprefs.txt"), "Tutorial_Is_Finished\ti\t1\n");
-            File.WriteAllText(Path.Combine(world, "Common___World_Size.txt"), "300,200");
-            File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
-            File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
-            File.WriteAllText(Path.Combine(world, "Area___Home_Door_Small_Standard_Brown_B_Light.txt"), "152,60,1,1");
-            File.WriteAllText(Path.Combine(world, "Area___Home_Object_Bed_Lamp_Yellow_White.txt"), "148,60,1,1");
-            string load = "frames 200; tap text_Obj; frames 600; tap ui.message.button_Ok; frames 20; ";
             string s = "ui.gameplay.storage.";
 
-            string[] screens = run.Run(load + "screen; tap " + s + "button_Root; tap " + s + "button_Toggle_Mode_Root; tap @152,60; tap @148,60; " +
+            string[] screens = run.Run(Host_Run.load + "screen; tap " + s + "button_Root; tap " + s + "button_Toggle_Mode_Root; tap @152,60; tap @148,60; " +
                 "tap " + s + "button_Toggle_Mode_Root; tap " + s + "button_Root; hold ui.gameplay.button_Right_Objs[0] 60; frames 10; screen")
                 .Split(new[] { "> screen" }, System.StringSplitOptions.None);
             Assert.Contains("sprite Tile_Door_Small_Standard_Close", screens[1]);
@@ -34,7 +24,7 @@ public class Toggle_Tests
             Assert.Equal("148,60,1,0", run.File_Text("Save", "Creation", "World", "0", "State___Home_Object_Bed_Lamp_Yellow_White.txt").TrimStart('\uFEFF'));
 
             // Loaded again, the door stays open and the lamp lit.
-            string again = run.Run(load + "screen");
+            string again = run.Run(Host_Run.load + "screen");
             Assert.Contains("sprite Tile_Door_Small_Standard\n", again);
             Assert.Contains("sprite Tile_Bed_Lamp_Top_Yellow", again);
         }

@@ -8,30 +8,15 @@ public class Tools_Tests
     // Into the main scene from the title, with the tutorial skipped (a new world).
     const string start = "frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 300; ";
 
-    // A saved world (the game's own files): land up to row 59, the player standing on it at 150,60, and the given tiles.
-    internal static Host_Run World(params string[] area_Files)
-    {
-        Host_Run run = new Host_Run();
-        string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
-        Directory.CreateDirectory(world);
-        File.WriteAllText(Path.Combine(run.save, "playerprefs.txt"), "Tutorial_Is_Finished\ti\t1\n");
-        File.WriteAllText(Path.Combine(world, "Common___World_Size.txt"), "300,200");
-        File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
-        File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
-        for (int i = 0; i < area_Files.Length; i += 2) File.WriteAllText(Path.Combine(world, "Area___" + area_Files[i] + ".txt"), area_Files[i + 1]);
-        return run;
-    }
-    // Into that world (its update gift's notice closed).
-    internal const string load = "frames 200; tap text_Obj; frames 600; tap ui.message.button_Ok; frames 20; ";
     const string clock = "Home_Object_Clock_Standard_Size_1_Circle_White_Red";
 
     [Fact]
     public void Tile_Edit_Moves_Copies_And_Cuts_And_The_Save_Follows()
     {
-        using (Host_Run run = World(clock, "152,60,1,1"))
+        using (Host_Run run = Host_Run.World(clock, "152,60,1,1"))
         {
             string edit = "ui.gameplay.tile_Edit.cls.";
-            run.Run(load + "tap ui.gameplay.storage.button_Root; tap ui.gameplay.storage.button_Edit_Mode_Obj; drag @152,60 @152,60 1; " +
+            run.Run(Host_Run.load + "tap ui.gameplay.storage.button_Root; tap ui.gameplay.storage.button_Edit_Mode_Obj; drag @152,60 @152,60 1; " +
                 "tap " + edit + "button_Objs[1]; drag @150,60 @152,60 2; tap " + edit + "button_Ok_Obj; " +
                 "tap " + edit + "button_Objs[2]; tap " + edit + "button_Ok_Obj; " +
                 "tap " + edit + "button_Objs[0]; drag @153,60 @153,60 1; tap " + edit + "button_Objs[3]; tap " + edit + "button_Ok_Obj; " +
@@ -60,11 +45,11 @@ public class Tools_Tests
     [Fact]
     public void Clock_Calendar_Compass_And_Eye_Test_Open_From_Their_Tiles_Show_And_Close()
     {
-        using (Host_Run run = World(clock, "152,60,1,1", "Home_Object_Calendar_Month_Red", "151,60,1,1", "School_Compass_White", "149,60,1,1", "School_Eye_Test_Paper", "148,60,1,1"))
+        using (Host_Run run = Host_Run.World(clock, "152,60,1,1", "Home_Object_Calendar_Month_Red", "151,60,1,1", "School_Compass_White", "149,60,1,1", "School_Eye_Test_Paper", "148,60,1,1"))
         {
             // The shovel's toolbar, on at the start, is closed so that taps reach the tiles.
             string g = "ui.gameplay.";
-            string output = run.Run(load + "tap " + g + "button_Shovel_Root; tap @152,60; tap " + g + "clock.cls.button_O_Clock_Three_Objs[0]; sounds; tap " + g + "clock.cls.button_Close_Obj; " +
+            string output = run.Run(Host_Run.load + "tap " + g + "button_Shovel_Root; tap @152,60; tap " + g + "clock.cls.button_O_Clock_Three_Objs[0]; sounds; tap " + g + "clock.cls.button_Close_Obj; " +
                 "tap @151,60; screen; tap " + g + "calendar.cls.button_Close_Obj; tap @149,60; screen; tap " + g + "compass.cls.button_Close_Obj; " +
                 "tap @148,60; tree; tap " + g + "eye_Test_Paper.cls.button_Close_Obj; frames 5; screen");
             string[] s = output.Split(new[] { "> screen" }, StringSplitOptions.None);
@@ -81,11 +66,11 @@ public class Tools_Tests
     [Fact]
     public void Calculator_Opened_From_Its_Tile_Computes_12_Plus_30()
     {
-        using (Host_Run run = World("Office_Calculator_Grey", "151,60,1,1"))
+        using (Host_Run run = Host_Run.World("Office_Calculator_Grey", "151,60,1,1"))
         {
             // Keys by UI_Gameplay_Calculator._key._id: 0-9, point, add (11), ..., equal (15).
             string key = "tap ui.gameplay.calculator.cls.key_Objs";
-            string[] s = run.Run(load + "tap ui.gameplay.button_Shovel_Root; tap @151,60; " + key + "[1]; " + key + "[2]; " + key + "[11]; " +
+            string[] s = run.Run(Host_Run.load + "tap ui.gameplay.button_Shovel_Root; tap @151,60; " + key + "[1]; " + key + "[2]; " + key + "[11]; " +
                 key + "[3]; " + key + "[0]; screen; " + key + "[15]; screen").Split(new[] { "> screen" }, StringSplitOptions.None);
             Assert.Contains("label 30", s[1]);
             Assert.Contains("label 42", s[2]);
