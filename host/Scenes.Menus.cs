@@ -54,6 +54,9 @@ public static partial class Scene_Tables
         Lengths(t, "UI_Menu_Get_Candy", 4, "button_Objs", "button_Labels");
         // They sit in the page, objs[_id.get_Candys] (UI_Menu.Init_Array_Id: 15), which Enable and Close turn off.
         t.parents["UI_Menu.get_Candy"] = "objs[15]";
+        // So do the tile and dressing menus' slots, type rows and figure, in objs[_id.tile] and objs[_id.dressing] (0 and 1).
+        t.parents["UI_Menu.tile"] = "objs[0]";
+        t.parents["UI_Menu.dressing"] = "objs[1]";
         // The unlock shop's image types, a page each as the dressing menu's type row (shape 6, handheld 5, colour 7);
         // Init gathers them into slot_Objs[page].
         string[] pages = { "Shape", "Handheld", "Color" };

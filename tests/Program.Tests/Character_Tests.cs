@@ -43,6 +43,7 @@ public class Character_Tests
             Assert.Contains("sprite Player_Hat_Miner_Red_Standard\n", s[2]);
             Assert.Contains("sprite Player_Hat_Light", s[3]);
             Assert.Contains("sprite Player_Hat_Miner_Orange_Standard\n", s[3]);
+            Assert.DoesNotContain("sprite Player_Hat_Miner_Red_Standard", s[3]);
             Assert.Contains("Hat:Miner_Orange", run.File_Text("Save", "Creation", "World", "0", "Common___Dressing.txt"));
         }
     }
