@@ -149,18 +149,20 @@ public class Scene_Builder
                 for (int i = 0; i < arrays[f.Name].Length && i < under.Length; i++) arrays[f.Name][i].transform.parent = under[i].transform;
                 continue;
             }
-            GameObject parent = Parent(f, objects, arrays);
+            GameObject parent = Parent(f, objects, arrays, scope);
             if (parent == null) continue;
             if (objects.ContainsKey(f.Name) && objects[f.Name] != parent && !assets.Contains(objects[f.Name])) objects[f.Name].transform.parent = parent.transform;
             if (arrays.ContainsKey(f.Name)) foreach (GameObject o in arrays[f.Name]) if (!assets.Contains(o)) o.transform.parent = parent.transform;
         }
         foreach (FieldInfo f in fields)
         {
-            if (!typeof(Component).IsAssignableFrom(f.FieldType) || (f.FieldType.Assembly == game && !table.parents.ContainsKey(Key(f)))) continue;
-            Component c = f.GetValue(target) as Component;
-            GameObject parent = Parent(f, objects, arrays);
-            if (c != null && parent != null && c.gameObject.transform.parent == holder.transform && !objects.ContainsValue(c.gameObject) && !assets.Contains(c.gameObject))
-                c.gameObject.transform.parent = parent.transform;
+            // A component array goes under its parent only where the table names one.
+            bool listed = f.FieldType.IsArray && typeof(Component).IsAssignableFrom(f.FieldType.GetElementType()) && table.parents.ContainsKey(Key(f));
+            if (!listed && (!typeof(Component).IsAssignableFrom(f.FieldType) || (f.FieldType.Assembly == game && !table.parents.ContainsKey(Key(f))))) continue;
+            GameObject parent = Parent(f, objects, arrays, scope);
+            foreach (Component c in listed ? (IEnumerable)f.GetValue(target) : new[] { f.GetValue(target) as Component })
+                if (c != null && parent != null && c.gameObject.transform.parent == holder.transform && !objects.ContainsValue(c.gameObject) && !assets.Contains(c.gameObject))
+                    c.gameObject.transform.parent = parent.transform;
         }
     }
 
@@ -279,16 +281,23 @@ public class Scene_Builder
 
     // The GameObject field whose object this field's object sits under: x_y_Obj under x_y_Pivot,
     // x_y_Root, x_Pivot, x_Root; a Pivot under the Root of its own stem; a Root only under shorter ones.
-    GameObject Parent(FieldInfo f, Dictionary<string, GameObject> objects, Dictionary<string, GameObject[]> arrays)
+    GameObject Parent(FieldInfo f, Dictionary<string, GameObject> objects, Dictionary<string, GameObject[]> arrays, Scope scope)
     {
         string p;
         if (table.parents.TryGetValue(Key(f), out p))
         {
-            // "x[i]": an element of the GameObject[] field x.
-            int open = p.IndexOf('[');
+            // "x[i]": an element of the GameObject[] field x; "Type.x", "Type.x[i]": a field of the scene's component of that type.
+            int open = p.IndexOf('['), dot = p.IndexOf('.');
+            string name = open < 0 ? p : p.Substring(0, open);
+            int i = open < 0 ? -1 : int.Parse(p.Substring(open + 1, p.Length - open - 2));
+            if (dot > 0)
+            {
+                Component other = scope.Find(Game_Type(p.Substring(0, dot)));
+                object v = other == null ? null : other.GetType().GetField(name.Substring(dot + 1)).GetValue(other);
+                GameObject[] a = v as GameObject[];
+                return i < 0 ? v as GameObject : a != null && i < a.Length ? a[i] : null;
+            }
             if (open < 0) return objects.ContainsKey(p) ? objects[p] : null;
-            string name = p.Substring(0, open);
-            int i = int.Parse(p.Substring(open + 1, p.Length - open - 2));
             return arrays.ContainsKey(name) && i < arrays[name].Length ? arrays[name][i] : null;
         }
         string stem = Stem(f.Name);

@@ -16,7 +16,8 @@ public class Scene_Table
     /// where the names do not tell (x_Sprite goes on x_Obj, x_Sprite_Obj or x by itself).</summary>
     public Dictionary<string, string> same_Object = new Dictionary<string, string>();
     /// <summary>A field whose object sits under another GameObject field's object, where the names do not
-    /// tell (x_y_Obj goes under x_y_Pivot, x_y_Root, x_Pivot or x_Root by itself); "x[i]" names an element of x, "x[]" puts element i under element i of x.</summary>
+    /// tell (x_y_Obj goes under x_y_Pivot, x_y_Root, x_Pivot or x_Root by itself); "x[i]" names an element of x, "x[]" puts element i under element i of x,
+    /// "Type.x" or "Type.x[i]" a field of the scene's component of that type (one filled before this one).</summary>
     public Dictionary<string, string> parents = new Dictionary<string, string>();
     /// <summary>GameObject fields that get a BoxCollider (fields named "button..." get one by themselves).</summary>
     public HashSet<string> colliders = new HashSet<string>();

@@ -136,33 +136,26 @@ public static partial class Scene_Tables
             "third__Voice__Text__Root", "third__Voice__Text__Objs" })
             t.parents["UI_Gameplay." + f] = "third__Root";
         // The menu: root holds its parts (Close turns root off); the button, toggle, choice and slider
-        // sets sit in their pages, objs[_id.button_1 ...] (UI_Menu.Init_Array_Id: 2 to 9), of which Enable shows one.
+        // sets sit in their pages, objs[_id.button_1 ...] (UI_Menu.Init_Array_Id: 2 to 9), of which Enable shows one (their rows' parts: Scenes.Menus.cs).
         foreach (string f in new[] {
             "common", "objs", "close_Obj", "close_Sprite_Obj", "close_Bg_Obj", "title_Root", "menu_Page_Root", "top_Slot", "button_Bottom",
-            "button_Bottom_Text_Objs", "bottom_Bg", "item_Page_Root", "item__Page__Button__Double__Roots", "item__Page__Button__Double__Objs" })
+            "bottom_Bg", "item_Page_Root", "item__Page__Button__Double__Roots", "item__Page__Button__Double__Objs" })
             t.parents["UI_Menu." + f] = "root";
-        foreach (string f in ("button_1__Button__Page__Roots button_1__Button__Page__Objs button_1_Button_Objs button_1_Button_Icon_Objs "
-            + "button_1_Button_Text_Roots button_1_Button_Text_Bitmap_Objs button_1_Button_Text_Dynamic_Objs button_1_Button_Bg_Sprite_Objs "
-            + "button_1_Prompt_Objs").Split(' '))
+        foreach (string f in ("button_1__Button__Page__Roots button_1__Button__Page__Objs button_1_Button_Objs").Split(' '))
             t.parents["UI_Menu." + f] = "objs[2]";
-        foreach (string f in ("button_2_Button_Objs button_2_Button_Icon_Objs button_2_Button_Text_Roots button_2_Button_Text_Bitmap_Objs "
-            + "button_2_Button_Text_Dynamic_Objs button_2_Button_Bg_Objs").Split(' '))
+        foreach (string f in ("button_2_Button_Objs").Split(' '))
             t.parents["UI_Menu." + f] = "objs[3]";
-        foreach (string f in ("button_3__Button__Page__Roots button_3__Button__Page__Objs button_3_Button_Objs button_3_Button_Icon_Objs "
-            + "button_3_Button_Text_Roots button_3_Button_Text_Bitmap_Objs button_3_Button_Text_Dynamic_Objs button_3_Button_Bg_Objs "
-            + "button_3_Prompt_Objs").Split(' '))
+        foreach (string f in ("button_3__Button__Page__Roots button_3__Button__Page__Objs button_3_Button_Objs").Split(' '))
             t.parents["UI_Menu." + f] = "objs[4]";
         foreach (string f in ("button_4__Button__Page__Roots button_4__Button__Page__Objs button_4_Cursor").Split(' '))
             t.parents["UI_Menu." + f] = "objs[5]";
-        foreach (string f in ("toggle_1_Button_Roots toggle_1_Message_Root").Split(' '))
+        foreach (string f in ("toggle_1_Objs toggle_1_Message_Root").Split(' '))
             t.parents["UI_Menu." + f] = "objs[6]";
-        foreach (string f in ("toggle_2_Button_Roots toggle_2_Message_Root").Split(' '))
+        foreach (string f in ("toggle_2_Objs toggle_2_Message_Root").Split(' '))
             t.parents["UI_Menu." + f] = "objs[7]";
-        foreach (string f in ("choice_Objs choice_Text_Bitmap_Objs choice_Text_Dynamic_Objs choice_Slot_1_Objs "
-            + "choice_Slot_1_Text_Bitmap_Objs choice_Slot_1_Text_Dynamic_Objs choice_Slot_2_Objs choice_Slot_2_Text_Bitmap_Objs "
-            + "choice_Slot_2_Text_Dynamic_Objs").Split(' '))
+        foreach (string f in ("choice_Objs").Split(' '))
             t.parents["UI_Menu." + f] = "objs[8]";
-        foreach (string f in ("slider_Bar_Objs").Split(' '))
+        foreach (string f in ("slider_Objs").Split(' '))
             t.parents["UI_Menu." + f] = "objs[9]";
     }
 
