@@ -33,6 +33,7 @@ public class Menus_Tests
             Assert.Contains("VERSION", s[11]);
             Assert.Contains("label MAIN MENU\nlabel 3\n", s[12]);
             Assert.Contains("label QUIT", s[12]);
+            Assert.DoesNotContain("label TUTORIAL", s[12]);
             Assert.DoesNotContain("MAIN MENU", s[13]);
             Assert.Contains("sprite UI_Gameplay_Network_Single", s[13]);
         }
@@ -78,7 +79,7 @@ public class Menus_Tests
                 + "tap ui.menu.button_1_Button_Objs[0]; frames 30; tap ui.menu.toggle_2_Button_Roots[0]; frames 20; " + back
                 + "tap ui.menu.button_1_Button_Objs[1]; frames 30; tap ui.menu.toggle_2_Button_Roots[0]; frames 20; screen; " + back
                 + "tap ui.menu.button_1_Button_Objs[2]; frames 30; tap ui.menu.toggle_2_Button_Roots[0]; frames 20; " + back);
-            Assert.Contains("sprite UI_Menu_Setting_Coord\nsprite UI_Menu_Setting_Clock", first);
+            Assert.Contains("sprite UI_Menu_Setting_Coord\nlabel COORD\nsprite UI_Menu_Toggle_Off\nsprite UI_Menu_Setting_Clock", first);
             Assert.Contains("AFTER YOU BUY ANYONE CANDYS PACK", first);
             string prefs = run.File_Text("playerprefs.txt");
             foreach (string saved in new[] { "Setting_Sound_Volume_Music\ti\t10", "Setting_UI_Is_Coord\ti\t0", "Setting_Graphic_Is_Shadow\ti\t0",
@@ -90,7 +91,7 @@ public class Menus_Tests
             string[] s = run.Run("frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; " + setting
                 + "tap ui.menu.button_1_Button_Objs[1]; frames 30; screen; " + back + "tap ui.menu.button_1_Button_Objs[5]; frames 30; screen")
                 .Split(new[] { "> screen" }, StringSplitOptions.None);
-            Assert.Contains("label NAME\nsprite UI_Menu_Toggle_Off\nsprite UI_Menu_Toggle_On", s[1]);
+            Assert.Contains("label COORD\nsprite UI_Menu_Toggle_Off\nsprite UI_Menu_Setting_Clock\nlabel CLOCK\nsprite UI_Menu_Toggle_On", s[1]);
             Assert.Contains("label LANGUAGE\nlabel 1\n", s[2]);
         }
     }
