@@ -79,7 +79,7 @@ public class World_Tests
                 .Split(new[] { "--- screen ---" }, StringSplitOptions.None);
             Assert.Contains("label 300 * 200", screens[1]);
             Assert.Contains("sprite Background_1_Night", screens[2]);
-            Assert.DoesNotContain("label SELECT DATA", screens[2]);
+            Assert.DoesNotContain("sprite UI_Menu_Data_Slot_", screens[2]);
             Assert.Contains("sprite Background_1_Morning", screens[3]);
             Assert.Equal("0", World_File(run, "0", "Common___Period.txt"));
             Assert.Contains("label DELETED", screens[4]);
