@@ -294,12 +294,6 @@ public class Character__State : MyBehaviour
 				public int ready;
 			}
 			public Gun_Shoot gun_Shoot = new Gun_Shoot();
-			[System.Serializable]
-			public class Gun_Shoot
-			{
-				public int end;
-				public int shoot;
-			}
 			public int idle;
 			public Move move = new Move();
 			[System.Serializable]
@@ -322,12 +316,6 @@ public class Character__State : MyBehaviour
 		{
 			public int carry;
 			public Gun_Shoot gun_Shoot = new Gun_Shoot();
-			[System.Serializable]
-			public class Gun_Shoot
-			{
-				public int end;
-				public int shoot;
-			}
 			public int slash;
 			public int standard;
 		}
@@ -426,12 +414,6 @@ public class Character__State : MyBehaviour
 		{
 			public int carry;
 			public Gun_Shoot gun_Shoot = new Gun_Shoot();
-			[System.Serializable]
-			public class Gun_Shoot
-			{
-				public int end;
-				public int shoot;
-			}
 			public Slash slash = new Slash();
 			[System.Serializable]
 			public class Slash
@@ -488,12 +470,6 @@ public class Character__State : MyBehaviour
 			}
 			public int carry;
 			public Gun_Shoot gun_Shoot = new Gun_Shoot();
-			[System.Serializable]
-			public class Gun_Shoot
-			{
-				public int end;
-				public int shoot;
-			}
 			public Slash slash = new Slash();
 			[System.Serializable]
 			public class Slash
@@ -519,20 +495,7 @@ public class Character__State : MyBehaviour
 		{
 			public int action;
 			public Blow_Bubble blow_Bubble = new Blow_Bubble();
-			[System.Serializable]
-			public class Blow_Bubble
-			{
-				public int action;
-				public int end;
-				public int ready;
-			}
 			public Clapping clapping = new Clapping();
-			[System.Serializable]
-			public class Clapping
-			{
-				public int action;
-				public int end;
-			}
 			public Drink drink = new Drink();
 			[System.Serializable]
 			public class Drink
@@ -553,34 +516,8 @@ public class Character__State : MyBehaviour
 				}
 			}
 			public Eat eat = new Eat();
-			[System.Serializable]
-			public class Eat
-			{
-				public int action;
-				public int ready;
-			}
 			public Gun_Shoot gun_Shoot = new Gun_Shoot();
-			[System.Serializable]
-			public class Gun_Shoot
-			{
-				public int end;
-				public int shoot;
-			}
 			public Rock_Paper_Scissors rock_Paper_Scissors = new Rock_Paper_Scissors();
-			[System.Serializable]
-			public class Rock_Paper_Scissors
-			{
-				public int paper;
-				public Ready ready = new Ready();
-				[System.Serializable]
-				public class Ready
-				{
-					public int _static;
-					public int animation;
-				}
-				public int rock;
-				public int scissors;
-			}
 			public int shy;
 			public Slash slash = new Slash();
 			[System.Serializable]
@@ -784,20 +721,7 @@ public class Character__State : MyBehaviour
 			{
 				public int action;
 				public Blow_Bubble blow_Bubble = new Blow_Bubble();
-				[System.Serializable]
-				public class Blow_Bubble
-				{
-					public int action;
-					public int end;
-					public int ready;
-				}
 				public Clapping clapping = new Clapping();
-				[System.Serializable]
-				public class Clapping
-				{
-					public int action;
-					public int end;
-				}
 				public Drink drink = new Drink();
 				[System.Serializable]
 				public class Drink
@@ -824,12 +748,6 @@ public class Character__State : MyBehaviour
 					}
 				}
 				public Gun_Shoot gun_Shoot = new Gun_Shoot();
-				[System.Serializable]
-				public class Gun_Shoot
-				{
-					public int end;
-					public int shoot;
-				}
 				public int jump;
 				public Kiss kiss = new Kiss();
 				[System.Serializable]
@@ -840,20 +758,6 @@ public class Character__State : MyBehaviour
 					public int end;
 				}
 				public Rock_Paper_Scissors rock_Paper_Scissors = new Rock_Paper_Scissors();
-				[System.Serializable]
-				public class Rock_Paper_Scissors
-				{
-					public int paper;
-					public Ready ready = new Ready();
-					[System.Serializable]
-					public class Ready
-					{
-						public int _static;
-						public int animation;
-					}
-					public int rock;
-					public int scissors;
-				}
 				public int shy;
 				public Slash slash = new Slash();
 				[System.Serializable]
@@ -865,23 +769,6 @@ public class Character__State : MyBehaviour
 				}
 				public int smell_Flower;
 				public Sneeze sneeze = new Sneeze();
-				[System.Serializable]
-				public class Sneeze
-				{
-					public int action;
-					public End end = new End();
-					[System.Serializable]
-					public class End
-					{
-						public int down;
-						public int left;
-						public int middle;
-						public int right;
-						public int standard;
-						public int up;
-					}
-					public int ready;
-				}
 				public int standard;
 				public Whistle whistle = new Whistle();
 				[System.Serializable]
@@ -897,20 +784,7 @@ public class Character__State : MyBehaviour
 			{
 				public int action;
 				public Blow_Bubble blow_Bubble = new Blow_Bubble();
-				[System.Serializable]
-				public class Blow_Bubble
-				{
-					public int action;
-					public int end;
-					public int ready;
-				}
 				public Clapping clapping = new Clapping();
-				[System.Serializable]
-				public class Clapping
-				{
-					public int action;
-					public int end;
-				}
 				public Drink drink = new Drink();
 				[System.Serializable]
 				public class Drink
@@ -931,35 +805,9 @@ public class Character__State : MyBehaviour
 					}
 				}
 				public Eat eat = new Eat();
-				[System.Serializable]
-				public class Eat
-				{
-					public int action;
-					public int ready;
-				}
 				public Gun_Shoot gun_Shoot = new Gun_Shoot();
-				[System.Serializable]
-				public class Gun_Shoot
-				{
-					public int end;
-					public int shoot;
-				}
 				public int jump;
 				public Rock_Paper_Scissors rock_Paper_Scissors = new Rock_Paper_Scissors();
-				[System.Serializable]
-				public class Rock_Paper_Scissors
-				{
-					public int paper;
-					public Ready ready = new Ready();
-					[System.Serializable]
-					public class Ready
-					{
-						public int _static;
-						public int animation;
-					}
-					public int rock;
-					public int scissors;
-				}
 				public int shy;
 				public Slash slash = new Slash();
 				[System.Serializable]
@@ -1054,13 +902,6 @@ public class Character__State : MyBehaviour
 				}
 				public int roll;
 				public Side side = new Side();
-				[System.Serializable]
-				public class Side
-				{
-					public int action;
-					public int shy;
-					public int standard;
-				}
 			}
 			public Side side = new Side();
 			[System.Serializable]
@@ -1111,39 +952,8 @@ public class Character__State : MyBehaviour
 				public int ready;
 			}
 			public Rock_Paper_Scissors rock_Paper_Scissors = new Rock_Paper_Scissors();
-			[System.Serializable]
-			public class Rock_Paper_Scissors
-			{
-				public int paper;
-				public Ready ready = new Ready();
-				[System.Serializable]
-				public class Ready
-				{
-					public int _static;
-					public int animation;
-				}
-				public int rock;
-				public int scissors;
-			}
 			public int shy;
 			public Sneeze sneeze = new Sneeze();
-			[System.Serializable]
-			public class Sneeze
-			{
-				public int action;
-				public End end = new End();
-				[System.Serializable]
-				public class End
-				{
-					public int down;
-					public int left;
-					public int middle;
-					public int right;
-					public int standard;
-					public int up;
-				}
-				public int ready;
-			}
 			public int standard;
 		}
 		public Stair stair = new Stair();
