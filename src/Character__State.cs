@@ -216,20 +216,8 @@ public class Character__State : MyBehaviour
 				[System.Serializable]
 				public class Operate
 				{
-					public Backward backward = new Backward();
-					[System.Serializable]
-					public class Backward
-					{
-						public int normal;
-						public int turbo;
-					}
-					public Forward forward = new Forward();
-					[System.Serializable]
-					public class Forward
-					{
-						public int normal;
-						public int turbo;
-					}
+					public Jump.Backward backward = new Jump.Backward();
+					public Jump.Forward forward = new Jump.Forward();
 				}
 			}
 			public Standard_ standard = new Standard_();
@@ -237,13 +225,7 @@ public class Character__State : MyBehaviour
 			public class Standard_
 			{
 				public int brake;
-				public Idle idle = new Idle();
-				[System.Serializable]
-				public class Idle
-				{
-					public int air;
-					public int ground;
-				}
+				public Side.Idle idle = new Side.Idle();
 				public Jump jump = new Jump();
 				[System.Serializable]
 				public class Jump
@@ -607,28 +589,9 @@ public class Character__State : MyBehaviour
 			public class Standard_
 			{
 				public int brake;
-				public Idle idle = new Idle();
-				[System.Serializable]
-				public class Idle
-				{
-					public int air;
-					public int ground;
-				}
-				public Jump jump = new Jump();
-				[System.Serializable]
-				public class Jump
-				{
-					public int idle;
-					public int normal;
-					public int turbo;
-				}
-				public Operate operate = new Operate();
-				[System.Serializable]
-				public class Operate
-				{
-					public int normal;
-					public int turbo;
-				}
+				public Side.Idle idle = new Side.Idle();
+				public Side.Jump jump = new Side.Jump();
+				public Side.Operate operate = new Side.Operate();
 			}
 		}
 		public Piano piano = new Piano();
@@ -726,13 +689,7 @@ public class Character__State : MyBehaviour
 				[System.Serializable]
 				public class Drink
 				{
-					public Clink clink = new Clink();
-					[System.Serializable]
-					public class Clink
-					{
-						public int action;
-						public int ready;
-					}
+					public Kneel.Drink.Clink clink = new Kneel.Drink.Clink();
 					public Standard_ standard = new Standard_();
 					[System.Serializable]
 					public class Standard_
@@ -759,24 +716,11 @@ public class Character__State : MyBehaviour
 				}
 				public Rock_Paper_Scissors rock_Paper_Scissors = new Rock_Paper_Scissors();
 				public int shy;
-				public Slash slash = new Slash();
-				[System.Serializable]
-				public class Slash
-				{
-					public int action;
-					public int end;
-					public int ready;
-				}
+				public Kneel.Slash slash = new Kneel.Slash();
 				public int smell_Flower;
 				public Sneeze sneeze = new Sneeze();
 				public int standard;
-				public Whistle whistle = new Whistle();
-				[System.Serializable]
-				public class Whistle
-				{
-					public int action;
-					public int end;
-				}
+				public Kneel.Whistle whistle = new Kneel.Whistle();
 			}
 			public Side side = new Side();
 			[System.Serializable]
@@ -785,62 +729,17 @@ public class Character__State : MyBehaviour
 				public int action;
 				public Blow_Bubble blow_Bubble = new Blow_Bubble();
 				public Clapping clapping = new Clapping();
-				public Drink drink = new Drink();
-				[System.Serializable]
-				public class Drink
-				{
-					public Clink clink = new Clink();
-					[System.Serializable]
-					public class Clink
-					{
-						public int action;
-						public int ready;
-					}
-					public Standard_ standard = new Standard_();
-					[System.Serializable]
-					public class Standard_
-					{
-						public int action;
-						public int ready;
-					}
-				}
+				public Kneel.Drink drink = new Kneel.Drink();
 				public Eat eat = new Eat();
 				public Gun_Shoot gun_Shoot = new Gun_Shoot();
 				public int jump;
 				public Rock_Paper_Scissors rock_Paper_Scissors = new Rock_Paper_Scissors();
 				public int shy;
-				public Slash slash = new Slash();
-				[System.Serializable]
-				public class Slash
-				{
-					public int action;
-					public int end;
-					public int ready;
-				}
+				public Kneel.Slash slash = new Kneel.Slash();
 				public int smell_Flower;
-				public Sneeze sneeze = new Sneeze();
-				[System.Serializable]
-				public class Sneeze
-				{
-					public int action;
-					public End end = new End();
-					[System.Serializable]
-					public class End
-					{
-						public int down;
-						public int standard;
-						public int up;
-					}
-					public int ready;
-				}
+				public Kneel.Sneeze sneeze = new Kneel.Sneeze();
 				public int standard;
-				public Whistle whistle = new Whistle();
-				[System.Serializable]
-				public class Whistle
-				{
-					public int action;
-					public int end;
-				}
+				public Kneel.Whistle whistle = new Kneel.Whistle();
 			}
 		}
 		public Slash slash = new Slash();
@@ -865,13 +764,7 @@ public class Character__State : MyBehaviour
 			[System.Serializable]
 			public class Up
 			{
-				public Action_ action = new Action_();
-				[System.Serializable]
-				public class Action_
-				{
-					public int forward;
-					public int standard;
-				}
+				public Down.Action_ action = new Down.Action_();
 				public int end;
 				public int ready;
 			}

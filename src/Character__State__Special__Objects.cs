@@ -114,18 +114,7 @@ public class Character__State__Special__Objects : MyBehaviour
 				public float slope_Up;
 			}
 		}
-		public Objects objects = new Objects();
-		[System.Serializable]
-		public class Objects
-		{
-			public Position position = new Position();
-			[System.Serializable]
-			public class Position
-			{
-				public Vector2 _out;
-				public Vector2 sprite;
-			}
-		}
+		public _Bicycle.Objects objects = new _Bicycle.Objects();
 		public float position_Y_Offset;
 		public Sound sound = new Sound();
 		[System.Serializable]
@@ -154,12 +143,7 @@ public class Character__State__Special__Objects : MyBehaviour
 				public float turn = 320f;
 			}
 			public float x_To_Y_Rate = 0.5f;
-			public Y y = new Y();
-			[System.Serializable]
-			public class Y
-			{
-				public float decelerate_Rate = 0.5f;
-			}
+			public _Bicycle.Speed.Y y = new _Bicycle.Speed.Y();
 		}
 		public Sprite_ sprite = new Sprite_();
 		[System.Serializable]
@@ -204,53 +188,10 @@ public class Character__State__Special__Objects : MyBehaviour
 			public Vector2 position_Offset;
 			public float slope_Position_Y_Ratio = 0.5f;
 		}
-		public Objects objects = new Objects();
-		[System.Serializable]
-		public class Objects
-		{
-			public Position position = new Position();
-			[System.Serializable]
-			public class Position
-			{
-				public Vector2 _out;
-				public Vector2 sprite;
-			}
-		}
+		public _Bicycle.Objects objects = new _Bicycle.Objects();
 		public float position_Y_Offset;
-		public Sound sound = new Sound();
-		[System.Serializable]
-		public class Sound
-		{
-			public int idle = 1;
-			public int normal = 2;
-			public int turbo = 3;
-		}
-		public Speed speed = new Speed();
-		[System.Serializable]
-		public class Speed
-		{
-			public X x = new X();
-			[System.Serializable]
-			public class X
-			{
-				public float bounce_Ratio = 0.5f;
-				public float decelerate = 160f;
-				public float jump_Out_Ratio = 0.5f;
-				public float jump_Ratio = 0.5f;
-				public float max = 180f;
-				public float opposite_Ratio = 0.5f;
-				public float start = 40f;
-				public float turbo_Ratio = 1.5f;
-				public float turn = 320f;
-			}
-			public float x_To_Y_Rate = 0.5f;
-			public Y y = new Y();
-			[System.Serializable]
-			public class Y
-			{
-				public float decelerate_Rate = 0.5f;
-			}
-		}
+		public _Car.Sound sound = new _Car.Sound();
+		public _Car.Speed speed = new _Car.Speed { x = { max = 180f } };
 		public Sprite_ sprite = new Sprite_();
 		[System.Serializable]
 		public class Sprite_
@@ -261,20 +202,7 @@ public class Character__State__Special__Objects : MyBehaviour
 			{
 				public float position_Y_Offset;
 			}
-			public Shake shake = new Shake();
-			[System.Serializable]
-			public class Shake
-			{
-				public _Time _time = new _Time();
-				[System.Serializable]
-				public class _Time
-				{
-					public float normal = 0.3f;
-					public float turbo = 0.3f;
-				}
-				public Vector2 position_Offset;
-				public int step_Max = 2;
-			}
+			public _Car.Sprite_.Shake shake = new _Car.Sprite_.Shake();
 		}
 	}
 

@@ -9,6 +9,36 @@ public class Character__State__Special__Tile : MyBehaviour
 	public Character__Sprite sprite;
 	public Character__State__Special__Tile__Instrument instrument;
 
+	/// <summary>
+	/// Shapes that several states share; a state with another shape declares its own.
+	/// </summary>
+	[System.Serializable]
+	public class Effect_
+	{
+		public Vector2 position;
+	}
+	[System.Serializable]
+	public class Interact
+	{
+		public Vector2 position;
+	}
+	[System.Serializable]
+	public class Drink
+	{
+		public Clink clink = new Clink();
+		[System.Serializable]
+		public class Clink
+		{
+			public Effect_ effect = new Effect_();
+		}
+	}
+	[System.Serializable]
+	public class Kiss
+	{
+		public Effect_ effect = new Effect_();
+		public Interact interact = new Interact();
+	}
+
 	public _Defecate _defecate = new _Defecate();
 	[System.Serializable]
 	public class _Defecate
@@ -82,21 +112,6 @@ public class Character__State__Special__Tile : MyBehaviour
 	public class _Kneel
 	{
 		public Drink drink = new Drink();
-		[System.Serializable]
-		public class Drink
-		{
-			public Clink clink = new Clink();
-			[System.Serializable]
-			public class Clink
-			{
-				public Effect_ effect = new Effect_();
-				[System.Serializable]
-				public class Effect_
-				{
-					public Vector2 position;
-				}
-			}
-		}
 		public Sleep sleep = new Sleep();
 		[System.Serializable]
 		public class Sleep
@@ -127,48 +142,12 @@ public class Character__State__Special__Tile : MyBehaviour
 		public class Front
 		{
 			public Drink drink = new Drink();
-			[System.Serializable]
-			public class Drink
-			{
-				public Clink clink = new Clink();
-				[System.Serializable]
-				public class Clink
-				{
-					public Effect_ effect = new Effect_();
-					[System.Serializable]
-					public class Effect_
-					{
-						public Vector2 position;
-					}
-				}
-			}
 			public Kiss kiss = new Kiss();
-			[System.Serializable]
-			public class Kiss
-			{
-				public Effect_ effect = new Effect_();
-				[System.Serializable]
-				public class Effect_
-				{
-					public Vector2 position;
-				}
-				public Interact interact = new Interact();
-				[System.Serializable]
-				public class Interact
-				{
-					public Vector2 position;
-				}
-			}
 			public Sneeze sneeze = new Sneeze();
 			[System.Serializable]
 			public class Sneeze
 			{
 				public Effect_ effect = new Effect_();
-				[System.Serializable]
-				public class Effect_
-				{
-					public Vector2 position;
-				}
 			}
 		}
 		public Side side = new Side();
@@ -176,31 +155,11 @@ public class Character__State__Special__Tile : MyBehaviour
 		public class Side
 		{
 			public Drink drink = new Drink();
-			[System.Serializable]
-			public class Drink
-			{
-				public Clink clink = new Clink();
-				[System.Serializable]
-				public class Clink
-				{
-					public Effect_ effect = new Effect_();
-					[System.Serializable]
-					public class Effect_
-					{
-						public Vector2 position;
-					}
-				}
-			}
 			public Eat eat = new Eat();
 			[System.Serializable]
 			public class Eat
 			{
 				public Effect_ effect = new Effect_();
-				[System.Serializable]
-				public class Effect_
-				{
-					public Vector2 position;
-				}
 				public Image image = new Image();
 				[System.Serializable]
 				public class Image
@@ -209,11 +168,6 @@ public class Character__State__Special__Tile : MyBehaviour
 					public Vector2 ready_Root_Position;
 				}
 				public Interact interact = new Interact();
-				[System.Serializable]
-				public class Interact
-				{
-					public Vector2 position;
-				}
 			}
 		}
 	}
@@ -238,22 +192,6 @@ public class Character__State__Special__Tile : MyBehaviour
 		public class Front
 		{
 			public Kiss kiss = new Kiss();
-			[System.Serializable]
-			public class Kiss
-			{
-				public Effect_ effect = new Effect_();
-				[System.Serializable]
-				public class Effect_
-				{
-					public Vector2 position;
-				}
-				public Interact interact = new Interact();
-				[System.Serializable]
-				public class Interact
-				{
-					public Vector2 position;
-				}
-			}
 			public Roll roll = new Roll();
 			[System.Serializable]
 			public class Roll

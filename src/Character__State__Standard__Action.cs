@@ -9,6 +9,27 @@ public class Character__State__Standard__Action : MyBehaviour
 	public Character__Manager chr;
 	public Character__Sprite sprite;
 
+	/// <summary>
+	/// Shapes that several actions share; an action with another shape declares its own.
+	/// </summary>
+	[System.Serializable]
+	public class Effect_
+	{
+		public Vector2 position;
+	}
+	[System.Serializable]
+	public class Interact
+	{
+		public Vector2 position;
+	}
+	[System.Serializable]
+	public class _Time
+	{
+		public float action = 0.3f;
+		public float end = 0.3f;
+		public float ready = 0.3f;
+	}
+
 	public _Action _action = new _Action();
 	[System.Serializable]
 	public class _Action
@@ -79,17 +100,7 @@ public class Character__State__Standard__Action : MyBehaviour
 	public class _Broom_Sweep
 	{
 		public Effect_ effect = new Effect_();
-		[System.Serializable]
-		public class Effect_
-		{
-			public Vector2 position;
-		}
 		public Interact interact = new Interact();
-		[System.Serializable]
-		public class Interact
-		{
-			public Vector2 position;
-		}
 		public Step step = new Step();
 		[System.Serializable]
 		public class Step
@@ -147,11 +158,6 @@ public class Character__State__Standard__Action : MyBehaviour
 		public class Clink
 		{
 			public Effect_ effect = new Effect_();
-			[System.Serializable]
-			public class Effect_
-			{
-				public Vector2 position;
-			}
 			public Position position = new Position();
 			[System.Serializable]
 			public class Position
@@ -189,25 +195,8 @@ public class Character__State__Standard__Action : MyBehaviour
 	public class _Eat
 	{
 		public _Time _time = new _Time();
-		[System.Serializable]
-		public class _Time
-		{
-			public float action = 0.3f;
-			public float end = 0.3f;
-			public float ready = 0.3f;
-		}
 		public Effect_ effect = new Effect_();
-		[System.Serializable]
-		public class Effect_
-		{
-			public Vector2 position;
-		}
 		public Interact interact = new Interact();
-		[System.Serializable]
-		public class Interact
-		{
-			public Vector2 position;
-		}
 	}
 	public _Give _give = new _Give();
 	[System.Serializable]
@@ -230,13 +219,7 @@ public class Character__State__Standard__Action : MyBehaviour
 		[System.Serializable]
 		public class Give
 		{
-			public Position position = new Position();
-			[System.Serializable]
-			public class Position
-			{
-				public Vector2 kneel;
-				public Vector2 slant;
-			}
+			public Get.Position position = new Get.Position();
 			public float range;
 		}
 		public Times times = new Times();
@@ -270,25 +253,8 @@ public class Character__State__Standard__Action : MyBehaviour
 	public class _Kiss
 	{
 		public _Time _time = new _Time();
-		[System.Serializable]
-		public class _Time
-		{
-			public float action = 0.3f;
-			public float end = 0.3f;
-			public float ready = 0.3f;
-		}
 		public Effect_ effect = new Effect_();
-		[System.Serializable]
-		public class Effect_
-		{
-			public Vector2 position;
-		}
 		public Interact interact = new Interact();
-		[System.Serializable]
-		public class Interact
-		{
-			public Vector2 position;
-		}
 		public Size size = new Size();
 		[System.Serializable]
 		public class Size
@@ -382,13 +348,6 @@ public class Character__State__Standard__Action : MyBehaviour
 	public class _Sneeze
 	{
 		public _Time _time = new _Time();
-		[System.Serializable]
-		public class _Time
-		{
-			public float action = 0.3f;
-			public float end = 0.3f;
-			public float ready = 0.3f;
-		}
 		public Effect_ effect = new Effect_();
 		[System.Serializable]
 		public class Effect_
@@ -511,11 +470,6 @@ public class Character__State__Standard__Action : MyBehaviour
 	public class _Watering
 	{
 		public Effect_ effect = new Effect_();
-		[System.Serializable]
-		public class Effect_
-		{
-			public Vector2 position;
-		}
 		public Interact interact = new Interact();
 		[System.Serializable]
 		public class Interact
