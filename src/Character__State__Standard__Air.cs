@@ -8,15 +8,6 @@ public class Character__State__Standard__Air : MyBehaviour
 	public Manager mag;
 	public Character__Sprite sprite;
 
-	/// <summary>
-	/// The effect interval that broom flying and flying share.
-	/// </summary>
-	[System.Serializable]
-	public class Effect_
-	{
-		public float interval = 0.3f;
-	}
-
 	public _Broom_Fly _broom_Fly = new _Broom_Fly();
 	[System.Serializable]
 	public class _Broom_Fly
@@ -28,6 +19,11 @@ public class Character__State__Standard__Air : MyBehaviour
 			public float max = 15f;
 		}
 		public Effect_ effect = new Effect_();
+		[System.Serializable]
+		public class Effect_
+		{
+			public float interval = 0.3f;
+		}
 		public Speed speed = new Speed();
 		[System.Serializable]
 		public class Speed
@@ -69,6 +65,11 @@ public class Character__State__Standard__Air : MyBehaviour
 	public class _Fly
 	{
 		public Effect_ effect = new Effect_();
+		[System.Serializable]
+		public class Effect_
+		{
+			public float interval = 0.3f;
+		}
 		public float speed = 60f;
 		public Sprite_ sprite = new Sprite_();
 		[System.Serializable]
