@@ -95,4 +95,9 @@ public static partial class Scene_Tables
     {
         foreach (string f in fields) t.lengths[type + "." + f] = length;
     }
+
+    static void Parents(Scene_Table t, string type, string parent, params string[] fields)
+    {
+        foreach (string f in fields) t.parents[type + "." + f] = parent;
+    }
 }

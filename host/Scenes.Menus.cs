@@ -39,19 +39,19 @@ public static partial class Scene_Tables
             t.parents["UI_Menu." + text + "_Roots"] = row;
             t.parents["UI_Menu." + text + "_Bitmap_Objs"] = t.parents["UI_Menu." + text + "_Dynamic_Objs"] = text + "_Roots[]";
         }
-        foreach (string f in new[] { "button_1_Button_Icon_Objs", "button_1_Button_Bg_Sprite_Objs", "button_1_Prompt_Objs" }) t.parents["UI_Menu." + f] = "button_1_Button_Objs[]";
-        foreach (string f in new[] { "button_2_Button_Icon_Objs", "button_2_Button_Bg_Objs" }) t.parents["UI_Menu." + f] = "button_2_Button_Objs[]";
-        foreach (string f in new[] { "button_3_Button_Icon_Objs", "button_3_Button_Bg_Objs", "button_3_Prompt_Objs" }) t.parents["UI_Menu." + f] = "button_3_Button_Objs[]";
+        Parents(t, "UI_Menu", "button_1_Button_Objs[]", "button_1_Button_Icon_Objs", "button_1_Button_Bg_Sprite_Objs", "button_1_Prompt_Objs");
+        Parents(t, "UI_Menu", "button_2_Button_Objs[]", "button_2_Button_Icon_Objs", "button_2_Button_Bg_Objs");
+        Parents(t, "UI_Menu", "button_3_Button_Objs[]", "button_3_Button_Icon_Objs", "button_3_Button_Bg_Objs", "button_3_Prompt_Objs");
         foreach (string r in new[] { "toggle_1", "toggle_2" })
         {
             t.parents["UI_Menu." + r + "_Icon_Objs"] = t.parents["UI_Menu." + r + "_Button_Roots"] = r + "_Objs[]";
             t.parents["UI_Menu." + r + "_Button_Objs"] = r + "_Button_Roots[]";
         }
-        foreach (string f in new[] { "choice_Icon_Objs", "choice_Slot_1_Objs", "choice_Slot_2_Objs" }) t.parents["UI_Menu." + f] = "choice_Objs[]";
+        Parents(t, "UI_Menu", "choice_Objs[]", "choice_Icon_Objs", "choice_Slot_1_Objs", "choice_Slot_2_Objs");
         foreach (string k in new[] { "1", "2" })
             t.parents["UI_Menu.choice_Slot_" + k + "_Text_Bitmap_Objs"] = t.parents["UI_Menu.choice_Slot_" + k + "_Text_Dynamic_Objs"] = "choice_Slot_" + k + "_Objs[]";
-        foreach (string f in new[] { "slider_Icon_Objs", "slider_Bar_Objs" }) t.parents["UI_Menu." + f] = "slider_Objs[]";
-        foreach (string f in new[] { "slider_Button_Objs", "slider_Line_Left_Objs", "slider_Line_Right_Objs" }) t.parents["UI_Menu." + f] = "slider_Bar_Objs[]";
+        Parents(t, "UI_Menu", "slider_Objs[]", "slider_Icon_Objs", "slider_Bar_Objs");
+        Parents(t, "UI_Menu", "slider_Bar_Objs[]", "slider_Button_Objs", "slider_Line_Left_Objs", "slider_Line_Right_Objs");
         // The bottom button's text sits in it (Bottom_Disable turns the button off).
         t.parents["UI_Menu.button_Bottom_Text_Objs"] = "button_Bottom";
         Lengths(t, "UI_Menu", 3, "toggle_2_Icon_Sprites", "choice_Icon_Objs", "choice_Icon_Sprites");
@@ -91,26 +91,21 @@ public static partial class Scene_Tables
         }
         // The world menu's objects sit in its pages, UI_Menu's objs[_id.data], objs[_id.world_New.main, terrain, geology] and
         // objs[_id.world_Size] (10 to 14), which Data_Active, New_Main, New_Terrain, New_Geology and New_Size enable.
-        foreach (string f in new[] { "data_Snapshot_Root", "data__Snapshot__Zoom__Root", "data_World_Size_Label_Obj", "data_Slot_Root", "data_Cursor",
-            "data__Button__Page__Roots", "data__Button__Page__Objs" })
-            t.parents["UI_Menu_World." + f] = "UI_Menu.objs[10]";
-        foreach (string f in new[] { "new_Button_Root", "new_Right_Root", "new_Size_Text_Root", "new_Size_Value_Root", "new_Size_Bg_Obj", "new_Preview_Main_Sprite",
-            "new_Preview_Bg_Color_Sprite", "new_Preview_Shader_Sprite" })
-            t.parents["UI_Menu_World." + f] = "UI_Menu.objs[11]";
+        Parents(t, "UI_Menu_World", "UI_Menu.objs[10]", "data_Snapshot_Root", "data__Snapshot__Zoom__Root", "data_World_Size_Label_Obj", "data_Slot_Root", "data_Cursor",
+            "data__Button__Page__Roots", "data__Button__Page__Objs");
+        Parents(t, "UI_Menu_World", "UI_Menu.objs[11]", "new_Button_Root", "new_Right_Root", "new_Size_Text_Root", "new_Size_Value_Root", "new_Size_Bg_Obj", "new_Preview_Main_Sprite",
+            "new_Preview_Bg_Color_Sprite", "new_Preview_Shader_Sprite");
         // New_Main_Layout places the size's names by new_Size_Text_Root and its values by new_Size_Value_Root.
         t.parents["UI_Menu_World.new_Size_Width_Text_Objs"] = t.parents["UI_Menu_World.new_Size_Height_Text_Objs"] = "new_Size_Text_Root";
         t.parents["UI_Menu_World.new_Size_Width_Value_Label"] = t.parents["UI_Menu_World.new_Size_Height_Value_Label"] = "new_Size_Value_Root";
-        foreach (string f in new[] { "new_Terrain_Text_Objs", "new_Terrain_Cursor_Obj", "new_Terrain_Button_Objs" })
-            t.parents["UI_Menu_World." + f] = "UI_Menu.objs[12]";
+        Parents(t, "UI_Menu_World", "UI_Menu.objs[12]", "new_Terrain_Text_Objs", "new_Terrain_Cursor_Obj", "new_Terrain_Button_Objs");
         t.same_Object["UI_Menu_World.new_Terrain_Button_Main_Sprites"] = "new_Terrain_Button_Objs";
-        foreach (string f in new[] { "new_Geology_Text_Objs", "new_Geology_Cursor_Obj", "new_Geology_Button_Objs" })
-            t.parents["UI_Menu_World." + f] = "UI_Menu.objs[13]";
+        Parents(t, "UI_Menu_World", "UI_Menu.objs[13]", "new_Geology_Text_Objs", "new_Geology_Cursor_Obj", "new_Geology_Button_Objs");
         foreach (string s in new[] { "Width", "Height" })
             foreach (string f in new[] { "_Text_" + s + "_Root", "_Colon_1_Obj", "_Value_Current_Root", "_Value_Offset_Root", "_Text_New_Root", "_Colon_2_Obj",
                 "_Value_New_Root", "_Button_" + s + "_Decrease", "_Button_" + s + "_Increase" })
                 t.parents["UI_Menu_World.world_Size" + (f.StartsWith("_Button") ? f : "_" + s + f)] = "UI_Menu.objs[14]";
-        foreach (string f in new[] { "world_Size_Text_Left_Root", "world_Size_Text_Right_Root", "world_Size_Button_Size_Sprites" })
-            t.parents["UI_Menu_World." + f] = "UI_Menu.objs[14]";
+        Parents(t, "UI_Menu_World", "UI_Menu.objs[14]", "world_Size_Text_Left_Root", "world_Size_Text_Right_Root", "world_Size_Button_Size_Sprites");
         // A locked dressing's price sits on its slot's currency mark (Item__Refresh turns it off once bought).
         t.same_Object["UI_Menu_Dressing.item_Slot_Price_Labels"] = "item_Slot_Currency_Objs";
     }

@@ -11,10 +11,8 @@ public static partial class Scene_Tables
             "column_Player_Labels", "column_World_Size_Roots", "column_World_Size_Label_Objs", "column_World_Size_Labels", "column_Button_Join_Objs",
             "column_Lock_Objs", "column_Button_Text_Bitmap_Objs", "column_Button_Text_Bitmap_Labels", "column_Button_Text_Dynamic_Objs",
             "column_Button_Text_Dynamic_Labels");
-        foreach (string f in new[] { "column_Room_Name_Roots", "column_Player_Roots", "column_World_Size_Roots", "column_Button_Join_Objs", "column_Lock_Objs" })
-            t.parents["Network__Single__Multiplayer__World__Join__Prefab." + f] = "column_Objs[]";
-        foreach (string f in new[] { "column_Button_Text_Bitmap_Objs", "column_Button_Text_Dynamic_Objs" })
-            t.parents["Network__Single__Multiplayer__World__Join__Prefab." + f] = "column_Button_Join_Objs[]";
+        Parents(t, "Network__Single__Multiplayer__World__Join__Prefab", "column_Objs[]", "column_Room_Name_Roots", "column_Player_Roots", "column_World_Size_Roots", "column_Button_Join_Objs", "column_Lock_Objs");
+        Parents(t, "Network__Single__Multiplayer__World__Join__Prefab", "column_Button_Join_Objs[]", "column_Button_Text_Bitmap_Objs", "column_Button_Text_Dynamic_Objs");
         // A guest's profile: the kick and give-candy buttons' parts sit under the buttons (world mode hides give candy).
         foreach (string b in new[] { "button_Kick", "button_Give_Candy" })
             foreach (string part in new[] { "_Icon_Obj", "_Text_Root", "_Bg_Obj" })

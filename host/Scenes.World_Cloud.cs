@@ -14,7 +14,6 @@ public static partial class Scene_Tables
             t.same_Object["Network__Single__World_Cloud__Browse__Prefab." + f] = f.Replace("Labels", "Label__Objs");
         foreach (string f in new[] { "keyword__Label", "message__Label" })
             t.same_Object["Network__Single__World_Cloud__Browse__Prefab." + f] = f + "__Obj";
-        foreach (string f in new[] { "snapshot__Texture__Objs", "snapshot__Zoom__Roots", "title__Label__Objs", "rate__Label__Objs" })
-            t.parents["Network__Single__World_Cloud__Browse__Prefab." + f] = "world__Roots[]";
+        Parents(t, "Network__Single__World_Cloud__Browse__Prefab", "world__Roots[]", "snapshot__Texture__Objs", "snapshot__Zoom__Roots", "title__Label__Objs", "rate__Label__Objs");
     }
 }

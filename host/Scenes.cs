@@ -98,16 +98,13 @@ public static partial class Scene_Tables
     {
         // The loading panels: root holds them all (Out ends with root off), count_Root the circle,
         // the percentage and the flowers, text_Root the text (UI_Loading.In, Style, Out).
-        foreach (string f in new[] { "bg_Root", "shadow_Root", "wood_Top_Pivot", "wood_Bottom_Pivot", "wood_Left_Objs", "wood_Right_Objs", "text_Root", "count_Root" })
-            t.parents["UI_Loading." + f] = "root";
-        foreach (string f in new[] { "circle_Obj", "percentage_Obj", "flower_Objs" }) t.parents["UI_Loading." + f] = "count_Root";
+        Parents(t, "UI_Loading", "root", "bg_Root", "shadow_Root", "wood_Top_Pivot", "wood_Bottom_Pivot", "wood_Left_Objs", "wood_Right_Objs", "text_Root", "count_Root");
+        Parents(t, "UI_Loading", "count_Root", "circle_Obj", "percentage_Obj", "flower_Objs");
         t.parents["UI_Loading.text_Objs"] = "text_Root";
         // The message panel: root holds its parts (Disable turns root off).
         // Activate shows one of objs: objs[states.common] holds the dialog's texts and buttons, objs[states.unlock] the buy panel.
-        foreach (string f in new[] { "button_Close_Root", "objs", "bg_Middle_Sprite" })
-            t.parents["UI_Message." + f] = "root";
-        foreach (string f in new[] { "title_Root", "content_Root", "button_Root", "check_Box__No__Root", "check_Box__Yes__Root" })
-            t.parents["UI_Message." + f] = "objs[0]";
+        Parents(t, "UI_Message", "root", "button_Close_Root", "objs", "bg_Middle_Sprite");
+        Parents(t, "UI_Message", "objs[0]", "title_Root", "content_Root", "button_Root", "check_Box__No__Root", "check_Box__Yes__Root");
         // Each check box's root holds its box and its text (Confirm turns the roots off; the text root is only ever turned on).
         foreach (string c in new[] { "check_Box__No_", "check_Box__Yes_" })
         {
@@ -115,48 +112,31 @@ public static partial class Scene_Tables
             t.parents["UI_Message." + c + "_Text__Objs"] = c + "_Text__Root";
             t.same_Object["UI_Message." + c + "_Text__Labels"] = c + "_Text__Objs";
         }
-        foreach (string f in new[] { "unlock_Item_Root", "unlock_Panel_Root", "unlock_Text_Objs", "unlock_Message_Root" })
-            t.parents["UI_Message." + f] = "objs[1]";
-        foreach (string f in new[] { "unlock_Button_Buy_Obj", "unlock_Button_Icon_Sprite_Obj", "unlock_Button_Bg_Sprite", "unlock_Price_Root" })
-            t.parents["UI_Message." + f] = "unlock_Panel_Root";
+        Parents(t, "UI_Message", "objs[1]", "unlock_Item_Root", "unlock_Panel_Root", "unlock_Text_Objs", "unlock_Message_Root");
+        Parents(t, "UI_Message", "unlock_Panel_Root", "unlock_Button_Buy_Obj", "unlock_Button_Icon_Sprite_Obj", "unlock_Button_Bg_Sprite", "unlock_Price_Root");
         // The gameplay screen: its parts sit under main_Root, second_Root and third__Root in the order the
         // fields are declared (Enable and Hide turn main_Root and second_Root off).
-        foreach (string f in new[] {
-            "top_Anchor_Left", "top_Anchor_Right", "top_Right_Pivot", "top_Left_Root", "build_Record_Root", "button_Backward_Root",
+        Parents(t, "UI_Gameplay", "main_Root", "top_Anchor_Left", "top_Anchor_Right", "top_Right_Pivot", "top_Left_Root", "build_Record_Root", "button_Backward_Root",
             "button_Forward_Root", "chat_Root", "button_Chat_Obj", "button_Voice_Root", "voice_Text_Root", "coord_Obj", "button_Zoom_Root",
             "control_Pivot", "button_Up_Pivot", "button_Down_Pivot", "button_Left_Pivot", "button_Right_Pivot", "button_Action", "button_Jump",
             "bottom_Anchor_Left", "bottom_Anchor_Right", "button_Menu_Obj", "clock_Root", "battery_Obj", "button_Toolbar_Root", "button_Shovel_Root",
             "button_Network_Obj", "network_Prompt_Pivot", "network_Text_Obj", "button_Skip_Root", "color_Root", "arrow_Key_Sprite",
-            "battery_Bg_Sprite" })
-            t.parents["UI_Gameplay." + f] = "main_Root";
-        foreach (string f in new[] { "button_Hide", "button_Take_Photo", "button_Zoom_Playback_Obj", "button_Zoom_Edit_Mode_Obj" })
-            t.parents["UI_Gameplay." + f] = "second_Root";
-        foreach (string f in new[] {
-            "third__Top__Anchor__Left", "third__Top__Left__Pivot", "third__Button__Voice__Root", "third__Button__Voice__Obj",
-            "third__Voice__Text__Root", "third__Voice__Text__Objs" })
-            t.parents["UI_Gameplay." + f] = "third__Root";
+            "battery_Bg_Sprite");
+        Parents(t, "UI_Gameplay", "second_Root", "button_Hide", "button_Take_Photo", "button_Zoom_Playback_Obj", "button_Zoom_Edit_Mode_Obj");
+        Parents(t, "UI_Gameplay", "third__Root", "third__Top__Anchor__Left", "third__Top__Left__Pivot", "third__Button__Voice__Root", "third__Button__Voice__Obj",
+            "third__Voice__Text__Root", "third__Voice__Text__Objs");
         // The menu: root holds its parts (Close turns root off); the button, toggle, choice and slider
         // sets sit in their pages, objs[_id.button_1 ...] (UI_Menu.Init_Array_Id: 2 to 9), of which Enable shows one (their rows' parts: Scenes.Menus.cs).
-        foreach (string f in new[] {
-            "common", "objs", "close_Obj", "close_Sprite_Obj", "close_Bg_Obj", "title_Root", "menu_Page_Root", "top_Slot", "button_Bottom",
-            "bottom_Bg", "item_Page_Root", "item__Page__Button__Double__Roots", "item__Page__Button__Double__Objs" })
-            t.parents["UI_Menu." + f] = "root";
-        foreach (string f in ("button_1__Button__Page__Roots button_1__Button__Page__Objs button_1_Button_Objs").Split(' '))
-            t.parents["UI_Menu." + f] = "objs[2]";
-        foreach (string f in ("button_2_Button_Objs").Split(' '))
-            t.parents["UI_Menu." + f] = "objs[3]";
-        foreach (string f in ("button_3__Button__Page__Roots button_3__Button__Page__Objs button_3_Button_Objs").Split(' '))
-            t.parents["UI_Menu." + f] = "objs[4]";
-        foreach (string f in ("button_4__Button__Page__Roots button_4__Button__Page__Objs button_4_Cursor").Split(' '))
-            t.parents["UI_Menu." + f] = "objs[5]";
-        foreach (string f in ("toggle_1_Objs toggle_1_Message_Root").Split(' '))
-            t.parents["UI_Menu." + f] = "objs[6]";
-        foreach (string f in ("toggle_2_Objs toggle_2_Message_Root").Split(' '))
-            t.parents["UI_Menu." + f] = "objs[7]";
-        foreach (string f in ("choice_Objs").Split(' '))
-            t.parents["UI_Menu." + f] = "objs[8]";
-        foreach (string f in ("slider_Objs").Split(' '))
-            t.parents["UI_Menu." + f] = "objs[9]";
+        Parents(t, "UI_Menu", "root", "common", "objs", "close_Obj", "close_Sprite_Obj", "close_Bg_Obj", "title_Root", "menu_Page_Root", "top_Slot", "button_Bottom",
+            "bottom_Bg", "item_Page_Root", "item__Page__Button__Double__Roots", "item__Page__Button__Double__Objs");
+        Parents(t, "UI_Menu", "objs[2]", "button_1__Button__Page__Roots", "button_1__Button__Page__Objs", "button_1_Button_Objs");
+        Parents(t, "UI_Menu", "objs[3]", "button_2_Button_Objs");
+        Parents(t, "UI_Menu", "objs[4]", "button_3__Button__Page__Roots", "button_3__Button__Page__Objs", "button_3_Button_Objs");
+        Parents(t, "UI_Menu", "objs[5]", "button_4__Button__Page__Roots", "button_4__Button__Page__Objs", "button_4_Cursor");
+        Parents(t, "UI_Menu", "objs[6]", "toggle_1_Objs", "toggle_1_Message_Root");
+        Parents(t, "UI_Menu", "objs[7]", "toggle_2_Objs", "toggle_2_Message_Root");
+        Parents(t, "UI_Menu", "objs[8]", "choice_Objs");
+        Parents(t, "UI_Menu", "objs[9]", "slider_Objs");
     }
 
     static void Lengths(Scene_Table t)
