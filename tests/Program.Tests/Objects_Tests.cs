@@ -1,26 +1,16 @@
 // Issue 6's objects as a person meets them: a duck and a ball written into the world's files (Area___<tile>.txt "x,y,direction",
-// as the game writes them), then the world is loaded again; the objects' saved positions show where they went.
+// as the game writes them), then the world is loaded; the objects' saved positions show where they went.
 using System;
-using System.IO;
 using Xunit;
 
 public class Objects_Tests
 {
-    const string start = "frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 100; ";
-
     [Fact]
     public void Duck_Walks_And_A_Ball_Is_Picked_Up_And_Thrown()
     {
-        using (Host_Run run = new Host_Run())
+        using (Host_Run run = Host_Run.World("Nature_Animal_Duck_White", "130,60,0;60,60,0", "Factory_Ball_Red", "150,60,0"))
         {
-            run.Run(start);
-            string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
-            foreach (string f in Directory.GetFiles(world, "Area___*")) File.Delete(f);
-            File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
-            File.WriteAllText(Path.Combine(world, "Area___Nature_Animal_Duck_White.txt"), "130,60,0;60,60,0");
-            File.WriteAllText(Path.Combine(world, "Area___Factory_Ball_Red.txt"), "150,60,0");
-            File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
-            string[] s = run.Run("frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; tap ui.gameplay.button_Action; frames 20; screen; "
+            string[] s = run.Run(Host_Run.load + "tap ui.gameplay.button_Action; frames 20; screen; "
                 + "tap ui.gameplay.button_Action; frames 20; screen; frames 130").Split(new[] { "> screen" }, StringSplitOptions.None);
             Assert.Contains("sprite Player_Leg_Full_Upper_Idle_Carry_Standard", s[1]);
             Assert.Contains("sprite Player_Leg_Full_Upper_Throw_Action_Standard", s[2]);
@@ -35,15 +25,9 @@ public class Objects_Tests
     [Fact]
     public void Ride_A_Bicycle_And_Get_Off()
     {
-        using (Host_Run run = new Host_Run())
+        using (Host_Run run = Host_Run.World("Vehicle_Bicycle_Red", "150,60,1"))
         {
-            run.Run(start);
-            string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
-            foreach (string f in Directory.GetFiles(world, "Area___*")) File.Delete(f);
-            File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
-            File.WriteAllText(Path.Combine(world, "Area___Vehicle_Bicycle_Red.txt"), "150,60,1");
-            File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
-            string[] s = run.Run("frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; hold ui.gameplay.button_Up_Objs[0] 5; frames 10; screen; "
+            string[] s = run.Run(Host_Run.load + "hold ui.gameplay.button_Up_Objs[0] 5; frames 10; screen; "
                 + "hold ui.gameplay.button_Right_Objs[0] 40; frames 120; hold ui.gameplay.button_Down_Objs[0] 5; frames 20; screen; hold ui.gameplay.button_Right_Objs[0] 30; frames 10").Split(new[] { "> screen" }, StringSplitOptions.None);
             Assert.Contains("sprite Player_Leg_Full_Upper_Bicycle_Side_Normal_0", s[1]);
             Assert.Contains("sprite Player_Leg_Full_Upper_Idle_Standard_Standard", s[2]);
