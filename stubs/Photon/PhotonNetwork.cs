@@ -29,9 +29,8 @@ public static class PhotonNetwork
     static ConcurrentQueue<JsonObject> received = new ConcurrentQueue<JsonObject>();
     static readonly List<string> failed = new List<string>();
 
-    // The room this client is in: its name, its players and its master client.
+    // The room this client is in: its name and its master client.
     static string room_Name;
-    static readonly List<string> room_Players = new List<string>();
     static string master;
 
     static PhotonNetwork()
@@ -153,7 +152,6 @@ public static class PhotonNetwork
     static void Room_Clear()
     {
         room_Name = null;
-        room_Players.Clear();
         master = null;
     }
 
@@ -315,8 +313,6 @@ public static class PhotonNetwork
                 state = ClientState.Joined;
                 room_Name = (string)message["room"];
                 master = (string)message["master"];
-                room_Players.Clear();
-                foreach (JsonNode p in (JsonArray)message["players"]) room_Players.Add((string)p);
                 if ((bool)message["created"]) Callback("OnCreatedRoom");
                 Callback("OnJoinedRoom");
                 break;
@@ -326,12 +322,8 @@ public static class PhotonNetwork
             case "joinRoomFailed":
                 Callback("OnPhotonJoinRoomFailed");
                 break;
-            case "playerJoined":
-                if (room_Name != null) room_Players.Add((string)message["name"]);
-                break;
             case "playerLeft":
                 if (room_Name == null) break;
-                room_Players.Remove((string)message["name"]);
                 Callback("OnPhotonPlayerDisconnected", new PhotonPlayer((string)message["name"]));
                 break;
             case "masterSwitched":

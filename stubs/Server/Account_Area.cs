@@ -154,13 +154,6 @@ public static class Account_Area
             }
             return answer.ToString();
         });
-        router.Post("user/friend_list__user__download.php", r =>
-        {
-            Account_Store.User self = Self(store, r), other = store.Find(r["Post__User_ID"]);
-            Account_Store.Friend friend;
-            if (self == null || other == null || !Account_Store.Of(d.Friends, self.Id).TryGetValue(other.Id, out friend)) return fail;
-            return success + "\n" + Record(store, other, friend, null);
-        });
         router.Post("user/friend_list__user__upload.php", r => Friend_Edit(store, r, f =>
         {
             string name = Clean(r["Post__Custom_Name"]);

@@ -188,12 +188,6 @@ public class Photon_Server
             Send(peer, Event("joinRoomFailed"));
             return;
         }
-        foreach (Peer other in room.players)
-        {
-            JsonObject e = Event("playerJoined");
-            e["name"] = peer.name;
-            Send(other, e);
-        }
         Enter(peer, room, false);
     }
 
@@ -206,9 +200,6 @@ public class Photon_Server
         e["room"] = room.name;
         e["created"] = created;
         e["master"] = room.master.name;
-        JsonArray names = new JsonArray();
-        foreach (Peer p in room.players) names.Add(p.name);
-        e["players"] = names;
         Send(peer, e);
         Lobby_Update(room.app, room.region);
     }
@@ -252,7 +243,6 @@ public class Photon_Server
         Room room = peer.room;
         if (room == null) return;
         JsonObject e = Event("rpc");
-        e["sender"] = peer.name;
         e["view"] = message["view"] == null ? null : message["view"].DeepClone();
         e["method"] = message["method"] == null ? null : message["method"].DeepClone();
         e["args"] = message["args"] == null ? new JsonArray() : message["args"].DeepClone();

@@ -65,7 +65,6 @@ public class Settings
     public string database_User = Env("SERVER_DATABASE_USER", "game_user");
     public string table_User = Env("SERVER_TABLE_USER", "user");
     public string version_Android = Env("SERVER_VERSION_ANDROID", "1.0.0");
-    public string version_iOS = Env("SERVER_VERSION_IOS", "1.0.0");
 
     static string Env(string name, string standard)
     {

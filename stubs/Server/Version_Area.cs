@@ -1,6 +1,6 @@
 // Stand-in server, area "version/": the version of the game that the store has, as the game's
 // update check reads it (plain "1.2.3"). A file version/<name> in the SERVER_DATA folder wins over
-// the settings SERVER_VERSION_ANDROID / SERVER_VERSION_IOS.
+// the setting SERVER_VERSION_ANDROID.
 using System.IO;
 
 public static class Version_Area
@@ -8,7 +8,6 @@ public static class Version_Area
     public static void Register(Router router, Settings settings)
     {
         router.Get("version/Version_Android.txt", r => Version(settings, "Version_Android.txt", settings.version_Android));
-        router.Get("version/Version_iOS.txt", r => Version(settings, "Version_iOS.txt", settings.version_iOS));
     }
 
     static Reply Version(Settings settings, string name, string standard)

@@ -1,5 +1,5 @@
 // Stand-in for Unity Ads (UnityEngine.Advertisements): there is no ad network here, so no ad is
-// ever ready unless a test's own call makes one ready (Host.Ad_Make_Ready).
+// ever ready.
 using System;
 
 namespace UnityEngine.Advertisements
@@ -13,18 +13,13 @@ namespace UnityEngine.Advertisements
 
     public static class Advertisement
     {
-        internal static bool ready;
-        internal static ShowResult result = ShowResult.Finished;
+        public static bool IsReady() { return false; }
 
-        public static bool IsReady() { return ready; }
-
-        // The ad "plays" until the next frame, then reports the outcome once; it is used up.
+        // No ad plays: the outcome, failed, is reported the next frame.
         public static void Show(string placementId, ShowOptions showOptions)
         {
-            ShowResult outcome = ready ? result : ShowResult.Failed;
-            ready = false;
             if (showOptions != null && showOptions.resultCallback != null)
-                Host.Next_Frame(() => showOptions.resultCallback(outcome));
+                Host.Next_Frame(() => showOptions.resultCallback(ShowResult.Failed));
         }
     }
 }

@@ -4,7 +4,6 @@
 // on-screen keyboard. Nothing in the game's own code calls these, except Load_Level.
 using System;
 using System.Collections.Generic;
-using UnityEngine.Advertisements;
 
 namespace UnityEngine
 {
@@ -101,7 +100,6 @@ namespace UnityEngine
             time = 0f;
             PlayerPrefs.Forget();
             TouchScreenKeyboard.open = null;
-            Advertisement.ready = false;
         }
 
         // ---- device stand-ins that a test drives ----
@@ -113,12 +111,6 @@ namespace UnityEngine
             if (TouchScreenKeyboard.open == null) return;
             TouchScreenKeyboard.open.text = text;
             TouchScreenKeyboard.open.done = done;
-        }
-        /// <summary>For tests only: makes one ad ready; showing it reports the given result.</summary>
-        public static void Ad_Make_Ready(ShowResult result = ShowResult.Finished)
-        {
-            Advertisement.ready = true;
-            Advertisement.result = result;
         }
     }
 }
