@@ -3,7 +3,7 @@
 // game component gets the one of its scene (or of its prefab), made on first meeting as a child
 // named after the field; any other component or GameObject field gets a new child of its own;
 // [Serializable] classes in them are walked too. Object pairs and parents follow the fields' names
-// (x_Sprite sits on x_Obj; x_Obj sits under x_Pivot or x_Root), the rest comes from the Scene_Table.
+// (x_Sprite sits on x_Obj; x_Obj sits under x_Pivot or x_Root; the same with "__"), the rest comes from the Scene_Table.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -270,11 +270,11 @@ public class Scene_Builder
         string stem = Stem(f.Name);
         if (index < 0)
         {
-            foreach (string n in new[] { f.Name + "_Obj", stem + "_Obj", stem })
+            foreach (string n in new[] { f.Name + "_Obj", stem + "_Obj", stem + "__Obj", stem })
                 if (n != f.Name && objects.ContainsKey(n)) return objects[n];
             return null;
         }
-        foreach (string n in new[] { f.Name + "_Objs", stem + "_Objs", stem + "s" })
+        foreach (string n in new[] { f.Name + "_Objs", stem + "_Objs", stem + "__Objs", stem + "s" })
             if (arrays.ContainsKey(n) && index < arrays[n].Length) return arrays[n][index];
         return null;
     }
@@ -305,8 +305,12 @@ public class Scene_Builder
         for (string s = stem; s.Length > 0; s = Shorter(s))
         {
             bool own = s == stem;
-            if (!(own && (is_Root || is_Pivot)) && objects.ContainsKey(s + "_Pivot") && s + "_Pivot" != f.Name) return objects[s + "_Pivot"];
-            if (!(own && is_Root) && objects.ContainsKey(s + "_Root") && s + "_Root" != f.Name) return objects[s + "_Root"];
+            // Words are joined by "_" or by "__" (x__y__Obj under x__y__Root or x__Root).
+            foreach (string join in new[] { "_", "__" })
+            {
+                if (!(own && (is_Root || is_Pivot)) && objects.ContainsKey(s + join + "Pivot") && s + join + "Pivot" != f.Name) return objects[s + join + "Pivot"];
+                if (!(own && is_Root) && objects.ContainsKey(s + join + "Root") && s + join + "Root" != f.Name) return objects[s + join + "Root"];
+            }
         }
         return null;
     }

@@ -51,7 +51,7 @@ public class World_Cloud_Tests
                 + "tap " + browse + "button_Day_Obj; frames 30; tap " + browse + "button__Search__Root; frames 5; type hill; frames 30; screen")
                 .Split(new[] { "> screen" }, StringSplitOptions.None);
             Assert.True(screens[1].IndexOf("Blue Lake") < screens[1].IndexOf("Red Hill"));
-            Assert.Contains("label Red Hill\nlabel 300 * 200\nlabel " + DateTime.Now.AddYears(-2).ToString("yyyy-MM-dd") + "\nlabel 1\n", screens[2]);
+            Assert.Contains("label Red Hill\nlabel 300 * 200\nlabel " + DateTime.Now.AddYears(-2).ToString("yyyy-MM-dd") + "\nsprite UI_Menu_Network_Cloud_Liked\nlabel 1\n", screens[2]);
             Assert.Contains("\"Rate\":1", File.ReadAllText(Path.Combine(server.data, "world_cloud.json")));
             Assert.True(screens[3].IndexOf("Red Hill") < screens[3].IndexOf("Blue Lake"));
             Assert.Contains("Blue Lake", screens[4]);
