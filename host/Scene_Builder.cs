@@ -198,7 +198,7 @@ public class Scene_Builder
     Component Component_For(FieldInfo f, Type t, GameObject holder, Scope scope, bool ui, GameObject on, int index = -1)
     {
         if (t.IsAbstract || t == typeof(Component) || t == typeof(Behaviour) || t == typeof(MonoBehaviour)) return null;
-        if (t.Assembly == game && index < 0)
+        if (t.Assembly == game && index < 0 && !table.own.Contains(Key(f)))
         {
             // The scene's (or the prefab's) one component of this type; a *Prefab part is never the scene's.
             Component found = t.Name.EndsWith("Prefab") ? (scope.own.ContainsKey(t) ? scope.own[t] : null) : scope.Find(t);
@@ -211,7 +211,7 @@ public class Scene_Builder
         }
         if (t.Assembly == game)
         {
-            GameObject o = New_Object(f.Name + " " + index, holder, ui);
+            GameObject o = New_Object(index < 0 ? f.Name : f.Name + " " + index, holder, ui);
             Component c = o.AddComponent(t);
             Scope s = new Scope { parent = scope };
             s.own[t] = c;

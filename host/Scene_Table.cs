@@ -19,6 +19,9 @@ public class Scene_Table
     /// tell (x_y_Obj goes under x_y_Pivot, x_y_Root, x_Pivot or x_Root by itself); "x[i]" names an element of x, "x[]" puts element i under element i of x,
     /// "Type.x" or "Type.x[i]" a field of the scene's component of that type (one filled before this one).</summary>
     public Dictionary<string, string> parents = new Dictionary<string, string>();
+    /// <summary>Game component fields that each get a component of their own, on a child named after the field, where the
+    /// scene holds several of that type (others get the scene's one).</summary>
+    public HashSet<string> own = new HashSet<string>();
     /// <summary>GameObject fields that get a BoxCollider (fields named "button..." get one by themselves).</summary>
     public HashSet<string> colliders = new HashSet<string>();
     /// <summary>Fields whose objects are world objects, not UI: not tagged "UI" (everything else is).</summary>

@@ -34,6 +34,7 @@ public static partial class Scene_Tables
         World_Cloud(main);
         Toggle(main);
         Instrument(main);
+        Parts(main);
         scenes["main"] = main;
     }
 

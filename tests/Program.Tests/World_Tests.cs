@@ -32,7 +32,7 @@ public class World_Tests
         using (Host_Run run = new Host_Run())
         {
             // The storage drawer opened, then each tab of the window: the second background, night, rain.
-            string first = run.Run(start + skip + "tap ui.gameplay.storage.button_Toggle_Obj; frames 20; " +
+            string first = run.Run(start + skip + "tap ui.gameplay.storage.button_Root; frames 20; " +
                 "tap ui.gameplay.storage.button_Background_Obj; frames 20; tap ui.gameplay.window.button_Background_Objs[1]; frames 20; " +
                 "tap ui.gameplay.storage.button_Period_Obj; frames 20; tap ui.gameplay.window.button_Period_Objs[2]; frames 60; " +
                 "tap ui.gameplay.storage.button_Weather_Obj; frames 20; tap ui.gameplay.window.button_Weather_Objs[1]; frames 20; screen; sounds");
@@ -73,8 +73,8 @@ public class World_Tests
         {
             // Saved to the first slot; then night through the window; then the slot loaded back (YES), then deleted (YES).
             string[] screens = run.Run(start + skip + world + Slot(1) + "frames 80; screen; tap ui.menu.close_Obj; frames 20; tap ui.menu.close_Obj; frames 20; tap ui.menu.close_Obj; frames 20; " +
-                "tap ui.gameplay.storage.button_Toggle_Obj; frames 20; tap ui.gameplay.storage.button_Period_Obj; frames 20; tap ui.gameplay.window.button_Period_Objs[2]; frames 60; " +
-                "tap ui.gameplay.storage.button_Toggle_Obj; frames 20; screen; " + world + Slot(2) + "tap ui.message.button_Yes; frames 800; screen; " +
+                "tap ui.gameplay.storage.button_Root; frames 20; tap ui.gameplay.storage.button_Period_Obj; frames 20; tap ui.gameplay.window.button_Period_Objs[2]; frames 60; " +
+                "tap ui.gameplay.storage.button_Root; frames 20; screen; " + world + Slot(2) + "tap ui.message.button_Yes; frames 800; screen; " +
                 "tap ui.message.button_Ok; frames 30; " + world + Slot(3) + "tap ui.message.button_Yes; frames 100; screen")
                 .Split(new[] { "--- screen ---" }, StringSplitOptions.None);
             Assert.Contains("label 300 * 200", screens[1]);
