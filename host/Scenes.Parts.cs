@@ -1,5 +1,6 @@
 // The main scene's parts that sit under the object the code turns off (read off each Active(x, ...) and what
-// it means to hide): the gameplay toolbar, the storage drawer's pages, the gameplay window and the weather's layers.
+// it means to hide): the gameplay toolbar, the storage drawer's pages, the gameplay window, the weather's
+// layers, the world menu's slot numbers, the large snapshot view and the account's user list.
 using System.Collections.Generic;
 
 public static partial class Scene_Tables
@@ -42,5 +43,27 @@ public static partial class Scene_Tables
         t.same_Object["Background__Weather__Prefabs.sprites"] = "objs";
         t.parents["Background__Weather__Rain.obj"] = "root";
         t.same_Object["Background__Weather__Rain.sprite"] = "obj";
+
+        // The world menu: a slot's number is its label object's, which sits in the slot (Data_Slot_Refresh turns the number
+        // off on the add-slot and the slot off past the last).
+        t.same_Object["UI_Menu_World.data_Slot_Labels"] = "data_Slot_Label_Objs";
+        t.parents["UI_Menu_World.data_Slot_Label_Objs"] = "data_Slot_Objs[]";
+
+        // The large snapshot view: root (Close turns it off) holds the picture, its background and the close button,
+        // which Input__Began__Menu tests.
+        Parents(t, "UI_Texture", "root", "texture", "bg__Sprite", "close__Root");
+        t.colliders.Add("UI_Texture.close__Root");
+
+        // The account's user list: each row's parts sit in its root (User_List__Page turns the rows past the list off),
+        // the texts in their roots, the count on the portrait's prompt, the close mark in its root.
+        string list = "Network__Account__User_List__Prefab";
+        Parents(t, list, "user__Roots[]", "user__Left__Roots", "user__Right__Roots", "user__Portrait__Pivots", "user__Portrait__Prompt__Roots",
+            "user__Portrait__Reject__Roots", "user__Line_1__Roots", "user__Line_2__Roots", "user__Name__Roots", "user__Time__Roots",
+            "user__Content__Roots", "user__Close__Roots");
+        foreach (string text in new[] { "user__Name", "user__Time", "user__Content" })
+            Parents(t, list, text + "__Roots[]", text + "__Text__Bitmap__Objs", text + "__Text__Dynamic__Objs");
+        t.parents[list + ".user__Close__Objs"] = "user__Close__Roots[]";
+        t.same_Object[list + ".user__Colliders"] = "user__Roots";
+        t.same_Object[list + ".user__Portrait__Prompt__Labels"] = "user__Portrait__Prompt__Roots";
     }
 }

@@ -8,7 +8,7 @@ using Xunit;
 public class Account_Tests
 {
     // The first start (tutorial skipped), then the gameplay screen's network button and COMMUNICATION.
-    const string start = "frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 300; ";
+    internal const string start = "frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 300; ";
     // A later start.
     const string again = "frames 200; tap text_Obj; frames 800; ";
     const string communication = "tap ui.gameplay.button_Network_Obj; frames 30; tap ui.menu.button_3_Button_Objs[0]; frames 30; ";
@@ -18,7 +18,7 @@ public class Account_Tests
     // A tap on the account screen's input field Row and the keyboard's text.
     static string Field(int Row, string Text) { return "tap account._input_Field.cls.input_Field__Roots[" + Row + "]; frames 2; type " + Text + "; frames 5; "; }
 
-    static string Sign_Up(string Id, string Password)
+    internal static string Sign_Up(string Id, string Password)
     {
         return communication + "tap ui.menu.button_2_Button_Objs[1]; frames 10; " + Field(0, Id) + next
             + Field(0, Password) + Field(1, Password) + next + "tap ui.message.button_Ok; frames 20; ";
