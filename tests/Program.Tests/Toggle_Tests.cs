@@ -3,6 +3,9 @@ using Xunit;
 
 public class Toggle_Tests
 {
+    // A tile's saved toggle states (the world's State___ file).
+    static string State(Host_Run run, string tile) { return run.File_Text("Save", "Creation", "World", "0", "State___" + tile + ".txt").TrimStart('\uFEFF'); }
+
     [Fact]
     public void Toggle_Mode_Tap_Opens_The_Door_And_Lights_The_Lamp_Saved_And_Loaded_Back()
     {
@@ -26,15 +29,46 @@ public class Toggle_Tests
             Assert.Contains("sprite Tile_Door_Small_Standard\n", screens[2]);
             Assert.Contains("sprite Tile_Bed_Lamp_Top_Yellow", screens[2]);
             Assert.Matches("label 15[5-9],60", screens[2]);
-            Assert.Equal("152,61,1,0", run.File_Text("Save", "Creation", "World", "0", "State___Home_Door_Standard_A_Brown_B_Light.txt").TrimStart('\uFEFF'));
-            Assert.Equal("154,60,1,0", run.File_Text("Save", "Creation", "World", "0", "State___Home_Door_Small_Standard_Brown_B_Light.txt").TrimStart('\uFEFF'));
-            Assert.Equal("148,60,1,0", run.File_Text("Save", "Creation", "World", "0", "State___Home_Object_Bed_Lamp_Yellow_White.txt").TrimStart('\uFEFF'));
+            Assert.Equal("152,61,1,0", State(run, "Home_Door_Standard_A_Brown_B_Light"));
+            Assert.Equal("154,60,1,0", State(run, "Home_Door_Small_Standard_Brown_B_Light"));
+            Assert.Equal("148,60,1,0", State(run, "Home_Object_Bed_Lamp_Yellow_White"));
 
             // Loaded again, the doors stay open and the lamp lit.
             string again = run.Run(Host_Run.load + "screen");
             Assert.Contains("sprite Tile_Door_Standard_A", again);
             Assert.Contains("sprite Tile_Door_Small_Standard\n", again);
             Assert.Contains("sprite Tile_Bed_Lamp_Top_Yellow", again);
+        }
+    }
+
+    [Fact]
+    public void A_Fan_Switched_On_Turns_And_Plays_Its_Sound()
+    {
+        // A saved world with a fan in front of the player (150,60); the shovel's toolbar, on at the start, is closed so that a tap reaches the fan.
+        using (Host_Run run = Host_Run.World("Home_Object_Fan_Stand_Dynamic_Small_Grey", "151,60,1,1"))
+        {
+            string[] s = run.Run(Host_Run.load + "tap ui.gameplay.button_Shovel_Root; sounds; screen; tap @151,60; frames 6; screen; frames 4; screen; sounds")
+                .Split(new[] { "> tap @151,60" }, System.StringSplitOptions.None);
+            Assert.Contains("sprite Tile_Fan_Stand_Dynamic_Small_Blade_1_1\n", s[0]);
+            Assert.DoesNotContain("noise.fan", s[0]);
+            // On, its blade steps through the frames and its noise loops.
+            foreach (string on in new[] { "sprite Tile_Fan_Stand_Dynamic_Small_Blade_1_2\n", "sprite Tile_Fan_Stand_Dynamic_Small_Blade_1_3\n", "sound noise.fan 1.00" }) Assert.Contains(on, s[1]);
+            Assert.Equal("151,60,1,0", State(run, "Home_Object_Fan_Stand_Dynamic_Small_Grey"));
+        }
+    }
+
+    [Fact]
+    public void A_Switch_Lights_The_Bulb_Wired_To_It()
+    {
+        // A pull switch in front of the player, a red wire on the next three cells and a bulb on the last of them.
+        using (Host_Run run = Host_Run.World("Factory_Switch_Pull_White_Red", "151,60,1,1", "Factory_Wire_Red", "152,60,3,1", "Factory_Bulb_White_Bottom", "154,60,1,1"))
+        {
+            string[] s = run.Run(Host_Run.load + "tap ui.gameplay.button_Shovel_Root; screen; tap @151,60; frames 5; screen")
+                .Split(new[] { "> screen" }, System.StringSplitOptions.None);
+            Assert.Contains("sprite Tile_Bulb_Bottom_Grey", s[1]);
+            Assert.Contains("sprite Tile_Factory_Switch_Pull_Back_White_2", s[2]);
+            Assert.Contains("sprite Tile_Bulb_Bottom_White", s[2]);
+            Assert.Equal("154,60,1,0", State(run, "Factory_Bulb_White_Bottom"));
         }
     }
 }
