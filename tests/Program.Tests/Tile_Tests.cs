@@ -171,4 +171,31 @@ public class Tile_Tests
             Assert.Contains($"{x - 1},{y - 3},2,1", Bricks(run));
         }
     }
+
+    [Fact]
+    public void The_Player_Goes_Up_A_Playground_Stair()
+    {
+        // A saved world with a playground stair four tiles high on the player's column (150, rows 60 to 63).
+        using (Host_Run run = Host_Run.World("Park_Playground_Orange_B_Stair_Left", "150,60,1,4"))
+        {
+            string[] s = Screens(run.Run(Host_Run.load + "screen; hold ui.gameplay.button_Up_Objs[0] 120; frames 5; screen"));
+            Assert.Contains("label 150,60", s[0]);
+            Assert.Contains("label 150,64", s[1]);
+        }
+    }
+
+    [Fact]
+    public void The_Player_Hides_In_An_Armoire_He_Opened()
+    {
+        // A saved world with a hiding armoire in front of the player: a tap opens it, he walks in, a tap on it hides him.
+        using (Host_Run run = Host_Run.World("Home_Furniture_Armoire_Hide_Brown_B", "151,60,1,1"))
+        {
+            string[] s = Screens(run.Run(Host_Run.load + "tap ui.gameplay.button_Shovel_Root; tap @151,60; frames 5; screen; " +
+                "hold ui.gameplay.button_Right_Objs[0] 20; frames 20; tap @151,60; frames 30; screen; frames 90"));
+            Assert.Contains("sprite Tile_Armoire_Hide_Front_2", s[0]);
+            Assert.Contains("sprite Player_Leg_Full_Upper_Hide_", s[1]);
+            // Hidden, he has shut it behind him.
+            Assert.Equal("151,60,0,0", run.File_Text("Save", "Creation", "World", "0", "State___Home_Furniture_Armoire_Hide_Brown_B.txt").TrimStart('\uFEFF'));
+        }
+    }
 }
