@@ -198,4 +198,18 @@ public class Tile_Tests
             Assert.Equal("151,60,0,0", run.File_Text("Save", "Creation", "World", "0", "State___Home_Furniture_Armoire_Hide_Brown_B.txt").TrimStart('\uFEFF'));
         }
     }
+
+    [Fact]
+    public void A_Size_2_Clock_Takes_Two_By_Two_Cells_And_Is_Refused_Where_They_Are_Not_Free()
+    {
+        using (Host_Run run = Host_Run.World())
+        {
+            // From the tile menu: the objects (the type row's second page, fourth), the first size 2 clock (the items' second page, ninth).
+            string m = "ui.menu.tile.";
+            run.Run(Host_Run.load + "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap " + m + "type__Button__Page__Roots[1]; frames 10; tap " + m + "type_Slot_Objs[3]; frames 10; " +
+                "tap " + m + "item__Button__Page__Roots[1]; frames 10; tap " + m + "item_Slot_Objs[8]; frames 30; tap @152,62; frames 5; tap @151,61; frames 5; tap @155,60; frames 30");
+            // Set at 152,62 it covers 152-153 by 61-62: at 151,61 it would take the clock's 152,61, at 155,60 the ground's row 59.
+            Assert.Equal("152,62,1,1", run.File_Text("Save", "Creation", "World", "0", "Area___Home_Object_Clock_Standard_Size_2_Circle_White_Red.txt").TrimStart('\uFEFF'));
+        }
+    }
 }
