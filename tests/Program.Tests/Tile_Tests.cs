@@ -171,4 +171,45 @@ public class Tile_Tests
             Assert.Contains($"{x - 1},{y - 3},2,1", Bricks(run));
         }
     }
+
+    [Fact]
+    public void The_Player_Goes_Up_A_Playground_Stair()
+    {
+        // A saved world with a playground stair four tiles high on the player's column (150, rows 60 to 63).
+        using (Host_Run run = Host_Run.World("Park_Playground_Orange_B_Stair_Left", "150,60,1,4"))
+        {
+            string[] s = Screens(run.Run(Host_Run.load + "screen; hold ui.gameplay.button_Up_Objs[0] 120; frames 5; screen"));
+            Assert.Contains("label 150,60", s[0]);
+            Assert.Contains("label 150,64", s[1]);
+        }
+    }
+
+    [Fact]
+    public void The_Player_Hides_In_An_Armoire_He_Opened()
+    {
+        // A saved world with a hiding armoire in front of the player: a tap opens it, he walks in, a tap on it hides him.
+        using (Host_Run run = Host_Run.World("Home_Furniture_Armoire_Hide_Brown_B", "151,60,1,1"))
+        {
+            string[] s = Screens(run.Run(Host_Run.load + "tap ui.gameplay.button_Shovel_Root; tap @151,60; frames 5; screen; " +
+                "hold ui.gameplay.button_Right_Objs[0] 20; frames 20; tap @151,60; frames 30; screen; frames 90"));
+            Assert.Contains("sprite Tile_Armoire_Hide_Front_2", s[0]);
+            Assert.Contains("sprite Player_Leg_Full_Upper_Hide_", s[1]);
+            // Hidden, he has shut it behind him.
+            Assert.Equal("151,60,0,0", run.File_Text("Save", "Creation", "World", "0", "State___Home_Furniture_Armoire_Hide_Brown_B.txt").TrimStart('\uFEFF'));
+        }
+    }
+
+    [Fact]
+    public void A_Size_2_Clock_Takes_Two_By_Two_Cells_And_Is_Refused_Where_They_Are_Not_Free()
+    {
+        using (Host_Run run = Host_Run.World())
+        {
+            // From the tile menu: the objects (the type row's second page, fourth), the first size 2 clock (the items' second page, ninth).
+            string m = "ui.menu.tile.";
+            run.Run(Host_Run.load + "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap " + m + "type__Button__Page__Roots[1]; frames 10; tap " + m + "type_Slot_Objs[3]; frames 10; " +
+                "tap " + m + "item__Button__Page__Roots[1]; frames 10; tap " + m + "item_Slot_Objs[8]; frames 30; tap @152,62; frames 5; tap @151,61; frames 5; tap @155,60; frames 30");
+            // Set at 152,62 it covers 152-153 by 61-62: at 151,61 it would take the clock's 152,61, at 155,60 the ground's row 59.
+            Assert.Equal("152,62,1,1", run.File_Text("Save", "Creation", "World", "0", "Area___Home_Object_Clock_Standard_Size_2_Circle_White_Red.txt").TrimStart('\uFEFF'));
+        }
+    }
 }
