@@ -179,6 +179,8 @@ public class UI_Menu_Tile : MyBehaviour
         if (I == mag.ui.gameplay.toolbar.slot.id._null) Set(ref I, 0);
 
         Set(ref tile_Menu_Slot_Select, I);
+        // A keyboard already read is not read again.
+        keyboard = null;
 
         #endregion
         
@@ -431,7 +433,10 @@ public class UI_Menu_Tile : MyBehaviour
             }
             else if (type == _Tile.type._string)
             {
-                
+                // The letter is typed first; Keyboard_Update sets it into the toolbar.
+                Set(ref item.keyboard_Id, I);
+                mag.main.State__Prev__Set__Main();
+                keyboard = TouchScreenKeyboard.Open(string.Empty, TouchScreenKeyboardType.Default, false, false, false, false);
             }
         }
         else

@@ -171,4 +171,21 @@ public class Tile_Tests
             Assert.Contains($"{x - 1},{y - 3},2,1", Bricks(run));
         }
     }
+
+    [Fact]
+    public void A_Text_Tile_Shows_Saves_And_Loads_The_Typed_Letter()
+    {
+        using (Host_Run run = Host_Run.World())
+        {
+            // The text tiles are the last type (the menu's seventh page); choosing one opens the keyboard, of whose
+            // text the first letter is kept.
+            string menu = Host_Run.Last_Screen(run.Run(Host_Run.load + "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; " + string.Concat(Enumerable.Repeat("tap ui.menu.tile.type__Button__Page__Roots[1]; frames 3; ", 6)) +
+                "tap ui.menu.tile.type_Slot_Objs[1]; frames 10; tap ui.menu.tile.item_Slot_Objs[0]; frames 10; type Abc; frames 10; tap @152,64; frames 60; " +
+                "tap ui.gameplay.toolbar.slot_Objs[1]; frames 10; screen"));
+            Assert.Contains("sprite UI_Menu_Close", menu);   // the menu opened again stays open: the keyboard is read once
+            Assert.Equal("152,64,A", run.File_Text("Save", "Creation", "World", "0", "Area___Text_String_Standard_Black_Size_1.txt").Trim('\uFEFF'));
+            string loaded = Host_Run.Last_Screen(run.Run(Host_Run.load + "screen"));
+            Assert.Equal(2, loaded.Split('\n').Count(l => l == "label A"));   // the toolbar's slot and the tile
+        }
+    }
 }
