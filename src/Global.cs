@@ -393,6 +393,7 @@ public class Global
 
         _Screen.Init();
         Path__Init();
+        _Path.url.download = MyBehaviour.Term_Platform_iOS() ? _Path.url.app_Store : _Path.url.google_Play;
         Load();
         _Language.Set(setting.language);
 

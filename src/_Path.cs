@@ -55,7 +55,7 @@ public class _Path : MonoBehaviour {
 	public static Url url=new Url();
 	public class Url {
 		/// <summary>
-		/// download has no initializer and stays null until assigned.
+		/// download has no initializer: Global.Inited__Check sets it to this platform's store.
 		/// </summary>
 		public string download;
 		public Server server=new Server();

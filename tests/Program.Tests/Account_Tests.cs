@@ -157,11 +157,13 @@ public class Account_Tests
             string same = Host_Run.Last_Screen(run.Run(again + "screen"));
             Directory.CreateDirectory(Path.Combine(server.data, "version"));
             File.WriteAllText(Path.Combine(server.data, "version", "Version_Android.txt"), "1.0.1");
-            string newer = Host_Run.Last_Screen(run.Run(again + "screen"));
+            string output = run.Run(again + "screen; tap ui.message.button_Yes; frames 10");
+            string newer = Host_Run.Last_Screen(output);
             Assert.Contains("sprite UI_Gameplay_Network_Single", same);
             Assert.DoesNotContain("label UPDATE NOW!", same);
             Assert.DoesNotContain("THANKS FOR UPDATE", same);
             Assert.Contains("label UPDATE NOW!", newer);
+            Assert.Contains("OpenURL: https://play.google.com/", output);   // its Yes opens the store
         }
     }
 }

@@ -167,4 +167,15 @@ public class Menus_Tests
                 Assert.Contains(saved, prefs);
         }
     }
+
+    [Fact]
+    public void Rate_It_Opens_The_Store()
+    {
+        using (Host_Run run = Host_Run.World())
+        {
+            string output = run.Run(Host_Run.load + menu + "tap ui.menu.button_1_Button_Objs[5]; frames 30; screen; tap ui.message.button_Yes; frames 10");
+            Assert.Contains("label RATE IT?", Host_Run.Last_Screen(output));
+            Assert.Contains("OpenURL: https://play.google.com/", output);   // the store of this platform (Android)
+        }
+    }
 }
