@@ -102,7 +102,7 @@ public class Global
     {
         public bool is_Logined;
         public string boku_Id = string.Empty, register_Date = string.Empty, portrait = string.Empty, introduce = string.Empty, user_Name = string.Empty;
-        public int gender;
+        public int gender = _User.gender._id.unknown;
         public Birthday birthday = new Birthday();
         public class Birthday
         {

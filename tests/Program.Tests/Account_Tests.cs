@@ -79,6 +79,7 @@ public class Account_Tests
                 Assert.Equal("Alice", user.GetProperty("Name").GetString());
                 Assert.Equal("a@b.org", user.GetProperty("Email").GetString());
                 Assert.Equal("Hello there", user.GetProperty("Introduce").GetString());
+                Assert.Equal("Unknown", user.GetProperty("Gender").GetString());   // a new player's profile has none
                 Assert.DoesNotContain("Head:Standard", user.GetProperty("Portrait").GetString());
             }
         }

@@ -178,4 +178,17 @@ public class Menus_Tests
             Assert.Contains("OpenURL: https://play.google.com/", output);   // the store of this platform (Android)
         }
     }
+
+    [Fact]
+    public void A_New_Profile_Has_No_Gender_And_Male_Is_Taken_On_The_First_Tap()
+    {
+        using (Host_Run run = Host_Run.World())
+        {
+            string[] s = run.Run(Host_Run.load + menu + "tap ui.menu.button_1_Button_Objs[2]; frames 30; screen; tap ui.menu.profile.cls.gender_Button_Objs[0]; frames 20; screen")
+                .Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("sprite UI_Menu_Profile_Gender_Male_Off\nsprite UI_Menu_Profile_Gender_Female_Off\nsprite UI_Menu_Profile_Gender_Unknown_On", s[1]);
+            Assert.Contains("sprite UI_Menu_Profile_Gender_Male_On\nsprite UI_Menu_Profile_Gender_Female_Off\nsprite UI_Menu_Profile_Gender_Unknown_Off", s[2]);
+            Assert.Contains("Account_Gender\ti\t0", run.File_Text("playerprefs.txt"));
+        }
+    }
 }
