@@ -61,8 +61,8 @@ public class _Task : MyBehaviour
     }
 
     /// <summary>
-    /// In _id order. A task without a completed key in Global._data_Name has no caller that completes
-    /// it, so only its rewarded flag is read back.
+    /// In _id order. Sign-up, email, friend and multiplayer have no completed key in
+    /// Global._data_Name, so only their rewarded flag is read back.
     /// </summary>
     public static Tasks[] tasks =
     {
@@ -70,7 +70,7 @@ public class _Task : MyBehaviour
         new Tasks { sprite_Name = "UI_Menu_Task_Gender",        reward = 50, completed = Saved(Global._data_Name.task.completed.gender),       rewarded = Saved(Global._data_Name.task.rewarded.gender) },
         new Tasks { sprite_Name = "UI_Menu_Task_Birthday",      reward = 50, completed = Saved(Global._data_Name.task.completed.birthday),     rewarded = Saved(Global._data_Name.task.rewarded.birthday) },
         new Tasks { sprite_Name = "UI_Menu_Task_Rate_It",       reward = 50, completed = Saved(Global._data_Name.task.completed.rate_It),      rewarded = Saved(Global._data_Name.task.rewarded.rate_It) },
-        new Tasks { sprite_Name = "UI_Menu_Task_Share_Photo",   reward = 50,                                                                  rewarded = Saved(Global._data_Name.task.rewarded.share_Photo) },
+        new Tasks { sprite_Name = "UI_Menu_Task_Share_Photo",   reward = 50, completed = Saved(Global._data_Name.task.completed.share_Photo),  rewarded = Saved(Global._data_Name.task.rewarded.share_Photo) },
         new Tasks { sprite_Name = "UI_Menu_Task_Share_Replay",  reward = 50, completed = Saved(Global._data_Name.task.completed.share_Replay), rewarded = Saved(Global._data_Name.task.rewarded.share_Replay) },
         new Tasks { sprite_Name = "UI_Menu_Task_Sign_Up",       reward = 50,                                                                  rewarded = Saved(Global._data_Name.task.rewarded.sign_Up) },
         new Tasks { sprite_Name = "UI_Menu_Task_Portrait",      reward = 50, completed = Saved(Global._data_Name.task.completed.portrait),     rewarded = Saved(Global._data_Name.task.rewarded.portrait) },

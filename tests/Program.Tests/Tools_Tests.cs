@@ -43,6 +43,19 @@ public class Tools_Tests
     }
 
     [Fact]
+    public void A_Shared_Photo_Completes_Its_Task_Still_After_A_Restart()
+    {
+        using (Host_Run run = Host_Run.World())
+        {
+            run.Run(Host_Run.load + "tap ui.gameplay.storage.button_Root; tap ui.gameplay.storage.button_Toggle_Obj; " +
+                "tap ui.gameplay.storage.button_Take_Photo_Obj; frames 60; tap ui.gameplay.photo.menu_Cls.share_Button_Large__Root; frames 10");
+            string tasks = Host_Run.Last_Screen(run.Run(Host_Run.load + "tap ui.gameplay.button_Menu_Obj; frames 30; tap ui.menu.button_1_Button_Objs[3]; frames 30; screen"));
+            // The status of each task in order: the fifth is the share-photo task's.
+            Assert.Contains("label PLAY MULTIPLAYER\nlabel INCOMPLETED\nlabel INCOMPLETED\nlabel INCOMPLETED\nlabel INCOMPLETED\nlabel COMPLETED\n", tasks);
+        }
+    }
+
+    [Fact]
     public void Clock_Calendar_Compass_And_Eye_Test_Open_From_Their_Tiles_Show_And_Close()
     {
         using (Host_Run run = Host_Run.World(clock, "152,60,1,1", "Home_Object_Calendar_Month_Red", "151,60,1,1", "School_Compass_White", "149,60,1,1", "School_Eye_Test_Paper", "148,60,1,1"))
