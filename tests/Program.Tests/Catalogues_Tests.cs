@@ -31,7 +31,7 @@ public class Catalogues_Tests
             string[] screens = run.Run(start + tile_Menu + string.Concat(Enumerable.Repeat("tap ui.menu.tile.type__Button__Page__Roots[1]; frames 3; screen; ", pages - 1)))
                 .Split(new[] { "> screen" }, StringSplitOptions.None);
             Assert.Contains("sprite " + firsts[0] + "\n", screens[1]);
-            Assert.Contains("sprite " + firsts[firsts.Length - 1] + "\n", screens[pages]);
+            Assert.Contains(" " + firsts[firsts.Length - 1] + "\n", screens[pages]);   // a sprite, or the label of a text tile (the last)
             Assert.DoesNotContain("Exception", string.Concat(screens));
         }
     }
