@@ -31,7 +31,11 @@ public class Tile_Sprite__Cant_Add : MyBehaviour
                 int J = tiles[i].y - (int)mag.graphic.tile.world.bottom_Left.y + 1;
                 Tile_Display_X_Loop(ref I);
 
-                Sprite_Set(i, tiles[i].depth, I, J);
+                // Outside the display nothing is drawn, while the timer runs on.
+                if (mag.tile.Inside_Display(I, J))
+                {
+                    Sprite_Set(i, tiles[i].depth, I, J);
+                }
 
                 //이것은 기본
                 if(tiles[i].step == 0)

@@ -171,4 +171,20 @@ public class Tile_Tests
             Assert.Contains($"{x - 1},{y - 3},2,1", Bricks(run));
         }
     }
+
+    [Fact]
+    public void A_Refused_Marker_Left_Behind_By_A_Fall_Stops_No_Save()
+    {
+        // The player stands on a brick platform 30 rows above the ground; a table refused beside the one there, then
+        // the platform dug away: the fall leaves the marker outside the display while it still shows, and a table
+        // set after the fall is saved.
+        using (Host_Run run = Host_Run.World("Nature_Element_Land_Plane_Grass_Light", "0,0,300,30", "Village_Brick_Standard_Brown_B_Platform_Light", "146,59,9,1",
+            "Home_Furniture_Table_Circle_Wood_Size_2_Brown_B", "153,60,1,1"))
+        {
+            run.Run(Host_Run.load + "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap ui.menu.tile.type__Button__Page__Roots[1]; frames 3; " +
+                "tap ui.menu.tile.type_Slot_Objs[2]; frames 10; tap ui.menu.tile.item_Slot_Objs[14]; frames 30; tap @152,60; frames 5; " +
+                "tap ui.gameplay.toolbar.button_Eraser_Obj; tap @149,59; tap @150,59; frames 90; tap ui.gameplay.toolbar.slot_Objs[0]; frames 5; tap @146,35; frames 60");
+            Assert.Equal("146,35,1,1;153,60,1,1", run.File_Text("Save", "Creation", "World", "0", "Area___Home_Furniture_Table_Circle_Wood_Size_2_Brown_B.txt").Trim('\uFEFF'));
+        }
+    }
 }
