@@ -81,7 +81,7 @@ public class Tile_Sprite__Manager : MyBehaviour
         /// </summary>
         public int id, id_1, id_2, x, y, y_Top, y_Bottom, joint, base_Top, base_Bottom, slope_Left, slope_Right;
 
-        public string[] sprite_Names;
+        public string[] sprite_Names = new string[1];
         public int x_Left, x_Right;
         /// <summary>
         /// One flag per neighbour direction; sized by Same_Container and indexed through the slot

@@ -49,4 +49,16 @@ public class Start_Tests
             Assert.Contains(hud, screens[5]);
         }
     }
+
+    [Fact]
+    public void A_Door_Kept_In_The_Toolbar_Is_Drawn_On_The_Next_Start()
+    {
+        using (Host_Run run = Host_Run.World())
+        {
+            System.IO.File.WriteAllText(System.IO.Path.Combine(run.save, "Save", "Creation", "World", "0", "Common___Block_Slot.txt"), "Home_Door_Standard_A_Brown_B_Light;");
+            string screen = Host_Run.Last_Screen(run.Run(Host_Run.load + "screen"));
+            Assert.DoesNotContain("DRAWING THE GRID", screen);
+            Assert.Contains("sprite Tile_Door_Standard_A", screen);
+        }
+    }
 }
