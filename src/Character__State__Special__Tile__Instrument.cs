@@ -27,14 +27,15 @@ public class Character__State__Special__Tile__Instrument : MyBehaviour
 			[System.Serializable]
 			public class Position
 			{
-				public Vector2 crash;
-				public Vector2 floor;
-				public Vector2 hi_Hats;
-				public Vector2 ride;
-				public Vector2 snare;
+				// Drum_Kit turns the drummer right: the hi-hats and snare on the left (their rings go left), the floor tom on the right, the cymbals up high.
+				public Vector2 crash = new Vector2(-8f, 22f);
+				public Vector2 floor = new Vector2(10f, 6f);
+				public Vector2 hi_Hats = new Vector2(-10f, 12f);
+				public Vector2 ride = new Vector2(10f, 20f);
+				public Vector2 snare = new Vector2(-4f, 8f);
 			}
 		}
-		public int step_Max = 2;
+		public int step_Max = 6;
 	}
 	public _Piano _piano = new _Piano();
 	[System.Serializable]
@@ -54,8 +55,9 @@ public class Character__State__Special__Tile__Instrument : MyBehaviour
 			[System.Serializable]
 			public class Position
 			{
-				public Vector2 dong;
-				public Vector2 ka;
+				// The drum faces out in front of the body: its face (dong) and its rim above it (ka); each hand's ring goes its own way.
+				public Vector2 dong = new Vector2(0f, 10f);
+				public Vector2 ka = new Vector2(0f, 16f);
 			}
 		}
 		public float time = 0.3f;

@@ -2,6 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Tuning of the action states (hand, handheld and objects actions), shared by the player and the guests.
+/// Positions are pixels from the body's feet, x toward its facing (a tile is 16): the mouth is about (6, 18),
+/// the hands (8, 14), the cell in front the toggle's (16, 8); a range is the whole width of its square.
 /// </summary>
 public class Character__State__Standard__Action : MyBehaviour
 {
@@ -75,9 +77,9 @@ public class Character__State__Standard__Action : MyBehaviour
 			[System.Serializable]
 			public class Position
 			{
-				public Vector2 kneel;
-				public Vector2 stand;
-				public Vector2 standard;
+				public Vector2 kneel = new Vector2(6f, 14f);
+				public Vector2 stand = new Vector2(6f, 18f);
+				public Vector2 standard = new Vector2(6f, 14f);
 			}
 		}
 		public Step step = new Step();
@@ -99,8 +101,8 @@ public class Character__State__Standard__Action : MyBehaviour
 	[System.Serializable]
 	public class _Broom_Sweep
 	{
-		public Effect_ effect = new Effect_();
-		public Interact interact = new Interact();
+		public Effect_ effect = new Effect_ { position = new Vector2(16f, 0f) };
+		public Interact interact = new Interact { position = new Vector2(16f, 8f) };
 		public Step step = new Step();
 		[System.Serializable]
 		public class Step
@@ -142,10 +144,10 @@ public class Character__State__Standard__Action : MyBehaviour
 			[System.Serializable]
 			public class Position
 			{
-				public Vector2 kneel;
-				public Vector2 sit_Front;
-				public Vector2 sit_Side;
-				public Vector2 standard;
+				public Vector2 kneel = new Vector2(8f, 10f);
+				public Vector2 sit_Front = new Vector2(0f, 10f);
+				public Vector2 sit_Side = new Vector2(8f, 10f);
+				public Vector2 standard = new Vector2(8f, 14f);
 			}
 		}
 	}
@@ -157,22 +159,22 @@ public class Character__State__Standard__Action : MyBehaviour
 		[System.Serializable]
 		public class Clink
 		{
-			public Effect_ effect = new Effect_();
+			public Effect_ effect = new Effect_ { position = new Vector2(8f, 16f) };
 			public Position position = new Position();
 			[System.Serializable]
 			public class Position
 			{
-				public Vector2 kneel_Kneel;
-				public Vector2 kneel_Sit;
-				public Vector2 kneel_Stand;
-				public Vector2 sit_Kneel;
-				public Vector2 sit_Sit;
-				public Vector2 sit_Stand;
-				public Vector2 stand_Kneel;
-				public Vector2 stand_Sit;
-				public Vector2 stand_Stand;
+				public Vector2 kneel_Kneel = new Vector2(16f, 0f);
+				public Vector2 kneel_Sit = new Vector2(16f, 3f);
+				public Vector2 kneel_Stand = new Vector2(14f, -3f);
+				public Vector2 sit_Kneel = new Vector2(16f, -3f);
+				public Vector2 sit_Sit = new Vector2(16f, 0f);
+				public Vector2 sit_Stand = new Vector2(14f, -6f);
+				public Vector2 stand_Kneel = new Vector2(14f, 3f);
+				public Vector2 stand_Sit = new Vector2(14f, 6f);
+				public Vector2 stand_Stand = new Vector2(12f, 0f);
 			}
-			public float range;
+			public float range = 32f;
 			public Times times = new Times();
 			[System.Serializable]
 			public class Times
@@ -195,8 +197,8 @@ public class Character__State__Standard__Action : MyBehaviour
 	public class _Eat
 	{
 		public _Time _time = new _Time();
-		public Effect_ effect = new Effect_();
-		public Interact interact = new Interact();
+		public Effect_ effect = new Effect_ { position = new Vector2(6f, 18f) };
+		public Interact interact = new Interact { position = new Vector2(16f, 8f) };
 	}
 	public _Give _give = new _Give();
 	[System.Serializable]
@@ -210,17 +212,17 @@ public class Character__State__Standard__Action : MyBehaviour
 			[System.Serializable]
 			public class Position
 			{
-				public Vector2 kneel;
-				public Vector2 slant;
+				public Vector2 kneel = new Vector2(8f, 4f);
+				public Vector2 slant = new Vector2(8f, 8f);
 			}
-			public float range;
+			public float range = 32f;
 		}
 		public Give give = new Give();
 		[System.Serializable]
 		public class Give
 		{
-			public Get.Position position = new Get.Position();
-			public float range;
+			public Get.Position position = new Get.Position { kneel = new Vector2(16f, 0f), slant = new Vector2(16f, 0f) };
+			public float range = 32f;
 		}
 		public Times times = new Times();
 		[System.Serializable]
@@ -245,7 +247,7 @@ public class Character__State__Standard__Action : MyBehaviour
 		[System.Serializable]
 		public class Laser_Gun
 		{
-			public Vector2 effect_Position;
+			public Vector2 effect_Position = new Vector2(12f, 12f);
 		}
 	}
 	public _Kiss _kiss = new _Kiss();
@@ -253,13 +255,13 @@ public class Character__State__Standard__Action : MyBehaviour
 	public class _Kiss
 	{
 		public _Time _time = new _Time();
-		public Effect_ effect = new Effect_();
-		public Interact interact = new Interact();
+		public Effect_ effect = new Effect_ { position = new Vector2(6f, 20f) };
+		public Interact interact = new Interact { position = new Vector2(8f, 16f) };
 		public Size size = new Size();
 		[System.Serializable]
 		public class Size
 		{
-			public float width;
+			public float width = 8f;
 		}
 	}
 	public _Rock_Paper_Scissors _rock_Paper_Scissors = new _Rock_Paper_Scissors();
@@ -280,10 +282,10 @@ public class Character__State__Standard__Action : MyBehaviour
 			[System.Serializable]
 			public class Position
 			{
-				public Vector2 kneel;
-				public Vector2 sit_Side;
-				public Vector2 squat;
-				public Vector2 stand;
+				public Vector2 kneel = new Vector2(8f, 10f);
+				public Vector2 sit_Side = new Vector2(8f, 10f);
+				public Vector2 squat = new Vector2(8f, 8f);
+				public Vector2 stand = new Vector2(8f, 14f);
 			}
 		}
 	}
@@ -331,14 +333,14 @@ public class Character__State__Standard__Action : MyBehaviour
 			[System.Serializable]
 			public class _Break
 			{
-				public Vector2 position_Near;
-				public Vector2 position_Offset;
+				public Vector2 position_Near = new Vector2(16f, 8f);
+				public Vector2 position_Offset = new Vector2(0f, 16f);
 			}
 			public Effect_ effect = new Effect_();
 			[System.Serializable]
 			public class Effect_
 			{
-				public Vector2 position;
+				public Vector2 position = new Vector2(14f, 12f);
 				public Vector2 radius = new Vector2(8f, 8f);
 			}
 		}
@@ -356,8 +358,8 @@ public class Character__State__Standard__Action : MyBehaviour
 			[System.Serializable]
 			public class Position
 			{
-				public Vector2 squat;
-				public Vector2 standard;
+				public Vector2 squat = new Vector2(6f, 12f);
+				public Vector2 standard = new Vector2(6f, 18f);
 			}
 		}
 	}
@@ -438,8 +440,8 @@ public class Character__State__Standard__Action : MyBehaviour
 		[System.Serializable]
 		public class Shelter
 		{
-			public Vector2 position;
-			public float range;
+			public Vector2 position = new Vector2(12f, 0f);
+			public float range = 32f;
 		}
 		public Together together = new Together();
 		[System.Serializable]
@@ -449,8 +451,8 @@ public class Character__State__Standard__Action : MyBehaviour
 			[System.Serializable]
 			public class Join
 			{
-				public Vector2 position;
-				public float range;
+				public Vector2 position = new Vector2(10f, 0f);
+				public float range = 32f;
 			}
 			public Kiss kiss = new Kiss();
 			[System.Serializable]
@@ -460,7 +462,7 @@ public class Character__State__Standard__Action : MyBehaviour
 				[System.Serializable]
 				public class Effect_
 				{
-					public Vector2 position;
+					public Vector2 position = new Vector2(6f, 20f);
 				}
 			}
 		}
@@ -469,13 +471,13 @@ public class Character__State__Standard__Action : MyBehaviour
 	[System.Serializable]
 	public class _Watering
 	{
-		public Effect_ effect = new Effect_();
+		public Effect_ effect = new Effect_ { position = new Vector2(12f, 10f) };
 		public Interact interact = new Interact();
 		[System.Serializable]
 		public class Interact
 		{
-			public Vector2 position_Near;
-			public Vector2 position_Offset;
+			public Vector2 position_Near = new Vector2(16f, 8f);
+			public Vector2 position_Offset = new Vector2(16f, 0f);
 		}
 		public float time = 0.3f;
 	}

@@ -92,4 +92,16 @@ public class Character_Tests
             Assert.Contains("sprite Effect_Musical_Note", s[3]);
         }
     }
+
+    [Fact]
+    public void Eat_The_Onigiri_In_Front()
+    {
+        // An onigiri on each side; the player turns right and eats the one there, which leaves the save.
+        using (Host_Run run = Host_Run.World("Food_Japanese_Onigiri", "148,60,1,1;151,60,1,1"))
+        {
+            string screen = Host_Run.Last_Screen(run.Run(Host_Run.load + "hold ui.gameplay.button_Right_Objs[0] 2; frames 10; tap ui.gameplay.button_Action; frames 60; screen"));
+            Assert.Contains("sprite Player_Leg_Full_Upper_Eat_Action_1", screen);
+            Assert.Equal("148,60,1,1", run.File_Text("Save", "Creation", "World", "0", "Area___Food_Japanese_Onigiri.txt").Trim('\uFEFF'));
+        }
+    }
 }

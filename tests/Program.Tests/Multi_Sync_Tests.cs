@@ -66,4 +66,25 @@ public class Multi_Sync_Tests
             Assert.NotEqual("150", b.File_Text("Save", "Creation", "World", "0", "Area___Vehicle_Bicycle_Red.txt").Trim('\uFEFF').Split(',')[0]);
         }
     }
+
+    [Fact]
+    public void Kiss_A_Guest_Half_A_Body_Away()
+    {
+        // The host holds the kiss (its dressing's hand), steps left and turns right: the joiner stands half a body (5 of
+        // its 10 pixels) in front. The host kisses, and the joiner, kissed, is shy on its own screen.
+        using (Server_Run server = new Server_Run())
+        using (Host_Run a = Host_Run.World())
+        using (Host_Run b = Host_Run.World())
+        {
+            System.IO.File.WriteAllText(System.IO.Path.Combine(a.save, "Save", "Creation", "World", "0", "Common___Dressing.txt"), "Handheld:Empty_Kiss");
+            string[] o = server.Together(a, host + "hold ui.gameplay.button_Left_Objs[0] 4; hold ui.gameplay.button_Right_Objs[0] 1; frames 5; "
+                + "value player.phy.position.world; value guest.guests[0].phy.position.world; tap ui.gameplay.button_Action; frames 30; screen; frames 200",
+                b, join + "until Player_Face_Plus_Shy_Standard 3000; screen");
+            float[] x = Regex.Matches(o[0], @"position\.world \(([\d.]+),").Select(m => float.Parse(m.Groups[1].Value)).ToArray();
+            Assert.InRange(x[1] - x[0], 4f, 6f);
+            Assert.Contains($"sprite {leg}Kiss_Action", Host_Run.Last_Screen(o[0]));
+            Assert.Contains("sprite Effect_Heart", Host_Run.Last_Screen(o[0]));
+            Assert.Contains("sprite Player_Face_Plus_Shy_Standard", Host_Run.Last_Screen(o[1]));
+        }
+    }
 }
