@@ -92,6 +92,11 @@ public class Input__Began : MyBehaviour
             {
                 mag.tile.toggle.Toggle_Mode(mag.converter.Position__Input__To__Tile_World(input._touch._default[Touch_Id].position));
             }
+            // In tile edit a drag on the world starts from the cell touched down on.
+            else if (mag.main.Term__State(_State.gameplay.tile_Edit))
+            {
+                mag.ui.gameplay.tile_Edit.Input_Began(mag.converter.Position__Input__To__World(input._touch._default[Touch_Id].position));
+            }
         }
     }
 

@@ -254,16 +254,25 @@ public class UI_Gameplay_Tile_Edit : MyBehaviour
 		else if (_button.mode == _button.id.move)
 		{
 			Remove(entries);
+			bool is_Moved = false;
 			for (int i = 0; i < entries.Count; i++)
 			{
 				Vector2 target = entries[i].position + _drag.offset;
-				// A tile with no room at the target goes back where it was.
-				if (!Add(entries[i], target))
+				// A tile with no room at the target goes back where it was; the selection follows
+				// only tiles that moved.
+				if (Add(entries[i], target))
+				{
+					True(ref is_Moved);
+				}
+				else
 				{
 					Add(entries[i], entries[i].position);
 				}
 			}
-			Select_Offset();
+			if (is_Moved)
+			{
+				Select_Offset();
+			}
 		}
 		else if (_button.mode == _button.id.copy)
 		{
@@ -297,6 +306,16 @@ public class UI_Gameplay_Tile_Edit : MyBehaviour
 	// ------------------------------------------------------------------ Touch
 
 	/// <summary>
+	/// A touch down on the world: the drag that follows starts from its cell.
+	/// </summary>
+	public void Input_Began(Vector2 World_Position)
+	{
+		True(ref _drag.active);
+		Set(ref _drag.start, Cell(World_Position));
+		Set(ref _drag.offset_Start, _drag.offset);
+	}
+
+	/// <summary>
 	/// Called each frame a touch that hit no UI is held: in select mode it draws the selection from
 	/// the cell the drag began on, in move and copy mode it drags the target.
 	/// </summary>
@@ -307,9 +326,7 @@ public class UI_Gameplay_Tile_Edit : MyBehaviour
 
 		if (!_drag.active)
 		{
-			True(ref _drag.active);
-			Set(ref _drag.start, cell);
-			Set(ref _drag.offset_Start, _drag.offset);
+			Input_Began(World_Position);
 		}
 
 		if (_button.mode == _button.id.select)
