@@ -61,4 +61,21 @@ public class Catalogues_Tests
             Assert.Contains("sprite Player_Head_Upper_" + hats[10][head] + "_Standard\n", screens[3]);
         }
     }
+
+    const string dressing = "tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; ";
+
+    [Fact]
+    public void A_Hair_Is_Named_Once_In_The_Menu_And_On_The_Head()
+    {
+        // The head page's third slot (the Male Sapphire hair): its sprite names put the prefix and the part once.
+        using (Host_Run run = new Host_Run())
+        {
+            string[] s = run.Run(start + dressing + "tap ui.menu.dressing.type_Slot_Objs[0][1]; frames 10; screen; "
+                + "tap ui.menu.dressing.item_Slot_Roots[2]; frames 10; tap ui.menu.close_Obj; frames 30; screen")
+                .Split(new[] { "> screen" }, StringSplitOptions.None);
+            Assert.Contains("sprite Player_Hair_Male_Sapphire_Upper_Back_Back_Standard\n", s[1]);
+            Assert.Contains("sprite Player_Hair_Male_Sapphire_Lower_Front_Front_Standard\n", s[2]);
+            Assert.DoesNotContain("Player_Hair_Hair", string.Concat(s));
+        }
+    }
 }
