@@ -604,7 +604,7 @@ public static partial class Scene_Tables
         t.lengths["_Arms.uppers"] = 3;
         t.lengths["_Body.lowers"] = 3;
         t.lengths["_Body.middles"] = 6;
-        t.lengths["_Body.uppers"] = 3;
+        t.lengths["_Body.uppers"] = 5;
         t.lengths["_Column.states"] = 20;
         // A dressing slot: a root per dressing type and one for the portrait background (_Dressing._type.number + 1);
         // pairs indexed by _Image._depth (front, back) or right/left; the handheld's item and light sprites.
@@ -626,8 +626,8 @@ public static partial class Scene_Tables
         t.lengths["UI_Dressing_Slot_Face.face_Plus_Roots"] = 2;
         t.lengths["UI_Dressing_Slot_Face.face_Plus_Objs"] = 2;
         t.lengths["UI_Dressing_Slot_Face.face_Plus_Sprites"] = 2;
-        t.lengths["UI_Dressing_Slot_Body.body_Upper_Sprites"] = 3;
-        t.lengths["UI_Dressing_Slot_Body.body_Middle_Sprites"] = 3;
+        t.lengths["UI_Dressing_Slot_Body.body_Upper_Sprites"] = 5;
+        t.lengths["UI_Dressing_Slot_Body.body_Middle_Sprites"] = 5;
         t.lengths["UI_Dressing_Slot_Body.body_Lower_Sprites"] = 3;
         t.lengths["UI_Dressing_Slot_Handheld.sprites"] = 2;
         // The hair and hat atlases (_Dressing._hair.altas, _Dressing._hat.altas).

@@ -65,6 +65,26 @@ public class Catalogues_Tests
     const string dressing = "tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; ";
 
     [Fact]
+    public void A_New_Shirt_Shows_On_The_Body()
+    {
+        // The first body (the worker's overalls, cape and boots), then the male page's first (a short shirt with
+        // trousers and shoes): the body's, arms', hands' and feet's sprites are those the image tables name.
+        using (Host_Run run = new Host_Run())
+        {
+            string[] s = run.Run(start + "screen; " + dressing + "tap ui.menu.dressing.type_Slot_Objs[0][4]; frames 10; "
+                + "tap ui.menu.dressing.item_Slot_Roots[0]; frames 10; tap ui.menu.close_Obj; frames 30; screen")
+                .Split(new[] { "> screen" }, StringSplitOptions.None);
+            foreach (string part in new[] { "Body_Cape_Upper", "Body_Cape_Back", "Body_Standard_Lower", "Arm_Standard_Upper_Front", "Hand_Standard_Back", "Foot_Boots_Upper", "Neck_Skin" })
+                Assert.Contains("sprite Player_" + part + "_Idle_Standard_Standard\n", s[1]);
+            Assert.DoesNotContain("sprite Player_Body_Full_Upper", s[1]);
+            Assert.Contains("sprite Player_Body_Full_Upper_Idle_Standard_Standard\n", s[2]);
+            Assert.Contains("sprite Player_Foot_Shoes_Upper_Idle_Standard_Standard\n", s[2]);
+            Assert.DoesNotContain("Player_Body_Cape", s[2]);
+            Assert.DoesNotContain("Player_Foot_Boots", s[2]);
+        }
+    }
+
+    [Fact]
     public void A_Hair_Is_Named_Once_In_The_Menu_And_On_The_Head()
     {
         // The head page's third slot (the Male Sapphire hair): its sprite names put the prefix and the part once.
