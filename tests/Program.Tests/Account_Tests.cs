@@ -147,7 +147,7 @@ public class Account_Tests
     }
 
     [Fact]
-    public void A_Newer_Version_On_The_Server_Opens_The_Update_Dialog()
+    public void A_Newer_Version_On_The_Server_Opens_The_Update_Dialog_Until_Never_Shown()
     {
         using (Server_Run server = new Server_Run())
         using (Host_Run run = server.Host(new Host_Run()))
@@ -157,11 +157,16 @@ public class Account_Tests
             string same = Host_Run.Last_Screen(run.Run(again + "screen"));
             Directory.CreateDirectory(Path.Combine(server.data, "version"));
             File.WriteAllText(Path.Combine(server.data, "version", "Version_Android.txt"), "1.0.1");
-            string newer = Host_Run.Last_Screen(run.Run(again + "screen"));
+            string newer = Host_Run.Last_Screen(run.Run(again + "screen; tap ui.message.check_Box__No__Root; frames 5; screen; tap ui.message.button_No; frames 10"));
+            // NEVER SHOW THIS MESSAGE AGAIN. ticked and NO: the next start asks no more.
+            string never = Host_Run.Last_Screen(run.Run(again + "screen"));
             Assert.Contains("sprite UI_Gameplay_Network_Single", same);
             Assert.DoesNotContain("label UPDATE NOW!", same);
             Assert.DoesNotContain("THANKS FOR UPDATE", same);
             Assert.Contains("label UPDATE NOW!", newer);
+            Assert.Contains("sprite UI_Message_Check_Box_Tick", newer);
+            Assert.Contains("sprite UI_Gameplay_Network_Single", never);
+            Assert.DoesNotContain("label UPDATE NOW!", never);
         }
     }
 }
