@@ -1994,6 +1994,11 @@ public class Input__Began__Network : MyBehaviour
 				mag.multi.server.Invite_Verify__Input__Confirm__Yes();
 				return true;
 			}
+			if (Hit_Object==mag.ui.message.check_Box__No__Root)
+			{
+				mag.multi.server.Invite_Verify__Input__Confirm__Check_Box();
+				return true;
+			}
 			return false;
 		}
 		// While invite verify is full, no object here takes a tap. The block still returns false

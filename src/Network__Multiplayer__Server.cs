@@ -174,6 +174,11 @@ public class Network__Multiplayer__Server : MyBehaviour {
             world.server_Invite.Input_Confirm_No ();
         }
     }
+    public void Invite_Verify__Input__Confirm__Check_Box () {
+        if (multi.Term_Multiplay_World ()) {
+            world.server_Invite.Input_Confirm_Check_Box ();
+        }
+    }
     public void Setting () {
         mag.ui.message.Disable (_State.network.multiplayer.server.setting, true);
         multi.Setting_Instantiate ();

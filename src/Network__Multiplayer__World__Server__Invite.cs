@@ -192,6 +192,12 @@ public class Network__Multiplayer__World__Server__Invite : MyBehaviour
         mag.sound.Tap();
     }
 
+    public void Input_Confirm_Check_Box()
+    {
+        mag.ui.message.Check_Box_Toggle(mag.ui.message.common.button._id.no, ref mag.multi.server._invite._message.confirm.is_Ban);
+        mag.sound.Tap();
+    }
+
     /// <summary>
     /// Removes the pending invite, optionally bans the id without adding a duplicate, and tells the
     /// sender it was rejected. The count check runs after the removal: with one or no invite left,
