@@ -177,7 +177,8 @@ public class Guest__Manager : MyBehaviour
 	{
 		int _Id = 0;
 		if (!Term_Have_Guest(ref _Id, Name)) return;
-		Set(ref guests[_Id].account.user_Name, User_Name);
+		// Without an account the name comes empty: the guest keeps its own (PLAYER).
+		if (User_Name.Length > 0) Set(ref guests[_Id].account.user_Name, User_Name);
 		guests[_Id].Name_Refresh();
 	}
 	public void Account__Gender__Set(string Name, int Gender)

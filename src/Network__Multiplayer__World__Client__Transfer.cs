@@ -82,6 +82,8 @@ public class Network__Multiplayer__World__Client__Transfer : MyBehaviour
 			if (PhotonNetwork.playerName == client)
 			{
 				mag.guest.Add(user_Name, type, gender, skin_Color, id, voice_Type);
+
+				Guest__Profile__Request(user_Name);
 			}
 		}
 	}

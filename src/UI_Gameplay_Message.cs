@@ -23,7 +23,8 @@ public class UI_Gameplay_Message : MyBehaviour
 	public void Is_Arrive(string User)
 	{
 		string text = _text.arrive;
-		String_Replace(ref text, str_Key_Player_Name, User);
+		// Without an account the name is empty: the note names the player as its guest is named (PLAYER).
+		String_Replace(ref text, str_Key_Player_Name, User.Length > 0 ? User : new Guest__Main.Account().user_Name);
 		mag.ui.Note(text, mag.ui._note.times.standard);
 	}
 
