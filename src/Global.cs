@@ -173,7 +173,8 @@ public class Global
             public Play play = new Play();
             public class Play
             {
-                public string room_Name = string.Empty;
+                public string room_Name = string.Empty, room_Password = string.Empty;
+                public int room_Type;
             }
         }
         public Setting setting = new Setting();

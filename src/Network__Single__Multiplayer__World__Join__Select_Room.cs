@@ -359,8 +359,8 @@ public class Network__Single__Multiplayer__World__Join__Select_Room : MyBehaviou
         Set (ref _select.name, room_Info.lists[list_Id].info.Name);
         Set (ref Global.multiplayer.world.play.room_Name, _select.name);
         if (Convert.ToInt32 (room_Info.arrays[_select.array_Id].customProperties["type"]) == Global.multiplayer.world.create.room._type._public) {
-            Set (ref multi.room.type, Global.multiplayer.world.create.room._type._public);
-            Set (ref multi.room.password, string.Empty);
+            Set (ref Global.multiplayer.world.play.room_Type, Global.multiplayer.world.create.room._type._public);
+            Set (ref Global.multiplayer.world.play.room_Password, string.Empty);
             Join_Room ();
         } else {
             Password_Keyboard ();
@@ -378,8 +378,8 @@ public class Network__Single__Multiplayer__World__Join__Select_Room : MyBehaviou
         if (mag.ui.keyboard.done == true) {
             if (mag.ui.Term__Keyboard__Inputted ()) {
                 if (room_Info.arrays[_select.array_Id].customProperties["password"].ToString () == mag.ui.keyboard.text) {
-                    Set (ref multi.room.type, Global.multiplayer.world.create.room._type._private);
-                    Set (ref multi.room.password, mag.ui.keyboard.text);
+                    Set (ref Global.multiplayer.world.play.room_Type, Global.multiplayer.world.create.room._type._private);
+                    Set (ref Global.multiplayer.world.play.room_Password, mag.ui.keyboard.text);
                     Join_Room ();
                 } else {
                     Password_Wrong ();
@@ -581,6 +581,8 @@ public class Network__Single__Multiplayer__World__Join__Select_Room : MyBehaviou
     public void Traverse () {
         Set (ref multi.__network.state, multi.__network._state.client);
         Set (ref multi.__network.type, multi.__network._type.world);
+        Set (ref multi.room.type, Global.multiplayer.world.play.room_Type);
+        Set (ref multi.room.password, Global.multiplayer.world.play.room_Password);
         mag.ui.gameplay.Network__Refresh ();
         multi.Multiplay_Start ();
         mag.multi.world.transfer.Send_Server (mag.multi.world.method.single.init_Complete, string.Empty);
