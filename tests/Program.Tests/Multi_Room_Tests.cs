@@ -1,7 +1,7 @@
 // Issue 12's room jobs as two people play them, through the stand-in server's Photon part: a room made
 // through the configure screen (name, private with a password, a region) that the other finds in that
-// region's list, is refused with a wrong password and joins with the right one; then each side leaving
-// and the other told.
+// region's list, is refused with a wrong password and joins with the right one, and whose ROOM screen the
+// joiner sees as the host made it; then each side leaving and the other told.
 using System;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -31,8 +31,11 @@ public class Multi_Room_Tests
             + "tap ui.menu.button_3_Button_Objs[" + button + "]; frames 10; tap ui.message.button_Yes; ";
     }
 
-    // One run for both tests: the guest joins the password room, then leaves.
-    static readonly Lazy<string[]> guest_Leaves = new Lazy<string[]>(() => Server_Run.Together(create + "frames 20; screen; frames 1000; screen", join + Leave(0) + "frames 300; screen"));
+    // The joiner's network menu, ROOM, then back to the game (BACK, then close).
+    const string room = "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[2]; frames 10; screen; tap ui.menu.close_Obj; frames 10; tap ui.menu.close_Obj; frames 10; ";
+
+    // One run for the three tests: the guest joins the password room, looks at its ROOM, then leaves.
+    static readonly Lazy<string[]> guest_Leaves = new Lazy<string[]>(() => Server_Run.Together(create + "frames 20; screen; frames 2000; screen", join + room + Leave(0) + "frames 300; screen"));
 
     static int Players(string screen)
     {
@@ -47,6 +50,14 @@ public class Multi_Room_Tests
         Assert.Contains("label THE PASSWORD IS WRONG.", o[1]);
         Assert.Contains("HAS ARRIVED!", o[0]);
         Assert.Contains("label PLAYER", o[1]);
+    }
+
+    [Fact]
+    public void The_Joiners_Room_Screen_Shows_The_Private_Room_As_The_Host_Made_It()
+    {
+        string screen = guest_Leaves.Value[1].Split("> screen")[4];
+        Assert.Contains("label Secret Base", screen);
+        Assert.Contains("label [000000]PRIVATE[-] [cea972]PW1234PW[-]", screen);
     }
 
     [Fact]

@@ -2,7 +2,7 @@
 // host's world (flat land, both players standing at 150,60 on a ball and a bicycle, a crocodile dentist and a connect
 // four beside them). The host picks up and throws the ball, rides the bicycle away and bites at the crocodile; the
 // joiner dresses, walks, places and removes tiles and drops a piece in the connect four. Each waits for the other's
-// last doing on its own screen before the next.
+// last doing on its own screen before the next. Then the room rule that lets guests build, turned off.
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -13,12 +13,16 @@ public class Multi_Sync_Tests
     const string load = Host_Run.load
         + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[1]; frames 10; tap ui.menu.button_2_Button_Objs[0]; frames 10; ";
     // Quick create and let the invite in; quick join and the room list's first room (as in Multi_Tests).
-    const string host = load + "tap ui.menu.button_2_Button_Objs[0]; frames 10; tap ui.menu.button_3_Button_Objs[0]; until 1 5000; "
-        + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[2]; frames 10; tap ui.message.button_Yes; until HAS ARRIVED! 5000; ";
+    const string invited = load + "tap ui.menu.button_2_Button_Objs[0]; frames 10; tap ui.menu.button_3_Button_Objs[0]; until 1 5000; ";
+    const string let_In = "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[2]; frames 10; tap ui.message.button_Yes; until HAS ARRIVED! 5000; ";
+    const string host = invited + let_In;
     const string join = load + "tap ui.menu.button_2_Button_Objs[1]; frames 10; tap ui.menu.button_3_Button_Objs[0]; until 300*200 5000; "
         + "tap network.single.multiplayer.world.join.select_Room.cls.column_Button_Join_Objs[0]; until PLAYER 5000; ";
     const string guest = "value guest.guests[0].phy.position.tile; ";
     const string leg = "Player_Leg_Full_Upper_";
+    const string build = "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap ui.menu.tile.type_Slot_Objs[3]; frames 10; tap ui.menu.tile.item_Slot_Objs[0]; frames 30; ";
+    const string hat = "tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; tap ui.menu.dressing.item_Slot_Roots[2]; frames 10; tap ui.menu.close_Obj; frames 30; ";
+    const string brick = "Area___Village_Brick_Standard_Brown_B_Platform_Light.txt";
 
     [Fact]
     public void Moving_Dressing_Tiles_Objects_Riding_And_Table_Games_Reach_The_Other()
@@ -35,10 +39,8 @@ public class Multi_Sync_Tests
                 + "tap ui.gameplay.button_Shovel_Root; tap @149,60; frames 100; " + teeth
                 + "frames 30; tap ui.gameplay.crocodile_Dentist.cls.button__Close__Root; tap @148,60; until UI_Gameplay_Connect_Four_Piece_Red 3000; screen",
                 b, join + $"until {leg}Idle_Carry_Standard 3000; screen; "
-                + "tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; tap ui.menu.dressing.item_Slot_Roots[2]; frames 10; tap ui.menu.close_Obj; frames 30; "
-                + $"until {leg}Bicycle_Side_Normal_0 3000; screen; hold ui.gameplay.button_Right_Objs[0] 60; frames 30; "
-                + "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap ui.menu.tile.type_Slot_Objs[3]; frames 10; tap ui.menu.tile.item_Slot_Objs[0]; frames 30; "
-                + "tap @156,64; frames 5; tap @157,64; frames 30; tap ui.gameplay.toolbar.button_Eraser_Obj; frames 5; tap @157,64; frames 5; "
+                + hat + $"until {leg}Bicycle_Side_Normal_0 3000; screen; hold ui.gameplay.button_Right_Objs[0] 60; frames 30; "
+                + build + "tap @156,64; frames 5; tap @157,64; frames 30; tap ui.gameplay.toolbar.button_Eraser_Obj; frames 5; tap @157,64; frames 5; "
                 + "hold ui.gameplay.button_Left_Objs[0] 60; frames 30; tap ui.gameplay.button_Shovel_Root; tap @149,60; until UI_Gameplay_Crocodile_Dentist_Head_Close 3000; screen; "
                 + "tap ui.gameplay.crocodile_Dentist.cls.button__Close__Root; tap @148,60; frames 60; "
                 + "drag ui.gameplay.connect_Four.cls.pieces__Roots[0] ui.gameplay.connect_Four.cls.board__Sprites[0] 10; frames 200");
@@ -53,7 +55,7 @@ public class Multi_Sync_Tests
             Assert.Contains("sprite Tile_Brick_Single", s[2]);
             Assert.DoesNotContain("sprite Tile_Brick_Left", s[2]);
             Assert.Contains("sprite UI_Gameplay_Connect_Four_Piece_Red", s[3]);
-            Assert.Equal("156,64,1,1", a.File_Text("Save", "Creation", "World", "0", "Area___Village_Brick_Standard_Brown_B_Platform_Light.txt").Trim('\uFEFF'));
+            Assert.Equal("156,64,1,1", a.File_Text("Save", "Creation", "World", "0", brick).Trim('\uFEFF'));
 
             // The joiner: its coordinate label reads the place it was loaded at; the host carries the ball, rides, and its bite
             // shuts the crocodile here; the ball and bicycle moved in its save.
@@ -64,6 +66,26 @@ public class Multi_Sync_Tests
             Assert.Contains("sprite UI_Gameplay_Crocodile_Dentist_Head_Close", s[3]);
             Assert.NotEqual("150,60", b.File_Text("Save", "Creation", "World", "0", "Area___Factory_Ball_Red.txt").Trim('\uFEFF').Substring(0, 6));
             Assert.NotEqual("150", b.File_Text("Save", "Creation", "World", "0", "Area___Vehicle_Bicycle_Red.txt").Trim('\uFEFF').Split(',')[0]);
+        }
+    }
+
+    [Fact]
+    public void Guests_Build_No_More_Once_The_Host_Turns_The_Room_Rule_Off()
+    {
+        // Before letting the guest in, the host's network menu's next page, SETTING: the toggle off, OK. The guest places a
+        // brick, then puts on a hat: the hat reaches the host, the brick does not.
+        using (Server_Run server = new Server_Run())
+        using (Host_Run a = Host_Run.World())
+        using (Host_Run b = Host_Run.World())
+        {
+            string[] o = server.Together(a, invited + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3__Button__Page__Roots[1]; frames 10; "
+                + "tap ui.menu.button_3_Button_Objs[0]; frames 10; tap multi.setting_Cls.toggle_Obj; frames 10; screen; tap ui.menu.button_Bottom; frames 10; "
+                + "tap ui.menu.close_Obj; frames 10; " + let_In + "until Player_Hat_Light 3000; frames 30; screen", b, join + build + "tap @152,62; frames 30; " + hat + "frames 100");
+            Assert.Contains("sprite UI_Menu_Toggle_Off", o[0].Split("> screen")[1]);
+            string screen = Host_Run.Last_Screen(o[0]);
+            Assert.Contains("sprite Player_Hat_Light", screen);
+            Assert.DoesNotContain("sprite Tile_Brick", screen);
+            Assert.Null(a.File_Text("Save", "Creation", "World", "0", brick));
         }
     }
 }
