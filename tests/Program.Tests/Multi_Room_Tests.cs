@@ -34,8 +34,11 @@ public class Multi_Room_Tests
     // The joiner's network menu, ROOM, then back to the game (BACK, then close).
     const string room = "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[2]; frames 10; screen; tap ui.menu.close_Obj; frames 10; tap ui.menu.close_Obj; frames 10; ";
 
-    // One run for the three tests: the guest joins the password room, looks at its ROOM, then leaves.
-    static readonly Lazy<string[]> guest_Leaves = new Lazy<string[]>(() => Server_Run.Together(create + "frames 20; screen; frames 2000; screen", join + room + Leave(0) + "frames 300; screen"));
+    // One run for both tests: the guest joins the password room, then leaves.
+    static readonly Lazy<string[]> guest_Leaves = new Lazy<string[]>(() => Server_Run.Together(create + "frames 20; screen; frames 1000; screen", join + Leave(0) + "frames 300; screen"));
+    // And one where the guest looks at its ROOM, then the host leaves.
+    static readonly Lazy<string[]> host_Leaves = new Lazy<string[]>(() => Server_Run.Together(create + "frames 300; " + Leave(2) + "frames 300",
+        join + room + "until UI_Gameplay_Network_Server 3000; screen"));
 
     static int Players(string screen)
     {
@@ -55,7 +58,7 @@ public class Multi_Room_Tests
     [Fact]
     public void The_Joiners_Room_Screen_Shows_The_Private_Room_As_The_Host_Made_It()
     {
-        string screen = guest_Leaves.Value[1].Split("> screen")[4];
+        string screen = host_Leaves.Value[1].Split("> screen")[4];
         Assert.Contains("label Secret Base", screen);
         Assert.Contains("label [000000]PRIVATE[-] [cea972]PW1234PW[-]", screen);
     }
@@ -70,7 +73,7 @@ public class Multi_Room_Tests
         Assert.Equal(1, Players(Host_Run.Last_Screen(o[0])));
         Assert.Contains("sprite UI_Gameplay_Network_Single", Host_Run.Last_Screen(o[1]));
         // The host leaves: the guest no longer shows it and leads the room itself.
-        o = Server_Run.Together(create + "frames 300; " + Leave(2) + "frames 300", join + "until UI_Gameplay_Network_Server 3000; screen");
+        o = host_Leaves.Value;
         Assert.Equal(1, Players(Host_Run.Last_Screen(o[1])));
         Assert.Contains("sprite UI_Gameplay_Network_Server", Host_Run.Last_Screen(o[1]));
     }

@@ -27,8 +27,10 @@ public class Multi_Tests
     [Fact]
     public void A_Quick_Created_Room_Is_In_The_Others_Room_List_And_Its_Search()
     {
-        // The search: a name that no room has (NO ROOM, and no column left over), then a part of the room's; then JOIN.
-        string[] o = Server_Run.Together(create + "screen", list + search + "zzz; frames 10; screen; " + search + "World; frames 10; screen; " + join_Room + "frames 60");
+        // The search: a name that no room has (NO ROOM, and no column left over), then a part of the room's; then JOIN (a search
+        // lists three rooms a page, from the second column).
+        string[] o = Server_Run.Together(create + "screen", list + search + "zzz; frames 10; screen; " + search + "World; frames 10; screen; "
+            + join_Room.Replace("[0]", "[1]") + "frames 60");
         Assert.Contains("sprite UI_Gameplay_Network_Server", Host_Run.Last_Screen(o[0]));
         string[] s = o[1].Split("> screen");
         foreach (string rooms in new[] { s[1], s[3] })
