@@ -1,6 +1,6 @@
 // The host: the start of the program, doing what the Unity engine does for this game.
 // Usage: Host [--scene <name>] [<command file>]   (commands from standard input without a file)
-// Commands, one a line: tap <path> | hold <path> [frames] | drag <path|x,y> <path|x,y> [frames] |
+// Commands, one a line: tap <path> | hold <path> [<path> ...] [frames] | drag <path|x,y> <path|x,y> [frames] |
 // back | frames <n> | until <text> [max frames] | wait [seconds] | type <text> | screen | sounds | value <path> | tree | quit.
 // A path runs through fields from the scene's root component, e.g. ui.gameplay.button_Menu_Obj or x.y[2];
 // @x,y is a point on the world in the scene's own units (a tile of the main scene).

@@ -48,6 +48,20 @@ public class Character_Tests
         }
     }
 
+    [Fact]
+    public void Rock_Paper_Scissors_Is_Played_With_The_Action_Button_Held_And_An_Arrow()
+    {
+        using (Host_Run run = Host_Run.World())
+        {
+            // The hand that plays it worn; the action button alone readies the hand, an arrow with it plays one.
+            File.WriteAllText(Path.Combine(run.save, "Save", "Creation", "World", "0", "Common___Dressing.txt"), "Handheld:Empty_Rock_Paper_Scissors");
+            string[] heard = run.Run(Host_Run.load + "hold ui.gameplay.button_Action 5; sounds; hold ui.gameplay.button_Action ui.gameplay.button_Up_Objs[0] 5; sounds")
+                .Split(new[] { "--- sounds ---" }, StringSplitOptions.None);
+            Assert.DoesNotContain("se.rock_Paper_Scissors", heard[1]);
+            Assert.Contains("sound se.rock_Paper_Scissors", heard[2]);
+        }
+    }
+
     // The world made by the first run is flattened and one tile written where the player stands, in the files as the game
     // writes them (Area___<tile>.txt "x,y,w,h"), then the world is loaded again and the up button pressed on the tile.
     static string[] On_Tile(Host_Run run, string tile, string more = "")
@@ -57,7 +71,7 @@ public class Character_Tests
         File.WriteAllText(Path.Combine(world, "Area___Nature_Element_Land_Plane_Grass_Light.txt"), "0,0,300,60");
         File.WriteAllText(Path.Combine(world, "Area___" + tile + ".txt"), "150,60,1,1");
         File.WriteAllText(Path.Combine(world, "Common___Player_Position.txt"), "150,60");
-        return run.Run("frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; screen; hold ui.gameplay.button_Up_Objs[0] 5; frames 30; screen; " + more).Split(new[] { "> screen" }, StringSplitOptions.None);
+        return run.Run("frames 200; tap text_Obj; frames 830; screen; hold ui.gameplay.button_Up_Objs[0] 5; frames 30; screen; " + more).Split(new[] { "> screen" }, StringSplitOptions.None);
     }
 
     [Fact]

@@ -26,8 +26,8 @@ public class Host_Run : IDisposable
         for (int i = 0; i < area_Files.Length; i += 2) File.WriteAllText(Path.Combine(world, "Area___" + area_Files[i] + ".txt"), area_Files[i + 1]);
         return run;
     }
-    /// <summary>Into that world (its update gift's notice closed).</summary>
-    public const string load = "frames 200; tap text_Obj; frames 600; tap ui.message.button_Ok; frames 20; ";
+    /// <summary>Into that world (no notice opens on it).</summary>
+    public const string load = "frames 200; tap text_Obj; frames 620; ";
 
     /// <summary>Starts the host (from the title scene unless another is named), feeds the commands and
     /// returns what it printed.</summary>

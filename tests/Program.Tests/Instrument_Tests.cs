@@ -9,7 +9,7 @@ using Xunit;
 public class Instrument_Tests
 {
     const string start = "frames 200; tap text_Obj; frames 800; tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 100; ";
-    const string load = "frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; ";
+    const string load = "frames 200; tap text_Obj; frames 830; ";
 
     static string World(Host_Run run) { return Path.Combine(run.save, "Save", "Creation", "World", "0"); }
 

@@ -88,7 +88,7 @@ public class Menus_Tests
                 Assert.Contains(saved, prefs);
             Assert.DoesNotContain("Setting_Advertise", prefs);
 
-            string[] s = run.Run("frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; " + setting
+            string[] s = run.Run("frames 200; tap text_Obj; frames 830; " + setting
                 + "tap ui.menu.button_1_Button_Objs[1]; frames 30; screen; " + back + "tap ui.menu.button_1_Button_Objs[5]; frames 30; screen")
                 .Split(new[] { "> screen" }, StringSplitOptions.None);
             Assert.Contains("label COORD\nsprite UI_Menu_Toggle_Off\nsprite UI_Menu_Setting_Clock\nlabel CLOCK\nsprite UI_Menu_Toggle_On", s[1]);

@@ -37,7 +37,7 @@ public class Sound_Tests
             Assert.Contains("sound bgm.gameplay 0.00", heard[2]);
             Assert.Contains("sound noise.morning 0.30", heard[2]);
 
-            heard = Heard(run.Run("frames 150; sounds; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; sounds"));
+            heard = Heard(run.Run("frames 150; sounds; tap text_Obj; frames 830; sounds"));
             Assert.Contains("sound bgm.title 0.00", heard[1]);
             Assert.Contains("sound bgm.gameplay 0.00", heard[2]);
             Assert.Contains("sound noise.morning 0.30", heard[2]);

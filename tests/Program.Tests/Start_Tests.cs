@@ -25,7 +25,7 @@ public class Start_Tests
             Assert.Contains(hud, Host_Run.Last_Screen(first));
             Assert.NotNull(run.File_Text("Save", "Creation", "World", "0", "Common___World_Size.txt"));
 
-            string second = run.Run(start + Watch(40) + "tap ui.message.button_Ok; frames 30; screen");
+            string second = run.Run(start + Watch(40) + "frames 30; screen");
             Assert.DoesNotContain("CREATING A NEW WORLD", second);
             Assert.Contains(hud, Host_Run.Last_Screen(second));
         }

@@ -16,7 +16,7 @@ public class Tile_Tests
     });
 
     // The made world loaded, then the village's first tile (a brick) chosen into the toolbar's first slot.
-    const string load = "frames 200; tap text_Obj; frames 800; tap ui.message.button_Ok; frames 30; ";
+    const string load = "frames 200; tap text_Obj; frames 830; ";
     const string choose = "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap ui.menu.tile.type_Slot_Objs[3]; frames 10; tap ui.menu.tile.item_Slot_Objs[0]; frames 30; ";
 
     static Host_Run Copy(out int x, out int y)

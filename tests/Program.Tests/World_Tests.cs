@@ -21,7 +21,7 @@ public class World_Tests
             Assert.Equal(coord, run.File_Text("Save", "Creation", "World", "0", "Common___Player_Position.txt"));
 
             // The player lands on the next start, and the landing's auto-save writes the tile they landed on.
-            run.Run(start + "tap ui.message.button_Ok; frames 60");
+            run.Run(start + "frames 60");
             Assert.Equal(coord, run.File_Text("Save", "Creation", "World", "0", "Common___Player_Position.txt"));
         }
     }
@@ -42,7 +42,7 @@ public class World_Tests
             Assert.Equal("2", run.File_Text("Save", "Creation", "World", "0", "Common___Period.txt"));
             Assert.Equal("1", run.File_Text("Save", "Creation", "World", "0", "Common___Weather.txt"));
 
-            string second = run.Run(start + "tap ui.message.button_Ok; frames 30; screen; sounds");
+            string second = run.Run(start + "frames 30; screen; sounds");
             Assert.Contains("sprite Background_2_Night", Host_Run.Last_Screen(second));
             Assert.Contains("sound noise.rain", second);
         }
@@ -75,7 +75,7 @@ public class World_Tests
             string[] screens = run.Run(start + skip + world + Slot(1) + "frames 80; screen; tap ui.menu.close_Obj; frames 20; tap ui.menu.close_Obj; frames 20; tap ui.menu.close_Obj; frames 20; " +
                 "tap ui.gameplay.storage.button_Toggle_Obj; frames 20; tap ui.gameplay.storage.button_Period_Obj; frames 20; tap ui.gameplay.window.button_Period_Objs[2]; frames 60; " +
                 "tap ui.gameplay.storage.button_Toggle_Obj; frames 20; screen; " + world + Slot(2) + "tap ui.message.button_Yes; frames 800; screen; " +
-                "tap ui.message.button_Ok; frames 30; " + world + Slot(3) + "tap ui.message.button_Yes; frames 100; screen")
+                "frames 30; " + world + Slot(3) + "tap ui.message.button_Yes; frames 100; screen")
                 .Split(new[] { "--- screen ---" }, StringSplitOptions.None);
             Assert.Contains("label 300 * 200", screens[1]);
             Assert.Contains("sprite Background_1_Night", screens[2]);
