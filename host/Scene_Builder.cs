@@ -78,7 +78,7 @@ public class Scene_Builder
                 if (table.positions.TryGetValue(Key(f), out at)) o.transform.localPosition = at;
                 objects[f.Name] = o;
                 f.SetValue(target, o);
-                Game_Object(f, o, scope, field_Ui);
+                Game_Object(f, o, scope, field_Ui, table.positions.ContainsKey(Key(f)));
             }
             else if (f.FieldType == typeof(GameObject[]))
             {
@@ -87,8 +87,9 @@ public class Scene_Builder
                 {
                     a[i] = New_Object(f.Name + " " + i, holder, field_Ui);
                     UnityEngine.Vector3 at;
-                    if (table.positions.TryGetValue(Key(f) + "[" + i + "]", out at)) a[i].transform.localPosition = at;
-                    Game_Object(f, a[i], scope, field_Ui); objects[f.Name + "[" + i + "]"] = a[i];
+                    bool placed = table.positions.TryGetValue(Key(f) + "[" + i + "]", out at);
+                    if (placed) a[i].transform.localPosition = at;
+                    Game_Object(f, a[i], scope, field_Ui, placed); objects[f.Name + "[" + i + "]"] = a[i];
                 }
                 arrays[f.Name] = a;
                 f.SetValue(target, a);
@@ -167,7 +168,7 @@ public class Scene_Builder
     }
 
     // A GameObject field's object: a prefab (asset) or a scene object carrying the table's component.
-    void Game_Object(FieldInfo f, GameObject o, Scope scope, bool ui)
+    void Game_Object(FieldInfo f, GameObject o, Scope scope, bool ui, bool placed)
     {
         string carried;
         bool prefab = f.Name.IndexOf("prefab", StringComparison.OrdinalIgnoreCase) >= 0;
@@ -184,7 +185,7 @@ public class Scene_Builder
             BoxCollider box = o.AddComponent<BoxCollider>();
             Setup(box);
             // A collider whose object the table places stays on it: a tap there is read where the game looks for it.
-            if (table.positions.ContainsKey(Key(f))) box.center = Vector3.zero;
+            if (placed) box.center = Vector3.zero;
         }
     }
 

@@ -12,10 +12,10 @@ public static partial class Scene_Tables
         Lengths(t, "UI_Gameplay_Drum_Kit_Prefab", 3, "tom_Snare_Objs", "bass_Objs", "tom_Small_Objs", "tom_Medium_Objs");
 
         // Taiko: one hit area over the drum, whose centre Input_Hit puts 16 UI pixels below the screen's bottom
-        // middle and measures a touch from (Screen_To_Local). The host's UI sits in the UI camera's units
-        // (-1..1 up the screen), so the area is placed at the bottom middle, one unit down.
+        // middle and measures a touch from (Screen_To_Local). The host's UI sits in UI pixels (-180..180 up the
+        // 1280 x 720 screen, shown at twice its size), so the area is placed at the bottom middle, 180 down.
         t.colliders.Add("UI_Gameplay_Taiko_Prefab.Collider_Obj");
-        t.positions["UI_Gameplay_Taiko_Prefab.Collider_Obj"] = new UnityEngine.Vector3(0f, -1f, 0f);
+        t.positions["UI_Gameplay_Taiko_Prefab.Collider_Obj"] = new UnityEngine.Vector3(0f, -180f, 0f);
 
         // Temple block: the bell and the block, one hit area each.
         Lengths(t, "UI_Gameplay_Temple_Block_Prefab", 1, "bell_Collider_Objs", "block_Collider_Objs");

@@ -8,6 +8,8 @@ public static partial class Scene_Tables
     {
         // The sound setting's sliders (Input__Began__Menu tests the bars).
         t.colliders.Add("UI_Menu.slider_Bar_Objs");
+        // The bars one under another, each collider on its bar: the setting reads a touch's x from the bar's middle.
+        for (int i = 0; i < 3; i++) t.positions["UI_Menu.slider_Bar_Objs[" + i + "]"] = new UnityEngine.Vector3(27f, 32f - 32f * i, 0f);
         // Three slider rows (music, sound, noise: UI_Menu_Setting.Sound__Refresh).
         foreach (string f in new[] { "slider_Objs", "slider_Icon_Objs", "slider_Icon_Sprites", "slider_Text_Roots", "slider_Text_Bitmap_Objs",
             "slider_Text_Dynamic_Objs", "slider_Text_Bitmap_Labels", "slider_Text_Dynamic_Labels", "slider_Button_Objs", "slider_Line_Left_Objs",

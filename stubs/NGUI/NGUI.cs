@@ -100,12 +100,21 @@ public class UIAtlas : MonoBehaviour
 {
 }
 
-/// <summary>The root of a UI hierarchy.</summary>
+/// <summary>The root of a UI hierarchy. Like NGUI's, it scales itself to 2 / its height (a fixed height:
+/// manualHeight), so that the widgets under it, placed in UI pixels, fill the height of a camera of
+/// orthographic size 1 (-1..1 up the screen).</summary>
 public class UIRoot : MonoBehaviour
 {
     public enum Scaling { Constrained }
     public Scaling scalingStyle;
     public int manualHeight = 720;
+
+    void Start() { Update(); }
+    void Update()
+    {
+        float size = 2f / manualHeight;
+        transform.localScale = new Vector3(size, size, size);
+    }
 }
 
 public static class NGUIText

@@ -112,16 +112,16 @@ namespace UnityEngine
             return new Vector3(vx * Host.screen_Width, vy * Host.screen_Height, local.z);
         }
 
-        // The camera's own space ignores its scale, as Unity's view matrix does.
+        // The camera's own space ignores its scale and its parents' (a UI root's), as Unity's view matrix does.
         Vector3 Camera_Point(Vector3 local)
         {
-            Vector3 scale = transform.localScale;
+            Vector3 scale = transform.lossyScale;
             return transform.TransformPoint(new Vector3(local.x / scale.x, local.y / scale.y, local.z / scale.z));
         }
         Vector3 Camera_Local(Vector3 world)
         {
             Vector3 local = transform.InverseTransformPoint(world);
-            Vector3 scale = transform.localScale;
+            Vector3 scale = transform.lossyScale;
             return new Vector3(local.x * scale.x, local.y * scale.y, local.z * scale.z);
         }
     }

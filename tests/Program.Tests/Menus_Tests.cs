@@ -82,7 +82,8 @@ public class Menus_Tests
             Assert.Contains("sprite UI_Menu_Setting_Coord\nlabel COORD\nsprite UI_Menu_Toggle_Off\nsprite UI_Menu_Setting_Clock", first);
             Assert.Contains("AFTER YOU BUY ANYONE CANDYS PACK", first);
             string prefs = run.File_Text("playerprefs.txt");
-            foreach (string saved in new[] { "Setting_Sound_Volume_Music\ti\t10", "Setting_UI_Is_Coord\ti\t0", "Setting_Graphic_Is_Shadow\ti\t0",
+            // The tap on the music bar's middle, where its steps 5 and 6 meet, gives 6.
+            foreach (string saved in new[] { "Setting_Sound_Volume_Music\ti\t6", "Setting_UI_Is_Coord\ti\t0", "Setting_Graphic_Is_Shadow\ti\t0",
                 "Setting_Multiplayer_Chat_Pop\ti\t0", "Setting_Player_Strong_Hand\ti\t0", "Setting_Language\ts\tArabic",
                 "Setting_Update_Show_Message\ti\t0", "Setting_Protect_Is_IAP\ti\t1" })
                 Assert.Contains(saved, prefs);
