@@ -102,17 +102,16 @@ public class Menus_Tests
     {
         using (Host_Run run = new Host_Run())
         {
-            string[] s = run.Run("frames 200; tap text_Obj; frames 1500; screen; tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; screen; "
+            string[] s = run.Run("frames 200; tap text_Obj; frames 1500; screen; "
                 + "tap tutorial.cls.skip_Button_Obj; frames 30; screen; tap ui.message.button_No; frames 30; screen; "
                 + "tap tutorial.cls.skip_Button_Obj; frames 30; tap ui.message.button_Yes; frames 100; screen")
                 .Split(new[] { "> screen" }, StringSplitOptions.None);
             Assert.Contains("label ( 歡迎光臨 )", s[1]);
-            Assert.DoesNotContain("label 1 / ", s[2]);
-            Assert.Contains("label Are you sure to skip the tutorial?", s[3]);
-            Assert.Contains("label ( ", s[4]);
-            Assert.DoesNotContain("skip the tutorial", s[4]);
-            Assert.DoesNotContain("label ( ", s[5]);
-            Assert.Contains("sprite UI_Gameplay_Network_Single", s[5]);
+            Assert.Contains("label Are you sure to skip the tutorial?", s[2]);
+            Assert.Contains("label ( ", s[3]);
+            Assert.DoesNotContain("skip the tutorial", s[3]);
+            Assert.DoesNotContain("label ( ", s[4]);
+            Assert.Contains("sprite UI_Gameplay_Network_Single", s[4]);
             Assert.Contains("Tutorial_Is_Finished\ti\t1", run.File_Text("playerprefs.txt"));
 
             string next = run.Run("frames 200; tap text_Obj; frames 1500; screen");

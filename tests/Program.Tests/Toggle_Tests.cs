@@ -47,11 +47,11 @@ public class Toggle_Tests
         // A saved world with a fan in front of the player (150,60); the shovel's toolbar, on at the start, is closed so that a tap reaches the fan.
         using (Host_Run run = Host_Run.World("Home_Object_Fan_Stand_Dynamic_Small_Grey", "151,60,1,1"))
         {
-            string[] s = run.Run(Host_Run.load + "tap ui.gameplay.button_Shovel_Root; sounds; screen; tap @151,60; frames 6; screen; frames 4; screen; sounds")
+            string[] s = run.Run(Host_Run.load + "tap ui.gameplay.button_Shovel_Root; sounds; screen; tap @151,60; frames 3; screen; frames 3; screen; frames 3; screen; sounds")
                 .Split(new[] { "> tap @151,60" }, System.StringSplitOptions.None);
             Assert.Contains("sprite Tile_Fan_Stand_Dynamic_Small_Blade_1_1\n", s[0]);
             Assert.DoesNotContain("noise.fan", s[0]);
-            // On, its blade steps through the frames and its noise loops.
+            // On, its blade steps through the frames (three each: a screen every third frame sees them all) and its noise loops.
             foreach (string on in new[] { "sprite Tile_Fan_Stand_Dynamic_Small_Blade_1_2\n", "sprite Tile_Fan_Stand_Dynamic_Small_Blade_1_3\n", "sound noise.fan 1.00" }) Assert.Contains(on, s[1]);
             Assert.Equal("151,60,1,0", State(run, "Home_Object_Fan_Stand_Dynamic_Small_Grey"));
         }
