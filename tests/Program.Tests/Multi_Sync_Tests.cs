@@ -79,9 +79,10 @@ public class Multi_Sync_Tests
         using (Host_Run b = Host_Run.World())
         {
             System.IO.File.WriteAllText(System.IO.Path.Combine(a.save, "Save", "Creation", "World", "0", "Common___Dressing.txt"), "Handheld:Empty_Kiss");
-            string[] o = server.Together(a, host + "hold ui.gameplay.button_Left_Objs[0] 4; hold ui.gameplay.button_Right_Objs[0] 1; frames 5; "
+            // The joiner's hat, seen by the host, tells it that the joiner is looking.
+            string[] o = server.Together(a, host + "until Player_Hat_Light 3000; hold ui.gameplay.button_Left_Objs[0] 4; hold ui.gameplay.button_Right_Objs[0] 1; frames 5; "
                 + "value player.phy.position.world; value guest.guests[0].phy.position.world; tap ui.gameplay.button_Action; frames 30; screen; frames 200",
-                b, join + "until Player_Face_Plus_Shy_Standard 3000; screen");
+                b, join + hat + "until Player_Face_Plus_Shy_Standard 3000; screen");
             float[] x = Regex.Matches(o[0], @"position\.world \(([\d.]+),").Select(m => float.Parse(m.Groups[1].Value)).ToArray();
             Assert.InRange(x[1] - x[0], 4f, 6f);
             Assert.Contains($"sprite {leg}Kiss_Action", Host_Run.Last_Screen(o[0]));
