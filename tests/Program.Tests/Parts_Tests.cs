@@ -9,8 +9,6 @@ using Xunit;
 
 public class Parts_Tests
 {
-    // Into a saved world (Host_Run.World), where no notice opens.
-    const string load = "frames 200; tap text_Obj; frames 600; ";
     const string drawer = "tap ui.gameplay.storage.button_Root; frames 5; ";
     static string[] Screens(string output) { return output.Split(new[] { "> screen" }, StringSplitOptions.None); }
 
@@ -21,7 +19,7 @@ public class Parts_Tests
         {
             // A brick in the toolbar's first slot, which is chosen.
             File.WriteAllText(Path.Combine(run.save, "Save", "Creation", "World", "0", "Common___Block_Slot.txt"), "Village_Brick_Standard_Brown_B_Platform_Light");
-            string output = run.Run(load + "screen; tap ui.gameplay.button_Shovel_Root; frames 5; screen; tap ui.gameplay.toolbar.button_Eraser_Obj; frames 5; " +
+            string output = run.Run(Host_Run.load + "screen; tap ui.gameplay.button_Shovel_Root; frames 5; screen; tap ui.gameplay.toolbar.button_Eraser_Obj; frames 5; " +
                 "value ui.gameplay.toolbar.slot.id.select; tap ui.gameplay.button_Shovel_Root; frames 5; screen; " + drawer +
                 "tap ui.gameplay.storage.button_Hide_Obj; frames 5; screen");
             string[] s = Screens(output);
@@ -42,7 +40,7 @@ public class Parts_Tests
         {
             // Weather (page 1) tapped with the drawer closed, then open on page 2, then on page 1; then the drawer closed.
             string weather = "tap ui.gameplay.storage.button_Weather_Obj; frames 5; screen; ";
-            string[] s = Screens(run.Run(load + weather + drawer + "screen; tap ui.gameplay.storage.button_Toggle_Obj; frames 5; " + weather +
+            string[] s = Screens(run.Run(Host_Run.load + weather + drawer + "screen; tap ui.gameplay.storage.button_Toggle_Obj; frames 5; " + weather +
                 "tap ui.gameplay.storage.button_Toggle_Obj; frames 5; " + weather + drawer + "screen"));
             Assert.DoesNotContain("label Weather", s[1]);
             Assert.Contains("label 1\n", s[2]);
@@ -64,7 +62,7 @@ public class Parts_Tests
             string layers = "";
             foreach (string w in new[] { "3 snow", "4 leaf", "5 sakura", "6 glow" })
                 layers += "tap ui.gameplay.window.button_Weather_Objs[" + w.Split(' ')[0] + "]; frames 5; value bg.weather." + w.Split(' ')[1] + ".root.activeInHierarchy; ";
-            string output = run.Run(load + drawer + "tap ui.gameplay.storage.button_Weather_Obj; frames 5; " + layers + "value bg.weather.snow.root.activeInHierarchy");
+            string output = run.Run(Host_Run.load + drawer + "tap ui.gameplay.storage.button_Weather_Obj; frames 5; " + layers + "value bg.weather.snow.root.activeInHierarchy");
             foreach (string w in new[] { "snow", "leaf", "sakura", "glow" })
                 Assert.Contains("value bg.weather." + w + ".root.activeInHierarchy True", output);
             Assert.Contains("value bg.weather.snow.root.activeInHierarchy False", output);
@@ -81,7 +79,7 @@ public class Parts_Tests
         {
             // Fourteen slots: the second page holds 13, 14 and the add-slot, where the first page's third slot (3) was.
             File.AppendAllText(Path.Combine(run.save, "playerprefs.txt"), "Data_Slot_Number\ti\t14\n");
-            string page_2 = Host_Run.Last_Screen(run.Run(load + world_Save + "tap ui.menu.world.data__Button__Page__Roots[1]; frames 10; screen"));
+            string page_2 = Host_Run.Last_Screen(run.Run(Host_Run.load + world_Save + "tap ui.menu.world.data__Button__Page__Roots[1]; frames 10; screen"));
             Assert.Contains("label 14\n", page_2);
             Assert.Contains("sprite UI_Menu_Data_Slot_Add", page_2);
             Assert.DoesNotContain("label 3\n", page_2);
@@ -94,7 +92,7 @@ public class Parts_Tests
         using (Host_Run run = Host_Run.World())
         {
             // The first slot saved, its snapshot opened and closed by its close button; then the second slot chosen.
-            string screen = Host_Run.Last_Screen(run.Run(load + world_Save + "tap ui.menu.world.data_Slot_Objs[0]; frames 10; tap ui.menu.button_Bottom; frames 80; " +
+            string screen = Host_Run.Last_Screen(run.Run(Host_Run.load + world_Save + "tap ui.menu.world.data_Slot_Objs[0]; frames 10; tap ui.menu.button_Bottom; frames 80; " +
                 "tap ui.menu.world.data__Snapshot__Zoom__Root; frames 10; tap ui.texture.close__Root; frames 10; tap ui.menu.world.data_Slot_Objs[1]; frames 10; screen"));
             Assert.Contains("label NO DATA", screen);
         }
