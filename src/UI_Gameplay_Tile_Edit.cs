@@ -276,11 +276,19 @@ public class UI_Gameplay_Tile_Edit : MyBehaviour
 		}
 		else if (_button.mode == _button.id.copy)
 		{
+			// The selection follows the copy only when some tile of it fits.
+			bool is_Copied = false;
 			for (int i = 0; i < entries.Count; i++)
 			{
-				Add(entries[i], entries[i].position + _drag.offset);
+				if (Add(entries[i], entries[i].position + _drag.offset))
+				{
+					True(ref is_Copied);
+				}
 			}
-			Select_Offset();
+			if (is_Copied)
+			{
+				Select_Offset();
+			}
 		}
 
 		Set(ref _button.mode, _button.id.select);

@@ -27,16 +27,17 @@ public class Tools_Tests
     }
 
     [Fact]
-    public void Tile_Edit_A_Short_Drag_Moves_From_The_Cell_Touched_And_A_Refused_Move_Keeps_The_Selection()
+    public void Tile_Edit_A_Short_Drag_Moves_From_The_Cell_Touched_And_A_Refused_Move_Or_Copy_Keeps_The_Selection()
     {
         // Clocks at 152 and 154: the one at 152, dragged one cell on (touched down at 150, let go at 151), moves to 153;
-        // moved one more onto the clock at 154, it stays, and so does the selection around it.
+        // moved one more onto the clock at 154, it stays, and so does the selection around it; so too when copied onto it.
         using (Host_Run run = Host_Run.World(clock, "152,60,1,1;154,60,1,1"))
         {
             string edit = "ui.gameplay.tile_Edit.cls.";
             string o = run.Run(Host_Run.load + "tap ui.gameplay.storage.button_Root; tap ui.gameplay.storage.button_Edit_Mode_Obj; drag @152,60 @152,60 1; " +
                 "tap " + edit + "button_Objs[1]; drag @150,60 @151,60 1; tap " + edit + "button_Ok_Obj; " +
-                "tap " + edit + "button_Objs[1]; drag @150,60 @151,60 1; tap " + edit + "button_Ok_Obj; value ui.gameplay.tile_Edit._select.left; " +
+                "tap " + edit + "button_Objs[1]; drag @150,60 @151,60 1; tap " + edit + "button_Ok_Obj; " +
+                "tap " + edit + "button_Objs[2]; tap " + edit + "button_Ok_Obj; value ui.gameplay.tile_Edit._select.left; " +
                 "tap " + edit + "button_Quit_Root; frames 30");
             Assert.Equal("153,60,2,1", run.File_Text("Save", "Creation", "World", "0", "Area___" + clock + ".txt").TrimStart('\uFEFF'));
             Assert.Contains("value ui.gameplay.tile_Edit._select.left 153", o);
