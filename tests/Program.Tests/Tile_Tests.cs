@@ -200,6 +200,20 @@ public class Tile_Tests
     }
 
     [Fact]
+    public void Up_Seats_The_Player_On_A_Closestool_But_Not_On_A_Toilet_Cupboard_Or_Washer()
+    {
+        // A toilet cupboard on the player's cell, a washer and a closestool on the next two: Up on each in turn.
+        using (Host_Run run = Host_Run.World("Home_Toilet_Cupboard_White_Single", "150,60,1,1", "Home_Toilet_Washer_White", "151,60,1,1", "Home_Toilet_Closestool_White_Front", "152,60,1,1"))
+        {
+            string up = "hold ui.gameplay.button_Up_Objs[0] 30; frames 5; value player.state; ", right = "hold ui.gameplay.button_Right_Objs[0] 10; frames 20; ";
+            string o = run.Run(Host_Run.load + up + right + "value player.phy.position.tile; " + up + right + up);
+            // 184: seated on the toilet (character.state._id.defecate.front.sit).
+            Assert.Equal(new[] { "value player.state 0", "value player.state 0", "value player.state 184" }, o.Split('\n').Where(l => l.StartsWith("value player.state ")).ToArray());
+            Assert.Contains("value player.phy.position.tile (151.0, 60.0)", o);
+        }
+    }
+
+    [Fact]
     public void A_Size_2_Clock_Takes_Two_By_Two_Cells_And_Is_Refused_Where_They_Are_Not_Free()
     {
         using (Host_Run run = Host_Run.World())
