@@ -159,7 +159,7 @@ public class Character__State__Special__Tile : MyBehaviour
 			[System.Serializable]
 			public class Eat
 			{
-				public Effect_ effect = new Effect_();
+				public Effect_ effect = new Effect_ { position = new Vector2(6f, 14f) };
 				public Image image = new Image();
 				[System.Serializable]
 				public class Image
@@ -167,7 +167,7 @@ public class Character__State__Special__Tile : MyBehaviour
 					public Vector2 action_Pivot_Position;
 					public Vector2 ready_Root_Position;
 				}
-				public Interact interact = new Interact();
+				public Interact interact = new Interact { position = new Vector2(16f, 8f) };
 			}
 		}
 	}

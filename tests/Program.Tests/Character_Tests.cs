@@ -118,4 +118,24 @@ public class Character_Tests
             Assert.Equal("148,60,1,1", run.File_Text("Save", "Creation", "World", "0", "Area___Food_Japanese_Onigiri.txt").Trim('\uFEFF'));
         }
     }
+
+    [Fact]
+    public void Eat_The_Onigiri_In_Front_Kneeling_And_Seated()
+    {
+        // Kneeling on a cushion, then seated on a side chair, at 150,60: right held with action eats the onigiri at 151,60.
+        using (Host_Run run = Host_Run.World())
+        {
+            string world = Path.Combine(run.save, "Save", "Creation", "World", "0");
+            foreach (string seat in new[] { "Japanese_Object_Cushion_Kneel_Single_Orange_A", "Park_Bench_Standard_A_Brown_B_Dark" })
+            {
+                File.WriteAllText(Path.Combine(world, "Area___" + seat + ".txt"), "150,60,1,1");
+                File.WriteAllText(Path.Combine(world, "Area___Food_Japanese_Onigiri.txt"), "148,60,1,1;151,60,1,1");
+                string screen = Host_Run.Last_Screen(run.Run(Host_Run.load + "hold ui.gameplay.button_Up_Objs[0] 5; frames 30; "
+                    + "hold ui.gameplay.button_Right_Objs[0] ui.gameplay.button_Action 5; frames 60; screen"));
+                Assert.Contains("sprite Player_Leg_Full_Upper_Eat_Action_1", screen);
+                Assert.Equal("148,60,1,1", run.File_Text("Save", "Creation", "World", "0", "Area___Food_Japanese_Onigiri.txt").Trim('\uFEFF'));
+                File.Delete(Path.Combine(world, "Area___" + seat + ".txt"));
+            }
+        }
+    }
 }
