@@ -562,6 +562,7 @@ public class Network__Account__Friend_Verify : MyBehaviour
 		String_Replace(ref content, str_Key_Player_Name, account.user_Select.user_Name);
 		mag.ui.message.Confirm_Check_Box(_State.network.account.friend_Verify.decline_Confirm, _text.decline__Title, content, @dynamic);
 		mag.ui.message.Check_Box(mag.ui.message.common.button._id.yes, ref is_Blacklist, false);
+		mag.ui.message.Check_Box_Text(mag.ui.message.common.button._id.yes, _text.decline__Blacklist, -1);
 		mag.sound.Tap();
 	}
 
@@ -1049,6 +1050,7 @@ public class Network__Account__Friend_Profile : MyBehaviour
 		String_Replace(ref content, str_Key_Player_Name, account.user_Select.custom_Name);
 		mag.ui.message.Confirm_Check_Box(_State.network.account.friend._more.confirm.remove_Friend, _text.remove__Title, content, @dynamic);
 		mag.ui.message.Check_Box(mag.ui.message.common.button._id.yes, ref is_Blacklist, false);
+		mag.ui.message.Check_Box_Text(mag.ui.message.common.button._id.yes, account.friend_Verify._text.decline__Blacklist, -1);
 		mag.sound.Tap();
 	}
 

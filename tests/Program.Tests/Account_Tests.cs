@@ -99,21 +99,24 @@ public class Account_Tests
                 + "tap account.add_Friend.search_Cls.button__Add_Friend__Root; frames 10; tap account.add_Friend.submit_Cls.button__Submit__Root; frames 60; screen");
             Assert.Contains("label Your request was sent.", Host_Run.Last_Screen(sent));
 
-            // Bob: FRIEND REQUESTS, the request, ADD; then FRIENDS and alice's profile.
+            // Bob: FRIEND REQUESTS, the request, DECLINE's confirmation and its NO, ADD; then FRIENDS and alice's profile.
             string[] screens = bob.Run(again + communication + "tap ui.menu.button_3_Button_Objs[2]; frames 30; screen; tap account._user_List.cls.user__Roots[0]; frames 10; "
+                + "tap account.friend_Verify.verify_Cls.button__Decline__Root; frames 10; screen; tap ui.message.button_No; frames 10; "
                 + "tap account.friend_Verify.verify_Cls.button__Add__Root; frames 60; screen; tap ui.menu.close_Obj; frames 10; tap ui.menu.close_Obj; frames 10; "
                 + "tap ui.menu.button_3_Button_Objs[1]; frames 60; tap account._user_List.cls.user__Roots[0]; frames 10; screen").Split("> screen");
             Assert.Contains("label alice_1", screens[1]);
-            Assert.Contains("label You are friends now.", screens[2]);
-            Assert.Contains("label BOKU ID: alice_1", screens[3]);
+            Assert.Contains("label Blacklist", screens[2]);
+            Assert.Contains("label You are friends now.", screens[3]);
+            Assert.Contains("label BOKU ID: alice_1", screens[4]);
 
             // Alice: FRIENDS shows bob; his profile's MORE, REMOVE with the blacklist box ticked; then BLACKLIST (page 2).
             screens = alice.Run(again + communication + "tap ui.menu.button_3_Button_Objs[1]; frames 60; tap account._user_List.cls.user__Roots[0]; frames 10; screen; "
-                + "tap account.friend_Profile.cls.button__Roots[2]; frames 10; tap account.friend_Profile.cls.button__Roots[2]; frames 10; "
+                + "tap account.friend_Profile.cls.button__Roots[2]; frames 10; tap account.friend_Profile.cls.button__Roots[2]; frames 10; screen; "
                 + "tap ui.message.check_Box__Yes__Root; frames 5; tap ui.message.button_Yes; frames 60; tap ui.menu.close_Obj; frames 10; "
                 + page_Next + "tap ui.menu.button_3_Button_Objs[1]; frames 60; screen").Split("> screen");
             Assert.Contains("label BOKU ID: bob_1", screens[1]);
-            Assert.Contains("label bob_1", screens[2]);
+            Assert.Contains("label Blacklist", screens[2]);
+            Assert.Contains("label bob_1", screens[3]);
             using (JsonDocument data = JsonDocument.Parse(File.ReadAllText(Path.Combine(server.data, "accounts.json"))))
             {
                 Assert.True(data.RootElement.GetProperty("Blacklists").GetProperty("alice_1").TryGetProperty("bob_1", out _));
