@@ -2,6 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// Tuning of the states on a tile: sit, kneel, sleep, defecate, swing, hide, tourist train.
+/// Positions are pixels from the body's feet, x toward its facing, as in Character__State__Standard__Action; a body
+/// seated or lying is centred on its cell, so its kiss reaches the next cell (16): seated at face height, lying low.
 /// </summary>
 public class Character__State__Special__Tile : MyBehaviour
 {
@@ -29,7 +31,7 @@ public class Character__State__Special__Tile : MyBehaviour
 		[System.Serializable]
 		public class Clink
 		{
-			public Effect_ effect = new Effect_();
+			public Effect_ effect = new Effect_ { position = new Vector2(8f, 12f) };
 		}
 	}
 	[System.Serializable]
@@ -142,12 +144,12 @@ public class Character__State__Special__Tile : MyBehaviour
 		public class Front
 		{
 			public Drink drink = new Drink();
-			public Kiss kiss = new Kiss();
+			public Kiss kiss = new Kiss { effect = { position = new Vector2(6f, 16f) }, interact = { position = new Vector2(16f, 12f) } };
 			public Sneeze sneeze = new Sneeze();
 			[System.Serializable]
 			public class Sneeze
 			{
-				public Effect_ effect = new Effect_();
+				public Effect_ effect = new Effect_ { position = new Vector2(0f, 14f) };
 			}
 		}
 		public Side side = new Side();
@@ -191,7 +193,7 @@ public class Character__State__Special__Tile : MyBehaviour
 		[System.Serializable]
 		public class Front
 		{
-			public Kiss kiss = new Kiss();
+			public Kiss kiss = new Kiss { effect = { position = new Vector2(8f, 6f) }, interact = { position = new Vector2(16f, 4f) } };
 			public Roll roll = new Roll();
 			[System.Serializable]
 			public class Roll
