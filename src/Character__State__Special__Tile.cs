@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Tuning of the states on a tile: sit, kneel, sleep, defecate, swing, hide, tourist train.
 /// Positions are pixels from the body's feet, x toward its facing, as in Character__State__Standard__Action; a body
-/// seated or lying is centred on its cell, so its kiss reaches the next cell (16): seated at face height, lying low.
+/// seated or lying is centred on its cell, so its kiss reaches the next cell (16) in the row it sits or lies on.
 /// </summary>
 public class Character__State__Special__Tile : MyBehaviour
 {
@@ -144,7 +144,7 @@ public class Character__State__Special__Tile : MyBehaviour
 		public class Front
 		{
 			public Drink drink = new Drink();
-			public Kiss kiss = new Kiss { effect = { position = new Vector2(6f, 16f) }, interact = { position = new Vector2(16f, 12f) } };
+			public Kiss kiss = new Kiss { effect = { position = new Vector2(6f, 16f) }, interact = { position = new Vector2(16f, 8f) } };
 			public Sneeze sneeze = new Sneeze();
 			[System.Serializable]
 			public class Sneeze
