@@ -95,9 +95,9 @@ public class Multi_Sync_Tests
     public void Kiss_A_Guest_Beside_From_A_Chair_And_From_A_Bed()
     {
         // A doll at 148, front chairs from 149 to 151, a bed at 152, a bed lamp at 153, lit (from a bed, a guest in the next one is kissed
-        // only there). The joiner sits on the right chair; the host, holding the kiss, sits on the left one facing the doll and kisses it,
-        // then on the middle one facing the joiner and kisses. Both get up; the joiner lies by the lamp, the host in the bed beside it and
-        // kisses again. Each time the joiner, kissed, is shy on its screen.
+        // only there). The joiner, once the chairs reach it, sits on the right chair; the host, holding the kiss, sits on the left one
+        // facing the doll and kisses it, then on the middle one facing the joiner and kisses. Both get up; the joiner lies by the lamp,
+        // the host in the bed beside it and kisses again. Each time the joiner, kissed, is shy on its screen.
         using (Server_Run server = new Server_Run())
         using (Host_Run a = Host_Run.World("Home_Object_Doll_Teddy_Bear_Pink", "148,60,1,1", "Home_Furniture_Chair_One_A_Brown_B_Front", "149,60,3,1", "Home_Furniture_Bed_Brown_B_Pink_B_Front", "152,60,1,1",
             "Home_Object_Bed_Lamp_White_Brown_B", "153,60,1,1"))
@@ -110,7 +110,7 @@ public class Multi_Sync_Tests
             string walk = "hold ui.gameplay.button_Down_Objs[0] 3; frames 10; hold ui.gameplay.button_Right_Objs[0] 20; ", shy = "until Player_Face_Plus_Shy_Front 3000; screen; ";
             string[] o = server.Together(a, host + $"until {leg}Sit_Front_Standard 3000; hold ui.gameplay.button_Left_Objs[0] 1; " + kiss.Replace("Right", "Left")
                 + "hold ui.gameplay.button_Down_Objs[0] 3; frames 10; hold ui.gameplay.button_Right_Objs[0] 5; " + kiss + walk + $"until {leg}Sleep_Front_Standard 3000; " + kiss,
-                b, join + "hold ui.gameplay.button_Right_Objs[0] 10; frames 10; " + up + shy + "frames 100; " + walk + "frames 10; " + up + shy);
+                b, join + "until Tile_Chair_Standard_One_A_Front_Front 3000; hold ui.gameplay.button_Right_Objs[0] 10; frames 10; " + up + shy + "frames 100; " + walk + "frames 10; " + up + shy);
             string[] s = o[0].Split("> screen"), t = o[1].Split("> screen");
             Assert.Contains($"sprite {leg}Sit_Front_Kiss_Action", s[1]);
             Assert.Contains($"sprite {leg}Sit_Front_Kiss_Action", s[2]);
