@@ -107,9 +107,9 @@ public class Multi_Sync_Tests
             System.IO.File.WriteAllText(System.IO.Path.Combine(world, "Common___Dressing.txt"), "Handheld:Empty_Kiss");
             System.IO.File.WriteAllText(System.IO.Path.Combine(world, "State___Home_Object_Bed_Lamp_White_Brown_B.txt"), "153,60,1,0");
             string up = "hold ui.gameplay.button_Up_Objs[0] 3; ", kiss = up + "frames 10; hold ui.gameplay.button_Right_Objs[0] ui.gameplay.button_Action 3; frames 10; screen; frames 100; ";
-            string walk = "hold ui.gameplay.button_Down_Objs[0] 3; frames 10; hold ui.gameplay.button_Right_Objs[0] 20; ", shy = "until Player_Face_Plus_Shy_Front 3000; screen; ";
+            string stand = "hold ui.gameplay.button_Down_Objs[0] 3; frames 10; ", walk = stand + "hold ui.gameplay.button_Right_Objs[0] 20; ", shy = "until Player_Face_Plus_Shy_Front 3000; screen; ";
             string[] o = server.Together(a, host + $"until {leg}Sit_Front_Standard 3000; hold ui.gameplay.button_Left_Objs[0] 1; " + kiss.Replace("Right", "Left")
-                + "hold ui.gameplay.button_Down_Objs[0] 3; frames 10; hold ui.gameplay.button_Right_Objs[0] 5; " + kiss + walk + $"until {leg}Sleep_Front_Standard 3000; " + kiss,
+                + stand + "hold ui.gameplay.button_Right_Objs[0] 5; " + kiss + walk + $"until {leg}Sleep_Front_Standard 3000; " + kiss,
                 b, join + "until Tile_Chair_Standard_One_A_Front_Front 3000; hold ui.gameplay.button_Right_Objs[0] 10; frames 10; " + up + shy + "frames 100; " + walk + "frames 10; " + up + shy);
             string[] s = o[0].Split("> screen"), t = o[1].Split("> screen");
             Assert.Contains($"sprite {leg}Sit_Front_Kiss_Action", s[1]);
