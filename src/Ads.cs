@@ -127,11 +127,22 @@ public class Ads : MyBehaviour
 
     void Show__Update__Rewarded()
     {
-        // The reward is granted on the closed event, not on onRewarded, so candy arrives only once
-        // the ad is gone.
-        if(Ad_Manager._admob.event_Name == Ads._admob.event_Name.closed)
+        // The reward is granted on the closed event, and only if onRewarded came before it, so
+        // candy arrives only once the ad is gone and only for an ad watched to its reward.
+        if(Ad_Manager._admob.event_Name == Ads._admob.event_Name.rewarded)
         {
-            this.Finished();
+            Ads._admob.is_Rewarded = true;
+        }
+        else if(Ad_Manager._admob.event_Name == Ads._admob.event_Name.closed)
+        {
+            bool rewarded = Ads._admob.is_Rewarded;
+
+            Ads._admob.is_Rewarded = false;
+
+            if(rewarded)
+            {
+                this.Finished();
+            }
         }
     }
 
