@@ -152,12 +152,12 @@ public class Character__Image__Standard__Ground : MyBehaviour
     }
 
     /// <summary>
-    /// The right arm is written to the standard pocket state and the left arm to the carry pocket
-    /// state. Each call targets its own index.
+    /// The right arm and the left arm are both written to the carry pocket state. Both calls
+    /// target the same index.
     /// </summary>
     void Idle__Carry__Pocket()
     {
-        Idle__Pocket__Arm_Right(_Image.state.idle.standard.pocket);
+        Idle__Pocket__Arm_Right(_Image.state.idle.carry   .pocket);
         Idle__Carry__Arm_Left  (_Image.state.idle.carry   .pocket);
     }
 
