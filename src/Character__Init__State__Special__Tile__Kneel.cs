@@ -162,7 +162,7 @@ public class Character__Init__State__Special__Tile__Kneel : MyBehaviour {
 		init.Head__Side (state._id.kneel.sneeze.ready, state._mouth.open_2);
 		MyBehaviour.Set (ref chr._states[state._id.kneel.sneeze.ready].face.state.eyes, _Dressing._face.eyes.state.sneeze);
 		MyBehaviour.Set (ref chr._states[state._id.kneel.sneeze.ready].handheld.depth, state._handheld.depth.tile);
-		MyBehaviour.Set (ref chr._states[state._id.kneel.sneeze.ready].handheld.state, _Dressing._handheld.states.drink.ready);
+		MyBehaviour.Set (ref chr._states[state._id.kneel.sneeze.ready].handheld.state, _Dressing._handheld.states.tissue.sneeze.standard.ready);
 	}
 	void Sneeze__End (int State, int Image_State) {
 		init.Image (State, Image_State);
