@@ -115,8 +115,8 @@ public class Converter : MyBehaviour
 
         Position_World = Position_World + new Vector2(PosX(mag.player.root), PosY(mag.player.root));
 
-        // The camera object offset is subtracted here, not added.
-        Position_World = Position_World - PosXY( mag.camera.position_Obj );
+        // The camera object offset is added back here.
+        Position_World = Position_World + PosXY( mag.camera.position_Obj );
 	}
 
     /// <summary>
