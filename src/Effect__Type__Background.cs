@@ -133,11 +133,11 @@ public class Effect__Type__Background : MyBehaviour {//Background_Effect_Type
         // Unlike the other particles, it does not go through a weather update helper.
         Vector2 _move = AngleMove(eff.effects[Id].move.speed.TiMe(),AngleMoveAngle(eff.effects[Id].move.angle));
         eff.effects[Id].position += _move;
-        // Both weather ids are checked. A rain drop fades unless the current weather is both rain
-        // and thunderstorm at once, so in practice it fades under either. The first call that
+        // Under rain or thunderstorm only the matching check runs, so a drop keeps its alpha while
+        // the effect shows; under any other weather both checks fade it. The first call that
         // reaches zero alpha ends the particle.
-        if(Term__Disappear(Id,mag.bg.weather._id.rain,        eff.effects[Id]._sprite.alpha_Speed)) {eff.End(Id);return;}
-        if(Term__Disappear(Id,mag.bg.weather._id.thunderstorm,eff.effects[Id]._sprite.alpha_Speed)) {eff.End(Id);return;}
+        if(mag.bg.weather.id != mag.bg.weather._id.thunderstorm && Term__Disappear(Id,mag.bg.weather._id.rain,        eff.effects[Id]._sprite.alpha_Speed)) {eff.End(Id);return;}
+        if(mag.bg.weather.id != mag.bg.weather._id.rain         && Term__Disappear(Id,mag.bg.weather._id.thunderstorm,eff.effects[Id]._sprite.alpha_Speed)) {eff.End(Id);return;}
         // Falling particles are removed only through the bottom-biased margins.
         if(Term__Margin__Outside__Bottom(Id)) {eff.End(Id);return;}
     }

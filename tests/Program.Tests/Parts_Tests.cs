@@ -53,19 +53,25 @@ public class Parts_Tests
     }
 
     [Fact]
-    public void Snow_Leaf_Sakura_And_Glow_Each_Show()
+    public void Rain_Snow_Leaf_Sakura_And_Glow_Each_Show()
     {
         using (Host_Run run = Host_Run.World())
         {
             // A lower world, so that the player (row 60) stands above its horizon, under the sky.
             File.WriteAllText(Path.Combine(run.save, "Save", "Creation", "World", "0", "Common___World_Size.txt"), "300,100");
-            string layers = "";
+            // While it rains, the drops keep the alpha they start with (0.4 to 0.6): none fades out.
+            string layers = "tap ui.gameplay.window.button_Weather_Objs[1]; frames 30; ";
+            for (int i = 0; i < 10; i++) layers += "value effect.effects[" + i + "].sprite.alpha; ";
             foreach (string w in new[] { "3 snow", "4 leaf", "5 sakura", "6 glow" })
                 layers += "tap ui.gameplay.window.button_Weather_Objs[" + w.Split(' ')[0] + "]; frames 5; value bg.weather." + w.Split(' ')[1] + ".root.activeInHierarchy; ";
             string output = run.Run(Host_Run.load + drawer + "tap ui.gameplay.storage.button_Weather_Obj; frames 5; " + layers + "value bg.weather.snow.root.activeInHierarchy");
             foreach (string w in new[] { "snow", "leaf", "sakura", "glow" })
                 Assert.Contains("value bg.weather." + w + ".root.activeInHierarchy True", output);
             Assert.Contains("value bg.weather.snow.root.activeInHierarchy False", output);
+            Assert.Contains("value effect.effects[9].sprite.alpha ", output);
+            foreach (string line in output.Split('\n'))
+                if (line.StartsWith("value effect.effects["))
+                    Assert.True(float.Parse(line.Split(' ')[2], System.Globalization.CultureInfo.InvariantCulture) >= 0.4f, line);
         }
     }
 
