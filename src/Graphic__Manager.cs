@@ -576,7 +576,7 @@ public class Graphic__Manager : MyBehaviour
                     }
                 }
                 
-                else if (k == _Tile.depth.text)
+                else if (k == _Tile.depth.text && mag.tile.Inside_World_Y(Y))
                 {
                     // A text-depth tile shows either its sprite or its label. The other one is
                     // made transparent depending on the tile type.

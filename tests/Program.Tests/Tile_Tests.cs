@@ -140,6 +140,19 @@ public class Tile_Tests
         }
     }
 
+    [Fact]
+    public void A_Letter_Refused_Above_The_Worlds_Top_Leaves_The_World_Drawn()
+    {
+        // A saved world with land up to row 195 of its 200, the player on it and a letter (text depth) in the toolbar's
+        // first slot: set above the top, it is refused (a marker there), and the redraw as the player walks goes on.
+        using (Host_Run run = Host_Run.World("Nature_Element_Land_Plane_Grass_Light", "0,0,300,196"))
+        {
+            File.WriteAllText(Path.Combine(run.save, "Save", "Creation", "World", "0", "Common___Player_Position.txt"), "150,196");
+            File.WriteAllText(Path.Combine(run.save, "Save", "Creation", "World", "0", "Common___Block_Slot.txt"), "Text_English_Black_Capital_A");
+            Assert.DoesNotContain("Exception in", run.Run(Host_Run.load + "tap @150,200; frames 2; hold ui.gameplay.button_Right_Objs[0] 20"));
+        }
+    }
+
     // The ground three rows under the player dug out and built again with the village's item (a brick), then the
     // rows above it dug away: the row the player stands on after the fall, and the bricks' save file.
     static int Fall_Onto_Brick(Host_Run run, int x, int y, int item)
