@@ -382,11 +382,12 @@ public class Guest__State__Special__Tile : MyBehaviour {
 			MyBehaviour.Set(ref guest.states._swing.step, step);
 			mag.character.state.special.tile.Swing_Refresh(ref guest.image, guest.dressing_Id, guest.states._swing.step, guest._sprite.depth_Id, guest.phy.direction);
 			
-			Vector2 position = mag.converter.Position__World__To__Tile_World(guest.phy.position.world);
+			Vector2 position_World = new Vector2(guest.phy.position.world.x, guest.phy.position.world.y + MyBehaviour.one);
+			Vector2 position = mag.converter.Position__World__To__Tile_World(position_World);
 			
 			int depth_Id = _Tile.tiles[_Tile.id.park.swing.orange_B].depth;
-			// The tile's step is kept one below the guest frame, and the tile is looked up at the
-			// guest's own position.
+			// The tile's step is kept one below the guest frame, and the tile is looked up one unit
+			// above the guest's position.
 			MyBehaviour.Set(ref mag.tile.tiles[(int)position.x, (int)position.y, depth_Id].state.step, step - MyBehaviour.one);
 			
 			mag.graphic.Refresh_Now();
