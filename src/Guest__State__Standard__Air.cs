@@ -54,7 +54,7 @@ public class Guest__State__Standard__Air : MyBehaviour {
 		state._Set(mag.character.state._id.jump.throw_Charge);
 
 		sprite.Objects_Position_Depth(
-			mag.character.part.objects.position.carry,
+			mag.character.part.objects.position.throw_Charge_Standard,
 			_Sprite.depth.player_Images[guest._sprite.depth_Id].objects_Fronts
 		);
 	}
