@@ -25,11 +25,10 @@ public class Guest__State__Standard__Interact : MyBehaviour {
         // positive offset means up the stairs; the down variants negate it.
         guest.phy.speed.@add.y += mag.character.speed.x.standard.TiMe() * Speed_Y_Offset;
 
-        // Both branches call the same stair-up sprite routine, so the check does not change which
-        // sprite is drawn.
+        // Moving up draws the stair-up sprites; otherwise the stair-down sprites are drawn.
         if (mag.character.state.term.standard.Stair__Up__Move(guest.state)) {
             mag.character.state.standard.interact.Stair_Up_Sprite_Run(ref guest.image, ref guest._sprite.step, ref guest._sprite.timer, guest.dressing_Id, guest._sprite.depth_Id);
-        } else mag.character.state.standard.interact.Stair_Up_Sprite_Run(ref guest.image, ref guest._sprite.step, ref guest._sprite.timer, guest.dressing_Id, guest._sprite.depth_Id);
+        } else mag.character.state.standard.interact.Stair_Down_Sprite_Run(ref guest.image, ref guest._sprite.step, ref guest._sprite.timer, guest.dressing_Id, guest._sprite.depth_Id);
 
         mag.character.state.standard.ground.Run__Sound__Footstep(guest.phy, guest.dressing_Id, ref guest.states._run.step, ref guest.states._run.timer, Footstep_Time, false);
         if (Effect) mag.character.state.common.Move_Fast_Effect_Run(ref guest.states._move_Fast.timer, mag.character.state.common._move_Fast.effect.time.stair, guest.phy);
