@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -726,8 +727,8 @@ public class Init__Database : MyBehaviour {
 
 		float	value;
 
-		if (float.TryParse(db[Line][Column_X], out value))	A.x = value;
-		if (float.TryParse(db[Line][Column_Y], out value))	A.y = value;
+		if (float.TryParse(db[Line][Column_X], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))	A.x = value;
+		if (float.TryParse(db[Line][Column_Y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))	A.y = value;
 	}
 
 	/// <summary>
@@ -737,7 +738,7 @@ public class Init__Database : MyBehaviour {
 
 		float	value;
 
-		if (float.TryParse(Cell, out value))	Set(ref A, value);
+		if (float.TryParse(Cell, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))	Set(ref A, value);
 	}
 
 	public void Int_Set (ref int A, string Cell) {

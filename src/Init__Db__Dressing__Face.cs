@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -431,7 +432,7 @@ public class Init__Db__Dressing__Face: MyBehaviour{
         Set(ref _Dressing.faces[Id].eyes_Parts.id, _Dressing._id._face.eyes_Parts.glasses.no_Frame.blue_Light);
       }
       //--------
-      float.TryParse(db.db[Id][_column.eyes_Parts.position_Offset.y], out _Dressing.faces[Id].eyes_Parts.position_Offset.y);
+      float.TryParse(db.db[Id][_column.eyes_Parts.position_Offset.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.faces[Id].eyes_Parts.position_Offset.y);
     }
   }
   private void Progress__Brow(int Id){

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 
 public class Init__Db__Image : MyBehaviour {
@@ -630,7 +631,7 @@ public class Init__Db__Image : MyBehaviour {
             db.Vector2_Set(ref Sprite.scale, Line, Column[_column_Sprite.scale.x], Column[_column_Sprite.scale.y]);
             // When parsing fails, TryParse sets the angle to 0 rather than keeping the previous
             // value.
-            Single.TryParse(db.db[Line][Column[_column_Sprite.angle]], out Sprite.angle);
+            Single.TryParse(db.db[Line][Column[_column_Sprite.angle]], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Sprite.angle);
         }
     }
 
