@@ -278,18 +278,19 @@ public class Network__Single__Multiplayer__World__Create__Configure : MyBehaviou
     }
 
     /// <summary>
-    /// The branch tests the saved Global type, not the working _room.type.
+    /// The branch tests the working _room.type.
     /// </summary>
     public void Type__Input__Button_Lock()
     {
         // Public opens a number pad, so passwords entered here are digits; the keyboard starts
         // empty.
-        if (Global.multiplayer.world.create.room.type == Global.multiplayer.world.create.room._type._public)
+        if (_room.type == Global.multiplayer.world.create.room._type._public)
         {
             mag.ui.Keyboard__Open(_State.network.single._multiplayer.world.create.type.keyboard, TouchScreenKeyboardType.NumberPad, string.Empty);
         }
         else
         {
+            Set(ref _room.type, Global.multiplayer.world.create.room._type._public);
             Type__Refresh__Content();
         }
 

@@ -56,6 +56,19 @@ public class Multi_Room_Tests
     }
 
     [Fact]
+    public void The_Lock_Makes_A_Private_Room_Public_Again()
+    {
+        // CREATE, Configure, the name as it is; the lock with a password (private), then the lock again.
+        using (Host_Run run = new Host_Run())
+        {
+            string lock_Button = "tap " + configure + "type_Cls.button_Lock_Obj; ";
+            string o = run.Run(world + "tap ui.menu.button_2_Button_Objs[0]; frames 10; tap ui.menu.button_3_Button_Objs[1]; frames 10; tap ui.menu.button_Bottom; frames 10; "
+                + lock_Button + "type 1234; frames 5; " + lock_Button + "frames 5; screen");
+            Assert.Contains("label [000000]PUBLIC[-] [cea972](ANYONE CAN JOIN)[-]", Host_Run.Last_Screen(o));
+        }
+    }
+
+    [Fact]
     public void The_Joiners_Room_Screen_Shows_The_Private_Room_As_The_Host_Made_It()
     {
         string screen = host_Leaves.Value[1].Split("> screen")[4];
