@@ -82,6 +82,7 @@ public class Network__Multiplayer__Give_Candy : MyBehaviour
     {
         mag.ui.message.Disable(_State.network.multiplayer.common.menu.give_Candy.set_Value, true);
 
+        bool is_New = obj == null;
         Instantiate();
 
         mag.ui.menu.Enable(mag.ui.menu._id.give_Candy);
@@ -91,7 +92,7 @@ public class Network__Multiplayer__Give_Candy : MyBehaviour
         mag.ui.menu.Bottom_Disable();
         Active(mag.ui.menu.item_Page_Root, false);
         
-        if (!Is_Back) { Setup(); } else { Reset(); }
+        if (!Is_Back) { Setup(); } else { if (is_New) { Language_Set_Texts(); } Reset(); }
         
         mag.sound.Tap();
     }
@@ -135,19 +136,24 @@ public class Network__Multiplayer__Give_Candy : MyBehaviour
     {
         Zero(ref value);
 
+        Language_Set_Texts();
+        
+        Reset();
+    }
+
+    private void Language_Set_Texts()
+    {
         Language_Set(cls.give_Candy_To_Text_Objs, ref cls.give_Candy_To_Text_Labels, texts.give_Candy_To);
         Language_Set(cls.current_Text_Objs, ref cls.current_Text_Labels, texts.current);
         Language_Set(cls.give_Text_Objs, ref cls.give_Text_Labels, texts.give);
         Language_Set(cls.remain_Text_Objs, ref cls.remain_Text_Labels, texts.remain);
         Language_Set(cls.keyboard_Clear_Text_Objs, ref cls.keyboard_Clear_Text_Labels, texts.clear);
         Language_Set(cls.keyboard_Ok_Text_Objs, ref cls.keyboard_Ok_Text_Labels, texts.ok);
-        
-        Reset();
     }
 
     public void Reset()
     {
-        if (mag.guest.Term_Have_Guest())
+        if (mag.guest.guests.Count > guest_Profile.select)
         {
             Label_Text(ref cls.guest_Name_Label, mag.guest.guests[guest_Profile.select].account.user_Name);
             Label_Language_Alignment(ref cls.guest_Name_Label);
