@@ -163,7 +163,7 @@ public class Network__Multiplayer__Give_Candy__Confirm : MyBehaviour
         }
         //Guest
         image_Id = id.guest;
-        if (mag.guest.guests.Count > 0)
+        if (mag.guest.guests.Count > multi.guest_Profile.select)
         {
             int body_Dressing_Id = mag.guest.guests[multi.guest_Profile.select].dressing_Id[_Dressing._type.body];
             int handheld_Dressing_Id = mag.guest.guests[multi.guest_Profile.select].dressing_Id[_Dressing._type.handheld];
@@ -200,7 +200,11 @@ public class Network__Multiplayer__Give_Candy__Confirm : MyBehaviour
 
     public void Confirm()
     {
-        string content = string.Empty;
+        string name = _text.guest_Name;
+        if (Application.platform == RuntimePlatform.IPhonePlayer && mag.guest.guests.Count > multi.guest_Profile.select) { name = mag.guest.guests[multi.guest_Profile.select].account.user_Name; }
+        string content = multi.give_Candy_Confirm._text.confirm.content;
+        String_Replace(ref content, str_Key_Player_Name, name);
+        String_Replace(ref content, str_Key_Number, MyExtension.Value_Separate(multi.give_Candy.value).ToString());
         if (Global.setting.language == _Language.type.english.id)
         { mag.ui.message.Confirm_Font_Type(_State.network.multiplayer.common.menu.give_Candy.message_Confirm, multi.give_Candy_Confirm._text.confirm.title, content, bitmap, @dynamic); }
         else { mag.ui.message.Confirm(_State.network.multiplayer.common.menu.give_Candy.message_Confirm, multi.give_Candy_Confirm._text.confirm.title, content, @dynamic); }
