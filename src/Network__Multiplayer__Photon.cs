@@ -45,9 +45,10 @@ public class Network__Multiplayer__Photon : MyBehaviour
         }
         
         
-        // Connects only from the freshly created peer state, so a repeat call during or after a
-        // connection does not start another one.
-        if (PhotonNetwork.connectionStateDetailed == ClientState.PeerCreated)
+        // Connects only from the freshly created peer state or a disconnected state, so a repeat
+        // call during an active connection does not start another one.
+        if (PhotonNetwork.connectionStateDetailed == ClientState.PeerCreated ||
+            PhotonNetwork.connectionStateDetailed == ClientState.Disconnected)
         {
             PhotonNetwork.ConnectToRegion(_Network.servers[Global.multiplayer.world.server_Id], Global._version.binary);
         }
