@@ -190,10 +190,10 @@ public class Network__Multiplayer__Room : MyBehaviour
         Language_Set        (cls.player_Number_Title_Text_Objs, ref cls.player_Number_Title_Text_Labels, _text.player_Numbers);
         //Number of players.
         int  number       = 1 + mag.guest.guests.Count;
-        // Stays empty outside world mode, so the count label is blank there. With 3 guests, world
-        // mode shows "4", since the local player is counted too.
+        // Shown in every mode. With 3 guests this shows "4", since the local player is counted
+        // too.
         string string_Number = string.Empty;
-        if(multi.Term_Multiplay_World()) Set(ref string_Number, number.ToString());
+        Set(ref string_Number, number.ToString());
 
         // The count is always drawn with the bitmap label, whatever the language.
         Language_Set(cls.player_Number_Content_Text_Objs, ref cls.player_Number_Content_Text_Labels, string_Number, bitmap);
