@@ -2746,7 +2746,7 @@ public class Physics__Manager : MyBehaviour
 					Bounce_Slope_Right(ref Phy, X, Y);
 
 					float Left_Margin = MyExtension.TPS(Phy.tiles[Timeing][Tile_].list[Id].x);
-					float Left_Value  = Left_Margin + Phy.margin[Timeing].remain.left - Phy.collider.left;
+					float Left_Value  = Left_Margin + Remain - Phy.collider.left;
 					Collide_Set(ref Phy.contact.left, ref Phy.offset.left, ref Phy.border.left, Left_Value, false);
 
 					Slope_Direction(ref Phy, right, Phy.tiles[Timeing][Tile_].list[Id].collider[mag.tile._collider.smooth.right]);
