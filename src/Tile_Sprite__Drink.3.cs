@@ -16,7 +16,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.single.yellow	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.single.yellow	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.single.yellow	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.single.yellow	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.single.yellow	
         )
         {
             return true;
@@ -37,7 +37,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.single.white	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.single.white	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.single.white	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.single.white	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.single.white	
         )
         {
             return true;
@@ -53,7 +53,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.single.red	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.single.red	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.single.red	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.single.red	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.single.red	
         )
         {
             return true;
@@ -69,7 +69,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.single.green	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.single.green	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.single.green	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.single.green	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.single.green	
         )
         {
             return true;
@@ -85,7 +85,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.single.blue	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.single.blue	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.single.blue	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.single.blue	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.single.blue	
         )
         {
             return true;
@@ -121,7 +121,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.step_2.yellow	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.step_2.yellow	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.step_2.yellow	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.step_2.yellow	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.step_2.yellow	
         )
         {
             return true;
@@ -137,7 +137,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.step_2.white	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.step_2.white	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.step_2.white	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.step_2.white	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.step_2.white	
         )
         {
             return true;
@@ -153,7 +153,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.step_2.red	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.step_2.red	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.step_2.red	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.step_2.red	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.step_2.red	
         )
         {
             return true;
@@ -169,7 +169,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.step_2.green	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.step_2.green	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.step_2.green	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.step_2.green	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.step_2.green	
         )
         {
             return true;
@@ -185,7 +185,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.step_2.blue	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.step_2.blue	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.step_2.blue	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.step_2.blue	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.step_2.blue	
         )
         {
             return true;
@@ -216,7 +216,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.step_1.yellow	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.step_1.yellow	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.step_1.yellow	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.step_1.yellow	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.step_1.yellow	
         )
         {
             return true;
@@ -232,7 +232,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.step_1.white	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.step_1.white	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.step_1.white	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.step_1.white	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.step_1.white	
         )
         {
             return true;
@@ -248,7 +248,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.step_1.red	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.step_1.red	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.step_1.red	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.step_1.red	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.step_1.red	
         )
         {
             return true;
@@ -264,7 +264,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.step_1.green	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.step_1.green	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.step_1.green	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.step_1.green	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.step_1.green	
         )
         {
             return true;
@@ -280,7 +280,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.flower.step_1.blue	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.flower.step_1.blue	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.flower.step_1.blue	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.flower.step_1.blue	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.flower.step_1.blue	
         )
         {
             return true;
@@ -313,7 +313,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.rose.red	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.rose.red	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.rose.red	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.rose.red	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.rose.red	
         )
         {
             return true;
@@ -329,7 +329,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.rose.pink	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.rose.pink	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.rose.pink	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.rose.pink	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.rose.pink	
         )
         {
             return true;
@@ -345,7 +345,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.rose.yellow	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.rose.yellow	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.rose.yellow	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.rose.yellow	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.rose.yellow	
         )
         {
             return true;
@@ -361,7 +361,7 @@ public partial class Tile_Sprite__Drink : MyBehaviour
         || Id == _Tile.id.drink.hide.cup.glass_Long.orange_B.rose.white	
         || Id == _Tile.id.drink.hide.cup.glass_Long.yellow.rose.white	
         || Id == _Tile.id.drink.hide.cup.glass_Long.green_A.rose.white	
-        || Id == _Tile.id.drink.hide.cup.glass_Long.white.rose.white	
+        || Id == _Tile.id.drink.hide.cup.glass_Long.purple_B.rose.white	
         )
         {
             return true;
