@@ -435,6 +435,10 @@ public class Tile_Sprite__Factory : MyBehaviour
         {
             ts._String_Add(str_Top);
         }
+        else if(Term_Bulb_Right(Id) == true)
+        {
+            ts._String_Add(str_Right);
+        }
         else
         {
             ts._String_Add(str_Left);

@@ -60,12 +60,14 @@ public class Toggle_Tests
     [Fact]
     public void A_Switch_Lights_The_Bulb_Wired_To_It()
     {
-        // A pull switch in front of the player, a red wire on the next three cells and a bulb on the last of them.
-        using (Host_Run run = Host_Run.World("Factory_Switch_Pull_White_Red", "151,60,1,1", "Factory_Wire_Red", "152,60,3,1", "Factory_Bulb_White_Bottom", "154,60,1,1"))
+        // A pull switch in front of the player, a red wire on the next three cells and a bulb on the last of them; a right bulb, unwired, beyond.
+        using (Host_Run run = Host_Run.World("Factory_Switch_Pull_White_Red", "151,60,1,1", "Factory_Wire_Red", "152,60,3,1", "Factory_Bulb_White_Bottom", "154,60,1,1",
+            "Factory_Bulb_Yellow_Right", "156,60,1,1"))
         {
             string[] s = run.Run(Host_Run.load + "tap ui.gameplay.button_Shovel_Root; screen; tap @151,60; frames 5; screen")
                 .Split(new[] { "> screen" }, System.StringSplitOptions.None);
             Assert.Contains("sprite Tile_Bulb_Bottom_Grey", s[1]);
+            Assert.Contains("sprite Tile_Bulb_Right_Grey", s[1]);
             Assert.Contains("sprite Tile_Factory_Switch_Pull_Back_White_2", s[2]);
             Assert.Contains("sprite Tile_Bulb_Bottom_White", s[2]);
             Assert.Equal("154,60,1,0", State(run, "Factory_Bulb_White_Bottom"));
