@@ -512,8 +512,8 @@ public class Tile_Sprite__Home__Object : MyBehaviour {
 			ts.Tile_Reset_Multi(Id, _4_int, _clock.sprite_Name.old.hang, false);
 			String_Add(ref ts.temp.sprite_Names[_0_int], str_Standard);
 			String_Add(ref ts.temp.sprite_Names[_1_int], str_Pendulum);
-			String_Add(ref ts.temp.sprite_Names[_2_int], _clock.sprite_Name.hand_Clock);
-			String_Add(ref ts.temp.sprite_Names[_3_int], _clock.sprite_Name.hand_Minute);
+			String_Add(ref ts.temp.sprite_Names[_2_int], _clock.sprite_Name.hand_Minute);
+			String_Add(ref ts.temp.sprite_Names[_3_int], _clock.sprite_Name.hand_Clock);
 			
 			//
 			if(Id == _Tile.id.home._object.clock.old.hang.brown_B_Light) {
@@ -568,8 +568,8 @@ public class Tile_Sprite__Home__Object : MyBehaviour {
 			ts.Tile_Reset_Multi(Id, _4_int, _clock.sprite_Name.old.upright, false);
 			String_Add(ref ts.temp.sprite_Names[_0_int], str_Standard);
 			String_Add(ref ts.temp.sprite_Names[_1_int], str_Pendulum);
-			String_Add(ref ts.temp.sprite_Names[_2_int], _clock.sprite_Name.hand_Clock);
-			String_Add(ref ts.temp.sprite_Names[_3_int], _clock.sprite_Name.hand_Minute);
+			String_Add(ref ts.temp.sprite_Names[_2_int], _clock.sprite_Name.hand_Minute);
+			String_Add(ref ts.temp.sprite_Names[_3_int], _clock.sprite_Name.hand_Clock);
 
 			//
 			if(Id == _Tile.id.home._object.clock.old.upright.brown_B_Light) {
