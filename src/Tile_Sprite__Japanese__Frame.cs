@@ -1081,7 +1081,7 @@ void Roof_Bamboo_Slope_Right_Check(
 	if(mag.tile.Inside_World_Y(_y))
 	{
 		_depth = _Tile.tiles[Id_Plane].depth;
-		_id    = Tiles[ts.temp.loop.x_Left._1, Y, Depth].id;
+		_id    = Tiles[ts.temp.loop.x_Left._1, Y, _depth].id;
 		if(_id == Id_Plane)
 		{	
 			_id = Tiles[ts.temp.loop.x_Left._1, _y, _depth].id;
