@@ -524,8 +524,8 @@ public class Tile_Sprite__Nature__Animal : MyBehaviour
         // come after str_Body and before the refresh.
         if (Term_Turtle_Color_Body_Green_A(Id))
         {
-            // The green_A body group picks the sprite with the Green and B suffix.
-            ts._String_Add(str_Green + str_B, 0);
+            // The green_A body group picks the sprite with the Green and A suffix.
+            ts._String_Add(str_Green + str_A, 0);
 
         }
         else if (Term_Turtle_Color_Body_Brown_A(Id))
