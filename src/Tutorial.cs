@@ -3568,6 +3568,7 @@ public class Tutorial : MyBehaviour
         Sprite_Alpha(ref mag.ui.gameplay.button_Shovel_Sprite, mag.ui.button.alpha.on);
         Sprite_Alpha(ref mag.ui.gameplay.button_Network_Sprite, mag.ui.button.alpha.on);
         False(ref animation.is_UI_Menu);
+        False(ref animation.is_UI_Guide_End);
         Sprite_Depth(ref mag.ui.menu.close_Sprite, mag.ui.menu._close.sprite_Depth.standard);
         
         //Tutorial End
