@@ -376,8 +376,7 @@ public class UI_Menu : MyBehaviour {
 	}
 	public void Button_4_Text (int Id, string Text) {
 		Active(button_4_Button_Objs[Id], true);
-		// Button_4 text is always drawn with the dynamic font, and unlike the other buttons its
-		// labels are not combined during Init_First.
+		// Button_4 text is always drawn with the dynamic font.
 		Language_Set(button_4_Button_Text_Objs[Id], ref button_4_Button_Text_Labels[Id], Text, dynamic);
 	}
 	// Toggle
@@ -545,8 +544,7 @@ public class UI_Menu : MyBehaviour {
 	// Initialize //
 	public void Init_First () {
 		// Ids must be assigned before any sub-menu Init, because the sub-menus may read them. The
-		// Language_Combine steps for the element rows come last, and Button_4 is not combined
-		// here.
+		// Language_Combine steps for the element rows come last.
 		Init_Array_Id();
 		Init_Array_Close();
 		mag.ui.menu.tile.Init();
@@ -561,6 +559,7 @@ public class UI_Menu : MyBehaviour {
 		Init_Button_1();
 		Init_Button_2();
 		Init_Button_3();
+		Init_Button_4();
 		Init_Toggle_1();
 		Init_Toggle_2();
 		Init_Choice();
