@@ -30,8 +30,9 @@ public class UI_Menu_Contact_Prefab : MyBehaviour
 
 		for (int i = 0; i < button_Objs.Length; i++)
 		{
-			// The computed position is not applied to the button here.
+			// The computed position is applied to the button's local X here.
 			float position = position_Base + ((_layout.position_X.button_Interval * i) * direction);
+			PosSetX(button_Objs[i], position);
 		}
 	}
 }
