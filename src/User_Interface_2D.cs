@@ -269,7 +269,7 @@ public class UI_Gameplay_Playback : MyBehaviour
         if (Term_Timer(ref _build.timer, _build.time, true))
         {
           // Skip
-          if (_tiles.build.Count > _build.limit)
+          if (_tiles.build.Count > _build.limit || _tiles.ready.Count == 0)
           {
             Skip();
             return;
