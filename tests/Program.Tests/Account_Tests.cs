@@ -1,4 +1,4 @@
-// Issue 11's jobs as a person plays them, against the stand-in server (stubs/Server): sign up, log in
+// The account jobs as a person plays them, against the stand-in server (stubs/Server): sign up, log in
 // and the passwords; my account; friends; messages; the version check.
 using System.IO;
 using System.Text.Json;

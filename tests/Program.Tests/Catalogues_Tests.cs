@@ -1,4 +1,4 @@
-// Issue 4's jobs as a person sees them: the catalogues that loading reads, shown by the tile menu
+// The catalogue jobs as a person sees them: the catalogues that loading reads, shown by the tile menu
 // (opened from an empty toolbar slot) and the dressing menu (the toolbar's dressing button), each
 // checked against the rows of the CSV files that ship with the game.
 using System;

@@ -1,4 +1,4 @@
-// Issue 6's jobs as a person plays them: the player driven by the on-screen buttons (the coordinate
+// The character jobs as a person plays them: the player driven by the on-screen buttons (the coordinate
 // label shows the player's tile; the legs' sprites show the pose).
 using System;
 using System.IO;

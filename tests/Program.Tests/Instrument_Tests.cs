@@ -1,4 +1,4 @@
-// Issue 10's instruments as a person plays them: the world made by a first run is flattened and the
+// The instruments as a person plays them: the world made by a first run is flattened and the
 // instrument written beside the player (as Character_Tests does for the piano), the player turns right and
 // presses up, the panel opens, and a tap on one of its keys, drums or bells plays its note. A held note
 // (vibraphone, trumpet) stops when the finger lifts, so it shows on the screen as the player's note.

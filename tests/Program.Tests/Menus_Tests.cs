@@ -1,4 +1,4 @@
-// Issue 9's jobs as a person plays them: the main menu and its pages, and the get-candy page with no
+// The menu jobs as a person plays them: the main menu and its pages, and the get-candy page with no
 // ad ready.
 using System;
 using Xunit;

@@ -1,4 +1,4 @@
-// Issue 12's room jobs as two people play them, through the stand-in server's Photon part: a room made
+// The multiplayer room jobs as two people play them, through the stand-in server's Photon part: a room made
 // through the configure screen (name, private with a password, a region) that the other finds in that
 // region's list, is refused with a wrong password and joins with the right one, and whose ROOM screen the
 // joiner sees as the host made it; then each side leaving and the other told.

@@ -1,4 +1,4 @@
-// Issue 12's job "play together" as two people play it: two hosts through the stand-in server's Photon part, in the
+// The multiplayer job "play together" as two people play it: two hosts through the stand-in server's Photon part, in the
 // host's world (flat land, both players standing at 150,60 on a ball and a bicycle, a crocodile dentist and a connect
 // four beside them). The host picks up and throws the ball, rides the bicycle away and bites at the crocodile; the
 // joiner dresses, walks, places and removes tiles and drops a piece in the connect four. Each waits for the other's

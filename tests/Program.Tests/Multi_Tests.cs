@@ -1,4 +1,4 @@
-// Issue 12's jobs as two people play them: two hosts at once, through the stand-in server's Photon
+// The multiplayer jobs as two people play them: two hosts at once, through the stand-in server's Photon
 // part. One makes a room with quick create; the other finds it in its room list and joins.
 using System;
 using Xunit;

@@ -1,4 +1,4 @@
-// Issue 6's objects as a person meets them: a duck and a ball written into the world's files (Area___<tile>.txt "x,y,direction",
+// The world's objects as a person meets them: a duck and a ball written into the world's files (Area___<tile>.txt "x,y,direction",
 // as the game writes them), then the world is loaded; the objects' saved positions show where they went.
 using System;
 using Xunit;

@@ -1,4 +1,4 @@
-// Issue 17's jobs whose parts sit under the object that the game turns off, as a person plays them: hide and
+// The jobs whose parts sit under the object that the game turns off, as a person plays them: hide and
 // the shovel, the storage drawer's pages and its window, the weather's layers, the world menu's slots, the
 // large snapshot view and the account's friend list.
 using System;

@@ -1,4 +1,4 @@
-// Issue 7's jobs as a person plays them, heard through the host's "sounds" command (the playing
+// The sound jobs as a person plays them, heard through the host's "sounds" command (the playing
 // sources: clip, volume).
 using System;
 using Xunit;

@@ -1,4 +1,4 @@
-// Issue 3's jobs as a person plays them: the start (title, loading, the world made and then loaded
+// The start's jobs as a person plays them: the start (title, loading, the world made and then loaded
 // again) and the Android back key.
 using System;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Issue 10's table games as a person plays them: each opens from its tile (in the saved world of Host_Run.World),
+// The table games as a person plays them: each opens from its tile (in the saved world of Host_Run.World),
 // takes its taps, resets and closes.
 using System;
 using Xunit;

@@ -1,4 +1,4 @@
-// Issue 5's jobs as a person builds: a tile chosen in the toolbar (its empty slot opens the tile menu)
+// The building jobs as a person builds: a tile chosen in the toolbar (its empty slot opens the tile menu)
 // and set on the world beside the player, painted by dragging, erased, undone and redone, and loaded by
 // the next start. One world is made for the class; each test starts from a copy of it.
 using System;

@@ -1,4 +1,4 @@
-// Issue 10's toggle mode as a person plays it: the storage drawer's toggle mode button, a tap on a door and a lamp.
+// The toggle mode as a person plays it: the storage drawer's toggle mode button, a tap on a door and a lamp.
 using Xunit;
 
 public class Toggle_Tests

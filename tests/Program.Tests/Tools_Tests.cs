@@ -1,4 +1,4 @@
-// Issue 10's jobs as a person plays them: the gameplay tools, gadgets, instruments and table games.
+// The tool jobs as a person plays them: the gameplay tools, gadgets, instruments and table games.
 using System;
 using System.IO;
 using Xunit;

@@ -1,4 +1,4 @@
-// Issue 9's buying jobs as a person plays them, from the 100 candies of a first start: a locked part bought in
+// The buying jobs as a person plays them, from the 100 candies of a first start: a locked part bought in
 // the dressing menu, and the unlock shop (main menu, shop page) buying tiles and images by type, not all at once.
 // The entries with a price in the shipped tables are locked until their unlock file is written.
 using System;

@@ -1,4 +1,4 @@
-// Issue 13's jobs as a person plays them, against the stand-in server: share a saved world, browse
+// The world cloud jobs as a person plays them, against the stand-in server: share a saved world, browse
 // and search the shared worlds and like one, download one into a save slot and load it, and a
 // server that never answers.
 using System;

@@ -1,4 +1,4 @@
-// Issue 8's jobs as a person plays them: the window (background, period, weather) and the zoom,
+// The world jobs as a person plays them: the window (background, period, weather) and the zoom,
 // read off the printed screen, the sounds and the save files.
 using System;
 using System.Linq;
