@@ -18,7 +18,7 @@ public class Tile_Sprite__Special : MyBehaviour
     {
         // Ids that are not portal doors still get sprite 0 refreshed at step 0.
         if(Term_Portal_Door(Id)){ Portal_Door(Tiles, Depth, X, Y, I, J, Id); }
-        else{ ts._Sprite_Refresh((int)0); }
+        else{ ts._Sprite_Refresh(0); }
     }
     
     
@@ -34,23 +34,23 @@ public class Tile_Sprite__Special : MyBehaviour
     
     public void Portal_Door_Slot(int Id){
         // In a slot the door is drawn at step 1 instead of the shared animation step.
-        Portal_Door_Set(Id, (int)1);
+        Portal_Door_Set(Id, 1);
     }
     void Portal_Door_Set(int Id, int Step)
     {
-        ts.Tile_Reset_Multi(Id, (int)4, _portal_Door.sprite_Name, false);
+        ts.Tile_Reset_Multi(Id, 4, _portal_Door.sprite_Name, false);
         
         // Name, Sprite_Set
-        ts._String_Add(str_Back, (int)0);
-        ts._String_Add(str_Middle, (int)1);
-        ts._String_Add(str_Front, (int)2);
-        ts._String_Add(str_Door, (int)3);
+        ts._String_Add(str_Back, 0);
+        ts._String_Add(str_Middle, 1);
+        ts._String_Add(str_Front, 2);
+        ts._String_Add(str_Door, 3);
         // Only the middle and front layers (1 and 2) move with the animation step; the back and
         // the door stay on frame 0.
-        Sprite_Refresh(ref ts.temp.sprites[(int)0], ts.temp.sprite_Names[(int)0], (int)0);
-        Sprite_Refresh(ref ts.temp.sprites[(int)1], ts.temp.sprite_Names[(int)1], Step);
-        Sprite_Refresh(ref ts.temp.sprites[(int)2], ts.temp.sprite_Names[(int)2], Step);
-        Sprite_Refresh(ref ts.temp.sprites[(int)3], ts.temp.sprite_Names[(int)3], (int)0);
+        Sprite_Refresh(ref ts.temp.sprites[0], ts.temp.sprite_Names[0], 0);
+        Sprite_Refresh(ref ts.temp.sprites[1], ts.temp.sprite_Names[1], Step);
+        Sprite_Refresh(ref ts.temp.sprites[2], ts.temp.sprite_Names[2], Step);
+        Sprite_Refresh(ref ts.temp.sprites[3], ts.temp.sprite_Names[3], 0);
         
         // ----------------------------------------
         
@@ -58,11 +58,11 @@ public class Tile_Sprite__Special : MyBehaviour
         if(Id == _Tile.id.special.portal_Door.blue){
             // One colour call tints the first three layers, from darkest to lightest; the door
             // layer 3 is set to white on its own below.
-            ts._Sprite_Color(_Palette._blue.a._3, _Palette._blue.a._1_5, _Palette._blue.a._1, (int)0);
+            ts._Sprite_Color(_Palette._blue.a._3, _Palette._blue.a._1_5, _Palette._blue.a._1, 0);
         }
         else if(Id == _Tile.id.special.portal_Door.green){
-            ts._Sprite_Color(_Palette._green.a._3_5, _Palette._green.a._2_5, _Palette._green.a._1_5, (int)0);
+            ts._Sprite_Color(_Palette._green.a._3_5, _Palette._green.a._2_5, _Palette._green.a._1_5, 0);
         }
-        ts._Sprite_Color(_Palette.white, (int)3);
+        ts._Sprite_Color(_Palette.white, 3);
     }
 }

@@ -12,12 +12,12 @@ public class Tile_Sprite__Text__String : MyBehaviour
         public Scale scale = new Scale();
         public class Scale
         {
-            public readonly float size_0 = (float)0.6f;
-            public readonly float size_1 = (float)1.0f;
-            public readonly float size_2 = (float)2.1f;
-            public readonly float size_3 = (float)3.4f;
-            public readonly float size_4 = (float)4.7f;
-            public readonly float denominator = (float)10.0f;
+            public readonly float size_0 = 0.6f;
+            public readonly float size_1 = 1.0f;
+            public readonly float size_2 = 2.1f;
+            public readonly float size_3 = 3.4f;
+            public readonly float size_4 = 4.7f;
+            public readonly float denominator = 10.0f;
         }
         
         public Outline outline = new Outline();
@@ -26,8 +26,8 @@ public class Tile_Sprite__Text__String : MyBehaviour
             public Size size = new Size();
             public class Size
             {
-                public readonly float standard = (float)4.0f;
-                public readonly float offset = (float)0.75f;
+                public readonly float standard = 4.0f;
+                public readonly float offset = 0.75f;
             }
         }
     }
@@ -259,7 +259,7 @@ public class Tile_Sprite__Text__String : MyBehaviour
     {
         // An id that matches no size keeps 0, so ScaleSet gets 0 and the object is scaled to
         // nothing.
-        float temp = (float)0.0f;
+        float temp = 0.0f;
         // Scale is size over 10: size_1 gives 0.1 and size_4 gives 0.47. size_0 is not used here.
         if(Term_Size_1(Id)){ Set(ref temp, _string.scale.size_1 / _string.scale.denominator); }
         else if(Term_Size_2(Id)){ Set(ref temp, _string.scale.size_2 / _string.scale.denominator); }
@@ -277,12 +277,12 @@ public class Tile_Sprite__Text__String : MyBehaviour
     }
     public void _Outline_Size(ref UILabel Label, int Id)
     {
-        float size = (float)0.0f;
+        float size = 0.0f;
         // Smaller text gets a thicker outline: size_1 gives 4 + 0.75*3 = 6.25, size_3 gives 4.75
         // and size_4 stays at 4.
-        if(Term_Size_1(Id)){ size += _string.outline.size.offset*(float)3.0f; }
-        else if(Term_Size_2(Id)){ size += _string.outline.size.offset*(float)2.0f; }
-        else if(Term_Size_3(Id)){ size += _string.outline.size.offset*(float)1.0f; }
+        if(Term_Size_1(Id)){ size += _string.outline.size.offset*3.0f; }
+        else if(Term_Size_2(Id)){ size += _string.outline.size.offset*2.0f; }
+        else if(Term_Size_3(Id)){ size += _string.outline.size.offset*1.0f; }
         size = _string.outline.size.standard+size;
         Vector2 temp = new Vector2(size, size);
         // The distance is worked out for every id but only set on outlined labels; standard labels
