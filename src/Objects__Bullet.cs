@@ -132,8 +132,8 @@ public class Objects__Bullet : MyBehaviour {
     }
 
     /// <summary>
-    /// The shot is never drawn through the generic display path, and speed is rebuilt from the
-    /// angle each frame rather than accumulated.
+    /// The shot is shown through the generic display check (Term_Is_Display, as no parent), and
+    /// speed is rebuilt from the angle each frame rather than accumulated.
     /// </summary>
     public void _Update() {
         if(om.Term_Update()) {

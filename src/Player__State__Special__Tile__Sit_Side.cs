@@ -182,7 +182,7 @@ public class Player__State__Special__Tile__Sit_Side : MyBehaviour
         {
             if (Term_Timer(ref ply._sprite.timer, mag.character.state.standard.action._eat._time.end, true))
             {
-                // Same offset with the vertical sign flipped, undoing the shift from the ready
+                // Same offset with both signs flipped (Positive -1), undoing the shift from the ready
                 // state before idling.
                 ply.phy.position.world = mag.physics.Position_Offset(ply.phy, mag.character.state.special.tile._sit.side.eat.image.ready_Root_Position, 1, -1);
 
