@@ -727,8 +727,8 @@ public class Init__Database : MyBehaviour {
 
 		float	value;
 
-		if (float.TryParse(db[Line][Column_X], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))	A.x = value;
-		if (float.TryParse(db[Line][Column_Y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))	A.y = value;
+		if (Float_Parse(db[Line][Column_X], out value))	A.x = value;
+		if (Float_Parse(db[Line][Column_Y], out value))	A.y = value;
 	}
 
 	/// <summary>
@@ -738,7 +738,16 @@ public class Init__Database : MyBehaviour {
 
 		float	value;
 
-		if (float.TryParse(Cell, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))	Set(ref A, value);
+		if (Float_Parse(Cell, out value))	Set(ref A, value);
+	}
+
+	/// <summary>
+	/// A number of the tables, which write it with a point whatever the device's culture; a cell
+	/// that holds no number gives 0 (and false), as float.TryParse does.
+	/// </summary>
+	public bool Float_Parse (string Cell, out float A) {
+
+		return float.TryParse(Cell, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out A);
 	}
 
 	public void Int_Set (ref int A, string Cell) {

@@ -1,4 +1,3 @@
-using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -432,7 +431,7 @@ public class Init__Db__Dressing__Face: MyBehaviour{
         Set(ref _Dressing.faces[Id].eyes_Parts.id, _Dressing._id._face.eyes_Parts.glasses.no_Frame.blue_Light);
       }
       //--------
-      float.TryParse(db.db[Id][_column.eyes_Parts.position_Offset.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.faces[Id].eyes_Parts.position_Offset.y);
+      db.Float_Parse(db.db[Id][_column.eyes_Parts.position_Offset.y], out _Dressing.faces[Id].eyes_Parts.position_Offset.y);
     }
   }
   private void Progress__Brow(int Id){

@@ -1,4 +1,3 @@
-using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -432,7 +431,7 @@ public class Init__Db__Dressing__Handheld : MyBehaviour {
         // If TryParse fails, the out field is set to 0, so a blank or malformed cell quietly
         // becomes 0 instead of throwing.
         int.TryParse(db.db[Id][_column.slot.size], out _Dressing.handhelds[Id].slot.size);
-        float.TryParse(db.db[Id][_column.slot.angle], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.handhelds[Id].slot.angle);
+        db.Float_Parse(db.db[Id][_column.slot.angle], out _Dressing.handhelds[Id].slot.angle);
         db.Vector2_Set(ref _Dressing.handhelds[Id].slot.scale, Id, _column.slot.scale.x, _column.slot.scale.y);
 
         Set(ref _Dressing.handhelds[Id].sprite.sprite_Name, db.db[Id][_column.sprite.sprite_Name]);
@@ -482,8 +481,8 @@ public class Init__Db__Dressing__Handheld : MyBehaviour {
             f = String__To__Float(db.db[Id][_column.states[i].x]);
             f2 = String__To__Float(db.db[Id][_column.states[i].y]);
             Set(ref _Dressing.handhelds[Id].states[i].position, new Vector2(f, f2));
-            float.TryParse(db.db[Id][_column.states[i].angle], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.handhelds[Id].states[i].angle);
-            float.TryParse(db.db[Id][_column.states[i].scale], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.handhelds[Id].states[i].scale);
+            db.Float_Parse(db.db[Id][_column.states[i].angle], out _Dressing.handhelds[Id].states[i].angle);
+            db.Float_Parse(db.db[Id][_column.states[i].scale], out _Dressing.handhelds[Id].states[i].scale);
         }
     }
     /// <summary>

@@ -1,4 +1,3 @@
-using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -396,17 +395,17 @@ public class Init__Db__Dressing__Hat : MyBehaviour
             if (_Dressing.hats[Id].pivot._lock) {
                 // float.TryParse writes 0 when a cell is empty or not a number, so a locked hat
                 // with a blank offset cell gets 0 rather than a default.
-                float.TryParse(db.db[Id][_column.pivot.upper.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.upper.y);
-                float.TryParse(db.db[Id][_column.pivot.hair.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.hair.y);
-                float.TryParse(db.db[Id][_column.pivot.hat.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.hat.y);
-                float.TryParse(db.db[Id][_column.pivot.face.x.standard], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.face.x.standard);
-                float.TryParse(db.db[Id][_column.pivot.face.x.side], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.face.x.side);
-                float.TryParse(db.db[Id][_column.pivot.face.x.front], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.face.x.front);
-                float.TryParse(db.db[Id][_column.pivot.eyes.x.standard_Interval], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.eyes.x.standard_Interval);
-                float.TryParse(db.db[Id][_column.pivot.eyes.x.side], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.eyes.x.side);
-                float.TryParse(db.db[Id][_column.pivot.eyes.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.eyes.y);
-                float.TryParse(db.db[Id][_column.pivot.nose.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.nose.y);
-                float.TryParse(db.db[Id][_column.pivot.lower.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].pivot.lower.y);
+                db.Float_Parse(db.db[Id][_column.pivot.upper.y], out _Dressing.hats[Id].pivot.upper.y);
+                db.Float_Parse(db.db[Id][_column.pivot.hair.y], out _Dressing.hats[Id].pivot.hair.y);
+                db.Float_Parse(db.db[Id][_column.pivot.hat.y], out _Dressing.hats[Id].pivot.hat.y);
+                db.Float_Parse(db.db[Id][_column.pivot.face.x.standard], out _Dressing.hats[Id].pivot.face.x.standard);
+                db.Float_Parse(db.db[Id][_column.pivot.face.x.side], out _Dressing.hats[Id].pivot.face.x.side);
+                db.Float_Parse(db.db[Id][_column.pivot.face.x.front], out _Dressing.hats[Id].pivot.face.x.front);
+                db.Float_Parse(db.db[Id][_column.pivot.eyes.x.standard_Interval], out _Dressing.hats[Id].pivot.eyes.x.standard_Interval);
+                db.Float_Parse(db.db[Id][_column.pivot.eyes.x.side], out _Dressing.hats[Id].pivot.eyes.x.side);
+                db.Float_Parse(db.db[Id][_column.pivot.eyes.y], out _Dressing.hats[Id].pivot.eyes.y);
+                db.Float_Parse(db.db[Id][_column.pivot.nose.y], out _Dressing.hats[Id].pivot.nose.y);
+                db.Float_Parse(db.db[Id][_column.pivot.lower.y], out _Dressing.hats[Id].pivot.lower.y);
             }
 
             //pivot
@@ -451,15 +450,15 @@ public class Init__Db__Dressing__Hat : MyBehaviour
             //position
             {
                 // As with the pivot, an empty or non-numeric cell parses to 0.
-                float.TryParse(db.db[Id][_column.slot.position.x], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].slot.position.x);
-                float.TryParse(db.db[Id][_column.slot.position.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].slot.position.y);
+                db.Float_Parse(db.db[Id][_column.slot.position.x], out _Dressing.hats[Id].slot.position.x);
+                db.Float_Parse(db.db[Id][_column.slot.position.y], out _Dressing.hats[Id].slot.position.y);
             }
 
             //pivot
             {
-                float.TryParse(db.db[Id][_column.slot.pivot.upper.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].slot.pivot.upper.y);
-                float.TryParse(db.db[Id][_column.slot.pivot.hair.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].slot.pivot.hair.y);
-                float.TryParse(db.db[Id][_column.slot.pivot.hat.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].slot.pivot.hat.y);
+                db.Float_Parse(db.db[Id][_column.slot.pivot.upper.y], out _Dressing.hats[Id].slot.pivot.upper.y);
+                db.Float_Parse(db.db[Id][_column.slot.pivot.hair.y], out _Dressing.hats[Id].slot.pivot.hair.y);
+                db.Float_Parse(db.db[Id][_column.slot.pivot.hat.y], out _Dressing.hats[Id].slot.pivot.hat.y);
             }
 
             //sprite
@@ -496,8 +495,8 @@ public class Init__Db__Dressing__Hat : MyBehaviour
         }
         {
             // Portrait values parse to 0 when the cell is empty or not a number.
-            float.TryParse(db.db[Id][_column.portrait.sprite_Height], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].portrait.sprite_Height);
-            float.TryParse(db.db[Id][_column.portrait.position_Offset_X], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.hats[Id].portrait.position_Offset_X);
+            db.Float_Parse(db.db[Id][_column.portrait.sprite_Height], out _Dressing.hats[Id].portrait.sprite_Height);
+            db.Float_Parse(db.db[Id][_column.portrait.position_Offset_X], out _Dressing.hats[Id].portrait.position_Offset_X);
         }
     }
 

@@ -1,4 +1,3 @@
-using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -356,17 +355,17 @@ public class Init__Db__Dressing__Head : MyBehaviour
 
         // float.TryParse writes 0 when a cell is empty or cannot be parsed, so a bad cell gives a
         // zero offset rather than an error. It parses using the invariant culture.
-        float.TryParse(db.db[Id][_column.pivot.upper.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.heads[Id].pivot.upper.y);
-        float.TryParse(db.db[Id][_column.pivot.hair.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.heads[Id].pivot.hair.y);
-        float.TryParse(db.db[Id][_column.pivot.hat.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.heads[Id].pivot.hat.y);
-        float.TryParse(db.db[Id][_column.pivot.face.x.standard], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.heads[Id].pivot.face.x.standard);
-        float.TryParse(db.db[Id][_column.pivot.face.x.side], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.heads[Id].pivot.face.x.side);
-        float.TryParse(db.db[Id][_column.pivot.face.x.front], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.heads[Id].pivot.face.x.front);
-        float.TryParse(db.db[Id][_column.pivot.eyes.x.standard_Interval], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.heads[Id].pivot.eyes.x.standard_Interval);
-        float.TryParse(db.db[Id][_column.pivot.eyes.x.side], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.heads[Id].pivot.eyes.x.side);
-        float.TryParse(db.db[Id][_column.pivot.eyes.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.heads[Id].pivot.eyes.y);
-        float.TryParse(db.db[Id][_column.pivot.nose.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.heads[Id].pivot.nose.y);
-        float.TryParse(db.db[Id][_column.pivot.lower.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.heads[Id].pivot.lower.y);
+        db.Float_Parse(db.db[Id][_column.pivot.upper.y], out _Dressing.heads[Id].pivot.upper.y);
+        db.Float_Parse(db.db[Id][_column.pivot.hair.y], out _Dressing.heads[Id].pivot.hair.y);
+        db.Float_Parse(db.db[Id][_column.pivot.hat.y], out _Dressing.heads[Id].pivot.hat.y);
+        db.Float_Parse(db.db[Id][_column.pivot.face.x.standard], out _Dressing.heads[Id].pivot.face.x.standard);
+        db.Float_Parse(db.db[Id][_column.pivot.face.x.side], out _Dressing.heads[Id].pivot.face.x.side);
+        db.Float_Parse(db.db[Id][_column.pivot.face.x.front], out _Dressing.heads[Id].pivot.face.x.front);
+        db.Float_Parse(db.db[Id][_column.pivot.eyes.x.standard_Interval], out _Dressing.heads[Id].pivot.eyes.x.standard_Interval);
+        db.Float_Parse(db.db[Id][_column.pivot.eyes.x.side], out _Dressing.heads[Id].pivot.eyes.x.side);
+        db.Float_Parse(db.db[Id][_column.pivot.eyes.y], out _Dressing.heads[Id].pivot.eyes.y);
+        db.Float_Parse(db.db[Id][_column.pivot.nose.y], out _Dressing.heads[Id].pivot.nose.y);
+        db.Float_Parse(db.db[Id][_column.pivot.lower.y], out _Dressing.heads[Id].pivot.lower.y);
 
         db.String_Set(ref _Dressing.heads[Id].sprite.head.sprite_Name, db.db[Id][_column.sprite.head.sprite_Name]);
         // A new array is made for each row, sized by _head.name.number. That is the same count
@@ -422,8 +421,8 @@ public class Init__Db__Dressing__Head : MyBehaviour
             db.Bool_Set(ref _Dressing.heads[Id].sprite.hair.back.names[a], db.db[Id][_column.sprite.hair.back.names[a]]);
 
         // As with the pivots, a missing or unreadable value becomes 0.
-        float.TryParse(db.db[Id][_column.slot.head.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.heads[Id].slot.head.y);
+        db.Float_Parse(db.db[Id][_column.slot.head.y], out _Dressing.heads[Id].slot.head.y);
 
-        float.TryParse(db.db[Id][_column.portrait.sprite_Height], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Dressing.heads[Id].portrait.sprite_Height);
+        db.Float_Parse(db.db[Id][_column.portrait.sprite_Height], out _Dressing.heads[Id].portrait.sprite_Height);
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using UnityEngine;
 
 public class Init__Db__Image : MyBehaviour {
@@ -631,7 +630,7 @@ public class Init__Db__Image : MyBehaviour {
             db.Vector2_Set(ref Sprite.scale, Line, Column[_column_Sprite.scale.x], Column[_column_Sprite.scale.y]);
             // When parsing fails, TryParse sets the angle to 0 rather than keeping the previous
             // value.
-            Single.TryParse(db.db[Line][Column[_column_Sprite.angle]], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Sprite.angle);
+            db.Float_Parse(db.db[Line][Column[_column_Sprite.angle]], out Sprite.angle);
         }
     }
 

@@ -1,4 +1,3 @@
-using System.Globalization;
 using UnityEngine;
 
 /// <summary>
@@ -565,13 +564,13 @@ public class Init__Db__Tile : MyBehaviour {
 		if (Inside_Equal(_progress.slot_Type, 0, _Tile.slot_Types.Length - 1) && Inside_Equal(Id, _Tile.slot_Types[_progress.slot_Type].end + 1, _Tile.slot_Types[_progress.slot_Type].all))	True(ref _Tile.tiles[Id].slot.hide);
 
 		//Slot position.
-		float.TryParse(db.db[Id][_column.slot.position.x], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Tile.tiles[Id].slot.position.x);
+		db.Float_Parse(db.db[Id][_column.slot.position.x], out _Tile.tiles[Id].slot.position.x);
 		// A cell that fails to parse writes 0 through the out argument, so empty or bad slot
 		// coordinates become 0.
-		float.TryParse(db.db[Id][_column.slot.position.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Tile.tiles[Id].slot.position.y);
+		db.Float_Parse(db.db[Id][_column.slot.position.y], out _Tile.tiles[Id].slot.position.y);
 
 		//Slot scale.
-		float.TryParse(db.db[Id][_column.slot.scale], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Tile.tiles[Id].slot.scale);
+		db.Float_Parse(db.db[Id][_column.slot.scale], out _Tile.tiles[Id].slot.scale);
 
 		//Type.
 		Set(ref _progress.type, db.db[Id][_column.type]);
@@ -797,8 +796,8 @@ public class Init__Db__Tile : MyBehaviour {
 		int.TryParse(db.db[Id][_column.size.height], out _Tile.tiles[Id].size.height);
 
 		//Position.
-		float.TryParse(db.db[Id][_column.position.x], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Tile.tiles[Id].sprite.position.x);
-		float.TryParse(db.db[Id][_column.position.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Tile.tiles[Id].sprite.position.y);
+		db.Float_Parse(db.db[Id][_column.position.x], out _Tile.tiles[Id].sprite.position.x);
+		db.Float_Parse(db.db[Id][_column.position.y], out _Tile.tiles[Id].sprite.position.y);
 
 		//Sprite size.
 		int.TryParse(db.db[Id][_column.sprite.width], out _Tile.tiles[Id].sprite.size.width);
@@ -806,10 +805,10 @@ public class Init__Db__Tile : MyBehaviour {
 		int.TryParse(db.db[Id][_column.sprite.height], out _Tile.tiles[Id].sprite.size.height);
 
 		//Scale.
-		float.TryParse(db.db[Id][_column.scale.x], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Tile.tiles[Id].sprite.scale.x);
+		db.Float_Parse(db.db[Id][_column.scale.x], out _Tile.tiles[Id].sprite.scale.x);
 		// Scale defaults to 0 when the cell is empty. Such a sprite would collapse to nothing, so
 		// scale cells need values.
-		float.TryParse(db.db[Id][_column.scale.y], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _Tile.tiles[Id].sprite.scale.y);
+		db.Float_Parse(db.db[Id][_column.scale.y], out _Tile.tiles[Id].sprite.scale.y);
 
 		//Angle.
 		int.TryParse(db.db[Id][_column.angle], out _Tile.tiles[Id].sprite.angle);
