@@ -82,7 +82,6 @@ public class Network__Multiplayer__Give_Candy : MyBehaviour
     {
         mag.ui.message.Disable(_State.network.multiplayer.common.menu.give_Candy.set_Value, true);
 
-        bool is_New = obj == null;
         Instantiate();
 
         mag.ui.menu.Enable(mag.ui.menu._id.give_Candy);
@@ -92,7 +91,7 @@ public class Network__Multiplayer__Give_Candy : MyBehaviour
         mag.ui.menu.Bottom_Disable();
         Active(mag.ui.menu.item_Page_Root, false);
         
-        if (!Is_Back) { Setup(); } else { if (is_New) { Language_Set_Texts(); } Reset(); }
+        if (!Is_Back) { Setup(); } else { Language_Set_Texts(); Reset(); }
         
         mag.sound.Tap();
     }
