@@ -135,12 +135,9 @@ public class Ads : MyBehaviour
         }
         else if(Ad_Manager._admob.event_Name == Ads._admob.event_Name.closed)
         {
-            bool rewarded = Ads._admob.is_Rewarded;
-
-            Ads._admob.is_Rewarded = false;
-
-            if(rewarded)
+            if(Ads._admob.is_Rewarded)
             {
+                Ads._admob.is_Rewarded = false;
                 this.Finished();
             }
         }
