@@ -436,8 +436,8 @@ public class Network__Multiplayer__World__Server__Invite : MyBehaviour
     }
 
     /// <summary>
-    /// Builds the list of world files to transfer. It gathers every tile-data file under the
-    /// auto-save directory, including subdirectories, into mag.data.files. Only their count is sent
+    /// Builds the list of world files to transfer. It gathers every tile-data file in the
+    /// auto-save directory itself, as the world loads them, into mag.data.files. Only their count is sent
     /// now, so the newcomer can size its progress. The same list is read later by
     /// Data__World__Start__Receive and Data__World__Send.
     /// </summary>
@@ -448,7 +448,7 @@ public class Network__Multiplayer__World__Server__Invite : MyBehaviour
             Set(ref _client.dressing, Data);
             Set(ref mag.data._key.directory.path, mag.data.Directory__New(mag.data._key.id.auto_Save));
             DirectoryInfo folder = new DirectoryInfo(mag.data._key.directory.path);
-            var files = folder.GetFiles("*", SearchOption.AllDirectories);
+            var files = folder.GetFiles("*", SearchOption.TopDirectoryOnly);
             List<int> id_List = new List<int>();
             for (int index = 0; index < files.Length; index++)
             {
