@@ -471,6 +471,19 @@ public class UI_Gameplay_Vibraphone : MyBehaviour
 	{
 		if( Term_Active() )
 		{
+			// 鍵盤の離し処理.
+			for( int key = 0; key < _keyboard.input.keys[ instrument._input.timing.prev ].Length; key ++ )
+			{
+				if( _keyboard.input.keys[ instrument._input.timing.prev ][ key ] )
+				{
+					if( !_keyboard.input.keys[ instrument._input.timing.now ][ key ] )
+					{
+						Input_Key_End( key );
+					}
+				}
+			}
+
+
 			// 現在の音階の選択のキャンセル処理.
 			if( instrument._tone.step == instrument._tone._step.upper )
 			{
@@ -484,19 +497,6 @@ public class UI_Gameplay_Vibraphone : MyBehaviour
 				if( !instrument._tone.input.lower )
 				{
 					Tone_Set( instrument._tone._step.middle );
-				}
-			}
-
-
-			// 鍵盤の離し処理.
-			for( int key = 0; key < _keyboard.input.keys[ instrument._input.timing.prev ].Length; key ++ )
-			{
-				if( _keyboard.input.keys[ instrument._input.timing.prev ][ key ] )
-				{
-					if( !_keyboard.input.keys[ instrument._input.timing.now ][ key ] )
-					{
-						Input_Key_End( key );
-					}
 				}
 			}
 		}
@@ -647,8 +647,8 @@ public class UI_Gameplay_Vibraphone : MyBehaviour
 	void Input_Key_End( int Id )
 	{
 		// The sample is resolved from the octave as it is now. It must match the one chosen on
-		// press, or a different note is stopped. Input_End can set the tone back to middle before
-		// this runs.
+		// press, or a different note is stopped, so Input_End runs this before it sets the tone back
+		// to middle.
 		int		se = 0;
 		if( instrument._tone.step == instrument._tone._step.middle )
 		{

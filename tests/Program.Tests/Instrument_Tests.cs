@@ -36,6 +36,20 @@ public class Instrument_Tests
         }
     }
 
+    // The upper button held with a key, both lifted in the same frame: the upper note struck stops.
+    [Theory]
+    [InlineData("Stage_Vibraphone_Brown_B", "vibraphone.cls.key_Objs[0]", "vibraphone", "se.vibraphone.self.c_4")]
+    public void A_Note_Played_With_The_Upper_Button_Stops_When_Both_Lift(string tile, string key, string panel, string note)
+    {
+        using (Host_Run run = Host_Run.World(tile, "150,60,1,1"))
+        {
+            string output = run.Run(Host_Run.load + "tap ui.gameplay.button_Right_Objs[0]; frames 10; hold ui.gameplay.button_Up_Objs[0] 5; frames 30; "
+                + "hold ui.gameplay." + panel + ".cls.button_Upper_Obj ui.gameplay." + key + " 5; sounds");
+            Assert.DoesNotContain("not touched", output);
+            Assert.DoesNotContain(note, output.Substring(output.LastIndexOf("> sounds")));
+        }
+    }
+
     [Fact]
     public void Play_The_Trumpet()
     {
