@@ -255,18 +255,6 @@ public class UI_Gameplay_Piano : MyBehaviour {
     /// </summary>
     public void Input_End(){
         if (Term_Active()){
-            // An octave range stays selected only while its button is held. If the button was not
-            // touched this frame, the range falls back to middle.
-            if (instrument._tone.step == instrument._tone._step.upper){
-                if (!instrument._tone.input.upper){
-                    Tone_Set(instrument._tone._step.middle);
-                }
-            } else if (instrument._tone.step == instrument._tone._step.lower){
-                if (!instrument._tone.input.lower){
-                    Tone_Set(instrument._tone._step.middle);
-                }
-            }
-
             for (var i = 0; i < _keyboard.input.keys[instrument._input.timing.prev].Length; i++){
                 // A key that was held last frame but not this one is released. This stops its note
                 // locally and for other players.
@@ -278,6 +266,18 @@ public class UI_Gameplay_Piano : MyBehaviour {
                 // keeps the drawing matched to the input.
                 if (_keyboard.input.keys[instrument._input.timing.now][i] == false   ){
                     Key_Sprite_Up(i);
+                }
+            }
+
+            // An octave range stays selected only while its button is held. If the button was not
+            // touched this frame, the range falls back to middle.
+            if (instrument._tone.step == instrument._tone._step.upper){
+                if (!instrument._tone.input.upper){
+                    Tone_Set(instrument._tone._step.middle);
+                }
+            } else if (instrument._tone.step == instrument._tone._step.lower){
+                if (!instrument._tone.input.lower){
+                    Tone_Set(instrument._tone._step.middle);
                 }
             }
         }

@@ -39,6 +39,7 @@ public class Instrument_Tests
     // The upper button held with a key, both lifted in the same frame: the upper note struck stops.
     [Theory]
     [InlineData("Stage_Vibraphone_Brown_B", "vibraphone.cls.key_Objs[0]", "vibraphone", "se.vibraphone.self.c_4")]
+    [InlineData("Stage_Piano_Standard_Black_Front", "piano.cls.key_White_Objs[0]", "piano", "se.piano.self.c_5")]
     public void A_Note_Played_With_The_Upper_Button_Stops_When_Both_Lift(string tile, string key, string panel, string note)
     {
         using (Host_Run run = Host_Run.World(tile, "150,60,1,1"))
