@@ -417,13 +417,13 @@ public class Guest__State : MyBehaviour {
 			// Leaving watering for any other state ends the guest's effect. Without this the
 			// watering effect would keep playing after the pose changes.
 			if(mag.character.state.term.Standard( Pre_State) && Pre_State== mag.character.state._id.watering && State!= mag.character.state._id.watering){guest.effect.End();}
-			// When the guest leaves any bicycle state for a non-bicycle one, Collider_Set is
-			// called again with the bicycle pivot and size constants.
+			// When the guest leaves any bicycle state for a non-bicycle one, the standard collider
+			// is set again.
 			if(mag.character.state.term.Special( Pre_State) && mag.character.state.term.special.Bicycle( Pre_State) && !mag.character.state.term.special.Bicycle( State)){
 				mag.physics.Collider_Set(ref guest.phy,
-					mag.character.collider.bicycle.pivot,
-					mag.character.collider.bicycle.size.width,
-					mag.character.collider.bicycle.size.height);
+					mag.character.collider.standard.pivot,
+					mag.character.collider.standard.size.width,
+					mag.character.collider.standard.size.height);
 			}
 			// This dispatch mirrors the grouping in _Update. Groups use else-if, but some inner
 			// chains below are separate ifs, so a state belongs to exactly one branch only as long
