@@ -491,15 +491,15 @@ public partial class MyBehaviour : MonoBehaviour
             MyBehaviour.PosAddX(Object[a], Pos_X);
         }
     }
-    public static void VectorAdd(Vector2 Vector, float X, float Y)
+    public static void VectorAdd(ref Vector2 Vector, float X, float Y)
     {
         Vector = new Vector2(Vector.x + X, Vector.y + Y);
     }
-    public static void VectorAddX(Vector2 Vector, float X)
+    public static void VectorAddX(ref Vector2 Vector, float X)
     {
         Vector = new Vector2(Vector.x + X, Vector.y);
     }
-    public static void VectorAddY(Vector2 Vector, float Y)
+    public static void VectorAddY(ref Vector2 Vector, float Y)
     {
         Vector = new Vector2(Vector.x, Vector.y + Y);
     }
