@@ -24,17 +24,17 @@ public class Character__Image__Special__Tile__Kneel : MyBehaviour
     Clapping__End(_Image.state.kneel.clapping);
 
     Rock_Paper_Scissors__Ready();
+    // These three states pass through Drink first, which sets their left arm; then
+    // Rock_Paper_Scissors__Action sets their own right arm over Drink's.
+    Drink(_Image.state.kneel.rock_Paper_Scissors.rock);
+    Drink(_Image.state.kneel.rock_Paper_Scissors.paper);
+    Drink(_Image.state.kneel.rock_Paper_Scissors.scissors);
     Rock_Paper_Scissors__Action(_Image.state.kneel.rock_Paper_Scissors.rock);
     Rock_Paper_Scissors__Action(_Image.state.kneel.rock_Paper_Scissors.paper);
     Rock_Paper_Scissors__Action(_Image.state.kneel.rock_Paper_Scissors.scissors);
 
     Standard(_Image.state.kneel.smell_Flower);
 
-    // These three states already went through Rock_Paper_Scissors__Action above. They pass through
-    // Drink here as well, which also sets their left arm.
-    Drink(_Image.state.kneel.rock_Paper_Scissors.rock);
-    Drink(_Image.state.kneel.rock_Paper_Scissors.paper);
-    Drink(_Image.state.kneel.rock_Paper_Scissors.scissors);
     Drink(_Image.state.kneel.drink.standard.ready);
     Drink(_Image.state.kneel.drink.standard.action);
     Drink(_Image.state.kneel.drink.clink.ready);
