@@ -285,6 +285,7 @@ public class Player__State__Special__Tile__Tourist_Train : MyBehaviour {
 				Set (ref ps_S, new Vector2 (MyExtension.TPS (x), MyExtension.TPS (y)) + mag.character.state.special.tile._tourist_Train.position.offset.right);
 			}
 
+			Set (ref ply.states._tourist_Train.tile.id_Next, ply.states._tourist_Train.tile.id);
 			if (ply.states._tourist_Train._direction._out == mag.character.state.special.tile._tourist_Train.direction.top) {
 				Set (ref ps_E, new Vector2 (MyExtension.TPS (x), MyExtension.TPS (y)) + mag.character.state.special.tile._tourist_Train.position.offset.top);
 				Set (ref ply.states._tourist_Train._direction.next._in, mag.character.state.special.tile._tourist_Train.direction.top);
@@ -309,7 +310,6 @@ public class Player__State__Special__Tile__Tourist_Train : MyBehaviour {
 				Set (ref ply.states._tourist_Train._direction.next._out, mag.character.state.special.tile._tourist_Train.direction.left);
 				Set_Right (x, y, ref xn, ref yn);
 			}
-			Set (ref ply.states._tourist_Train.tile.id_Next, ply.states._tourist_Train.tile.id);
 
 			var f														= mag.tile.tiles[ply.states._tourist_Train.position.x, ply.states._tourist_Train.position.y, _Tile.depth.front].toggle.state;
 			// Corner pieces curve from the entry edge to the exit edge along a straight line

@@ -227,6 +227,22 @@ public class Tile_Tests
     }
 
     [Fact]
+    public void A_Train_Sent_Back_By_The_Track_Runs_Into_Its_Station_Facing_The_Way_It_Goes()
+    {
+        // A station on the player's cell and a piece of track on each side: Up boards, Action sets off the way he faces,
+        // the track's end sends the train back, and it comes into the station and stops there facing back.
+        using (Host_Run run = Host_Run.World("Tourist_Train_Station", "150,60,1,1", "Tourist_Train_Track", "149,60,1,1;151,60,1,1"))
+        {
+            string o = run.Run(Host_Run.load + "hold ui.gameplay.button_Up_Objs[0] 5; frames 5; value player.phy.direction; tap ui.gameplay.button_Action; frames 200; " +
+                "value player.states._tourist_Train.step; value player.states._tourist_Train.position.x; value player.phy.direction");
+            string[] d = o.Split('\n').Where(l => l.StartsWith("value player.phy.direction ")).ToArray();
+            Assert.Contains("value player.states._tourist_Train.step 0", o);   // ready again (step.ready)
+            Assert.Contains("value player.states._tourist_Train.position.x 150", o);
+            Assert.Equal(-int.Parse(d[0].Split(' ')[2]), int.Parse(d[1].Split(' ')[2]));
+        }
+    }
+
+    [Fact]
     public void A_Size_2_Clock_Takes_Two_By_Two_Cells_And_Is_Refused_Where_They_Are_Not_Free()
     {
         using (Host_Run run = Host_Run.World())
