@@ -808,7 +808,7 @@ public class Data__Write : MyBehaviour
     {
         if (List.Count > 0)
         {
-            int group = 0;
+            int group = -1;
 
             bool group_First = false;
             bool group_End = false;
@@ -866,6 +866,12 @@ public class Data__Write : MyBehaviour
 
                     break;
                 }
+            }
+
+            // A cell that no group holds is not stored, so there is nothing to remove.
+            if (group == -1)
+            {
+                return;
             }
 
             // The list is emptied only when it has at most one group and that group is exactly the
