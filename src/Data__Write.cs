@@ -616,10 +616,11 @@ public class Data__Write : MyBehaviour
                     }
 
                     // T2-1 相同 Operate
-                    if (full_X)
+                    if (full_X && (!instance || e_y == merge_List[end][new_Y] + merge_List[end][new_H]))
                     {
                         // The first full-width group opens a stretch, and it is recorded as both
-                        // start and end. Later ones only move the end.
+                        // start and end. Later ones on the next row only move the end; one past a
+                        // gap row closes the stretch as a non-full group does.
                         if (!instance)
                         {
                             True(ref instance);

@@ -105,6 +105,19 @@ public class Tile_Tests
     }
 
     [Fact]
+    public void Land_Joined_In_The_Air_Leaves_A_Row_Dug_Across_The_World_Dug()
+    {
+        // A saved world whose row 58 is dug out from end to end, as the game saves it (the rows under it, then row 59):
+        // two land tiles (the tile menu's first) set side by side in the air join into one run, and row 58 stays out.
+        using (Host_Run run = Host_Run.World("Nature_Element_Land_Plane_Grass_Light", "0,0,300,58;0,59,300,1"))
+        {
+            run.Run(Host_Run.load + "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap ui.menu.tile.type_Slot_Objs[0]; frames 10; tap ui.menu.tile.item_Slot_Objs[0]; frames 30; " +
+                "tap @152,64; frames 5; tap @153,64; frames 60");
+            Assert.Equal("0,0,300,58;0,59,300,1;152,64,2,1", run.File_Text("Save", "Creation", "World", "0", "Area___Nature_Element_Land_Plane_Grass_Light.txt").Trim('\uFEFF'));
+        }
+    }
+
+    [Fact]
     public void The_Player_Stands_On_A_Placed_Block_And_Falls_Where_It_Is_Removed()
     {
         int x, y;
