@@ -616,10 +616,11 @@ public class Data__Write : MyBehaviour
                     }
 
                     // T2-1 相同 Operate
-                    if (full_X)
+                    if (full_X && (!instance || e_y == merge_List[end][new_Y] + merge_List[end][new_H]))
                     {
                         // The first full-width group opens a stretch, and it is recorded as both
-                        // start and end. Later ones only move the end.
+                        // start and end. Later ones on the next row only move the end; one past a
+                        // gap row closes the stretch as a non-full group does.
                         if (!instance)
                         {
                             True(ref instance);
@@ -808,7 +809,7 @@ public class Data__Write : MyBehaviour
     {
         if (List.Count > 0)
         {
-            int group = 0;
+            int group = -1;
 
             bool group_First = false;
             bool group_End = false;
@@ -866,6 +867,12 @@ public class Data__Write : MyBehaviour
 
                     break;
                 }
+            }
+
+            // A cell that no group holds is not stored, so there is nothing to remove.
+            if (group == -1)
+            {
+                return;
             }
 
             // The list is emptied only when it has at most one group and that group is exactly the

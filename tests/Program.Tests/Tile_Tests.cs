@@ -105,6 +105,19 @@ public class Tile_Tests
     }
 
     [Fact]
+    public void Land_Joined_In_The_Air_Leaves_A_Row_Dug_Across_The_World_Dug()
+    {
+        // A saved world whose row 58 is dug out from end to end, as the game saves it (the rows under it, then row 59):
+        // two land tiles (the tile menu's first) set side by side in the air join into one run, and row 58 stays out.
+        using (Host_Run run = Host_Run.World("Nature_Element_Land_Plane_Grass_Light", "0,0,300,58;0,59,300,1"))
+        {
+            run.Run(Host_Run.load + "tap ui.gameplay.toolbar.slot_Objs[0]; frames 10; tap ui.menu.tile.type_Slot_Objs[0]; frames 10; tap ui.menu.tile.item_Slot_Objs[0]; frames 30; " +
+                "tap @152,64; frames 5; tap @153,64; frames 60");
+            Assert.Equal("0,0,300,58;0,59,300,1;152,64,2,1", run.File_Text("Save", "Creation", "World", "0", "Area___Nature_Element_Land_Plane_Grass_Light.txt").Trim('\uFEFF'));
+        }
+    }
+
+    [Fact]
     public void The_Player_Stands_On_A_Placed_Block_And_Falls_Where_It_Is_Removed()
     {
         int x, y;
@@ -223,6 +236,22 @@ public class Tile_Tests
             // 184: seated on the toilet (character.state._id.defecate.front.sit).
             Assert.Equal(new[] { "value player.state 0", "value player.state 0", "value player.state 184" }, o.Split('\n').Where(l => l.StartsWith("value player.state ")).ToArray());
             Assert.Contains("value player.phy.position.tile (151.0, 60.0)", o);
+        }
+    }
+
+    [Fact]
+    public void A_Train_Sent_Back_By_The_Track_Runs_Into_Its_Station_Facing_The_Way_It_Goes()
+    {
+        // A station on the player's cell and a piece of track on each side: Up boards, Action sets off the way he faces,
+        // the track's end sends the train back, and it comes into the station and stops there facing back.
+        using (Host_Run run = Host_Run.World("Tourist_Train_Station", "150,60,1,1", "Tourist_Train_Track", "149,60,1,1;151,60,1,1"))
+        {
+            string o = run.Run(Host_Run.load + "hold ui.gameplay.button_Up_Objs[0] 5; frames 5; value player.phy.direction; tap ui.gameplay.button_Action; frames 200; " +
+                "value player.states._tourist_Train.step; value player.states._tourist_Train.position.x; value player.phy.direction");
+            string[] d = o.Split('\n').Where(l => l.StartsWith("value player.phy.direction ")).ToArray();
+            Assert.Contains("value player.states._tourist_Train.step 0", o);   // ready again (step.ready)
+            Assert.Contains("value player.states._tourist_Train.position.x 150", o);
+            Assert.Equal(-int.Parse(d[0].Split(' ')[2]), int.Parse(d[1].Split(' ')[2]));
         }
     }
 
