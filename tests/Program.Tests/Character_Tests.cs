@@ -2,7 +2,6 @@
 // label shows the player's tile; the legs' sprites show the pose).
 using System;
 using System.IO;
-using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -60,28 +59,6 @@ public class Character_Tests
                 .Split(new[] { "--- sounds ---" }, StringSplitOptions.None);
             Assert.DoesNotContain("se.rock_Paper_Scissors", heard[1]);
             Assert.Contains("sound se.rock_Paper_Scissors", heard[2]);
-        }
-    }
-
-    [Fact]
-    public void Paper_Played_Kneeling_Shows_Its_Lower_Arm_Over_The_Upper()
-    {
-        // Two players (the network menu's MULTIPLAYER, WORLD): the host kneels on a cushion and holds paper; the joiner, once the
-        // guest's paper pose shows, reads its right arm's depths: the lower arm is drawn over the upper one, as in the standing, squatting and side-sitting paper.
-        const string load = Host_Run.load + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[1]; frames 10; tap ui.menu.button_2_Button_Objs[0]; frames 10; ";
-        const string arm = "guest.guests[0].image._arm.right.";
-        using (Server_Run server = new Server_Run())
-        using (Host_Run a = Host_Run.World("Japanese_Object_Cushion_Kneel_Single_Red", "150,60,1,1"))
-        using (Host_Run b = Host_Run.World())
-        {
-            File.WriteAllText(Path.Combine(a.save, "Save", "Creation", "World", "0", "Common___Dressing.txt"), "Handheld:Empty_Rock_Paper_Scissors");
-            string[] o = server.Together(a, load + "tap ui.menu.button_2_Button_Objs[0]; frames 10; tap ui.menu.button_3_Button_Objs[0]; until 1 5000; "
-                + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[2]; frames 10; tap ui.message.button_Yes; until HAS ARRIVED! 5000; frames 300; "
-                + "hold ui.gameplay.button_Up_Objs[0] 5; frames 30; hold ui.gameplay.button_Action ui.gameplay.button_Up_Objs[0] 200",
-                b, load + "tap ui.menu.button_2_Button_Objs[1]; frames 10; tap ui.menu.button_3_Button_Objs[0]; until 300*200 5000; "
-                + $"tap network.single.multiplayer.world.join.select_Room.cls.column_Button_Join_Objs[0]; until Player_Leg_Full_Upper_Kneel_Rock_Paper_Scissors_Paper 5000; value {arm}upper.front.depth; value {arm}lower.front.depth");
-            int[] depth = Regex.Matches(o[1], @"front\.depth (\d+)").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
-            Assert.True(depth[1] > depth[0], string.Join(",", depth));
         }
     }
 

@@ -2,7 +2,8 @@
 // host's world (flat land, both players standing at 150,60 on a ball and a bicycle, a crocodile dentist and a connect
 // four beside them). The host picks up and throws the ball, rides the bicycle away and bites at the crocodile; the
 // joiner dresses, walks, places and removes tiles and drops a piece in the connect four. Each waits for the other's
-// last doing on its own screen before the next. Then the room rule that lets guests build, turned off.
+// last doing on its own screen before the next. Then the room rule that lets guests build, turned off, and the guest as
+// the joiner sees it: off the bicycle, and kneeling with paper.
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -137,6 +138,40 @@ public class Multi_Sync_Tests
             Assert.Contains("sprite Player_Hat_Light", screen);
             Assert.DoesNotContain("sprite Tile_Brick", screen);
             Assert.Null(a.File_Text("Save", "Creation", "World", "0", brick));
+        }
+    }
+
+    [Fact]
+    public void A_Guest_Gets_Off_The_Bicycle_To_Its_Standing_Collider()
+    {
+        // The host rides the bicycle, gets off and puts on a hat; the joiner, once the hat shows, reads the guest's collider:
+        // the standing one (10 by 20), not the bicycle's (24 by 28).
+        using (Server_Run server = new Server_Run())
+        using (Host_Run a = Host_Run.World("Vehicle_Bicycle_Red", "150,60,1"))
+        using (Host_Run b = Host_Run.World())
+        {
+            string[] o = server.Together(a, host + "frames 300; hold ui.gameplay.button_Up_Objs[0] 5; frames 10; hold ui.gameplay.button_Right_Objs[0] 40; frames 120; "
+                + "hold ui.gameplay.button_Down_Objs[0] 5; frames 20; " + hat + "frames 270",
+                b, join + "until Player_Hat_Light 5000; value guest.guests[0].phy.collider.size");
+            Assert.Contains("value guest.guests[0].phy.collider.size (10.0, 20.0)", o[1]);
+        }
+    }
+
+    [Fact]
+    public void Paper_Played_Kneeling_Shows_Its_Lower_Arm_Over_The_Upper()
+    {
+        // The host kneels on a cushion and holds paper; the joiner, once the guest's paper pose shows, reads its right arm's
+        // depths: the lower arm is drawn over the upper one, as in the standing, squatting and side-sitting paper.
+        const string arm = "guest.guests[0].image._arm.right.";
+        using (Server_Run server = new Server_Run())
+        using (Host_Run a = Host_Run.World("Japanese_Object_Cushion_Kneel_Single_Red", "150,60,1,1"))
+        using (Host_Run b = Host_Run.World())
+        {
+            System.IO.File.WriteAllText(System.IO.Path.Combine(a.save, "Save", "Creation", "World", "0", "Common___Dressing.txt"), "Handheld:Empty_Rock_Paper_Scissors");
+            string[] o = server.Together(a, host + "frames 300; hold ui.gameplay.button_Up_Objs[0] 5; frames 30; hold ui.gameplay.button_Action ui.gameplay.button_Up_Objs[0] 200",
+                b, join + $"until {leg}Kneel_Rock_Paper_Scissors_Paper 5000; value {arm}upper.front.depth; value {arm}lower.front.depth");
+            int[] depth = Regex.Matches(o[1], @"front\.depth (\d+)").Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+            Assert.True(depth[1] > depth[0], string.Join(",", depth));
         }
     }
 }

@@ -37,24 +37,4 @@ public class Objects_Tests
             Assert.True(int.Parse(player[0]) > int.Parse(bicycle[0]));
         }
     }
-
-    [Fact]
-    public void A_Guest_Gets_Off_The_Bicycle_To_Its_Standing_Collider()
-    {
-        // Two players (the network menu's MULTIPLAYER, WORLD): the host lets the joiner in, rides the bicycle, gets off and puts on a
-        // hat; the joiner, once the hat shows, reads the guest's collider: the standing one (10 by 20), not the bicycle's (24 by 28).
-        const string load = Host_Run.load + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[1]; frames 10; tap ui.menu.button_2_Button_Objs[0]; frames 10; ";
-        using (Server_Run server = new Server_Run())
-        using (Host_Run a = Host_Run.World("Vehicle_Bicycle_Red", "150,60,1"))
-        using (Host_Run b = Host_Run.World())
-        {
-            string[] o = server.Together(a, load + "tap ui.menu.button_2_Button_Objs[0]; frames 10; tap ui.menu.button_3_Button_Objs[0]; until 1 5000; "
-                + "tap ui.gameplay.button_Network_Obj; frames 10; tap ui.menu.button_3_Button_Objs[2]; frames 10; tap ui.message.button_Yes; until HAS ARRIVED! 5000; frames 300; "
-                + "hold ui.gameplay.button_Up_Objs[0] 5; frames 10; hold ui.gameplay.button_Right_Objs[0] 40; frames 120; hold ui.gameplay.button_Down_Objs[0] 5; frames 20; "
-                + "tap ui.gameplay.toolbar.button_Dressing_Obj; frames 30; tap ui.menu.dressing.item_Slot_Roots[2]; frames 10; tap ui.menu.close_Obj; frames 300",
-                b, load + "tap ui.menu.button_2_Button_Objs[1]; frames 10; tap ui.menu.button_3_Button_Objs[0]; until 300*200 5000; "
-                + "tap network.single.multiplayer.world.join.select_Room.cls.column_Button_Join_Objs[0]; until Player_Hat_Light 5000; value guest.guests[0].phy.collider.size");
-            Assert.Contains("value guest.guests[0].phy.collider.size (10.0, 20.0)", o[1]);
-        }
-    }
 }
